@@ -1,0 +1,5 @@
+public enum AkGroupType
+{
+    AkGroupType_Switch,
+    AkGroupType_State,
+}

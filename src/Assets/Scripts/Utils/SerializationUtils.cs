@@ -1,0 +1,10 @@
+using System.Xml.Serialization;
+
+namespace Assets.Scripts.Utils
+{
+    class SerializationUtils
+    {
+    }
+
+
+}

@@ -1,0 +1,8 @@
+public enum ComboDisplayMode
+{
+    /// <summary>
+    /// ShowDuringComboExecution is 0 and the default. ShowAfterComboExecution is 1.
+    /// </summary>
+    ShowDuringComboExecution,
+    ShowAfterComboExecution
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+using UnityEngine.Networking;
+
+public class EndGamePlayMessage : MessageBase
+{
+	public EndGamePlayMessage()
+	{
+		
+	}
+}

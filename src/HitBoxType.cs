@@ -1,0 +1,4 @@
+/// <summary>
+/// Types of hit boxes.
+/// </summary>
+public enum HitBoxType { high, low };

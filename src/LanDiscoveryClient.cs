@@ -1,0 +1,31 @@
+using Assets.Scripts.GameState.NetworkProtocol;
+using System;
+using System.Net.Sockets;
+using UnityEngine;
+
+public class LanDiscoveryClient : MonoBehaviour {
+
+	protected UdpClient receiver;
+
+	public int remotePort = 19784;
+
+	public void StartReceivingIP() {
+		try {
+			// Only the first call binds the port; later calls do nothing.
+			if(receiver == null) {
+				receiver = new UdpClient(remotePort);
+				receiver.BeginReceive(new AsyncCallback(ReceiveData), null);
+			}
+		} catch(SocketException ex) {
+			Debug.Log(ex.Message);
+		}
+	}
+
+	protected void ReceiveData(IAsyncResult result) {
+		if(receiver == null) {
+			return;
+		}
+		// Arms the next receive, so listening goes on until receiver is null.
+		receiver.BeginReceive(new AsyncCallback(ReceiveData), null);
+	}
+}

@@ -1,0 +1,30 @@
+using Assets.Scripts.GameState.NetworkProtocol;
+using System.Net;
+using System.Net.Sockets;
+using UnityEngine;
+
+public class LanDiscoveryServer : MonoBehaviour {
+
+	protected UdpClient sender;
+
+	public float timeBetweenBroadcasts = 5.0f;
+
+	public int remotePort = 19784;
+	protected int localPort = 1234;
+
+	protected virtual void Start() {
+		sender = new UdpClient(localPort, AddressFamily.InterNetwork);
+		IPEndPoint groupEP = new IPEndPoint(IPAddress.Broadcast, remotePort);
+		// Connect sets the default destination, so Send needs no endpoint.
+		sender.Connect(groupEP);
+				
+		// Sends at once, then every timeBetweenBroadcasts seconds. The interval is read only here.
+		InvokeRepeating("SendData", 0.0f, timeBetweenBroadcasts);
+	}
+
+	protected virtual void SendData() {
+		// The payload is zero bytes.
+		var buffer = new byte[0];
+		sender.Send(buffer, buffer.Length);
+	}
+}

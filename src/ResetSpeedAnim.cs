@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class ResetSpeedAnim : MonoBehaviour
+{
+	public void ResetSpeedAnimator ()
+	{
+		GetComponent<Animator>().speed = 1;
+	}
+
+}
