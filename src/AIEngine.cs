@@ -6,7 +6,7 @@ public enum AIAttackDesirabilityCalculation { Average, ClampedSum, Max, Min, }
 /// <summary>
 /// Enum for codifying typical behavior patterns exhibited by a character.
 /// </summary>
-public enum AIBehavior { Any, VeryDefensive, Defensive, Balanced, Aggressive, VeryAggressive }
+public enum AIBehavior { Any, VeryDefensive, Defensive, Balanced, Aggressive, VeryAggressive, DEFAULT }
 
 /// <summary>
 /// Enum for determining the blocking condition during AI evaluation.

@@ -5,4 +5,5 @@ public enum AirJuggleDeteriorationType
     /// </summary>
     ComboHits,
     AirHits,
+    ByComboCounter = ComboHits,
 }

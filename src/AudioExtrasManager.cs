@@ -1,39 +1,6 @@
 using System.Text;
 using UnityEngine;
 
-/// <summary>
-/// Order matters: SpecialAndGutsMove maps counter values 0 to 25 onto these entries in sequence.
-/// </summary>
-public enum HitSoundVoiceOver
-{
-    SpecialID01,
-    SpecialID02,
-    SpecialID03,
-    SpecialID04,
-    SpecialID05,
-    SpecialID06,
-    SpecialID07,
-    SpecialID08,
-    SpecialID09,
-    SpecialID10,
-    SpecialID11,
-    SpecialID12,
-    SpecialID13,
-    SpecialID14,
-    SpecialID15,
-    SpecialID16,
-    SpecialID17,
-    SpecialID18,
-    SpecialID19,
-    SpecialID20,
-    SpecialID21,
-    SpecialID22,
-    SpecialID23,
-    SpecialID24,
-    SpecialID25,
-    SpecialID26
-}
-
 public class AudioExtrasManager : AudioGameplayController
 {
     private LateralBar lateralBar;

@@ -289,7 +289,7 @@ public class AudioFightGameplay : AudioGameplayController
         if (ufe != null)
         {
             ufe.OnHeal += Heal;
-            if (Singleton<FlowControl>.instance.gameMode != GameMode.TRAINING)
+            if (Singleton<FlowControl>.instance.gameMode != GameModeType.SinglePlayer_Pratice)
             {
                 ufe.OnDismember += Dismember;
                 ufe.OnGutsMove += GutsMove;
@@ -643,7 +643,7 @@ public class AudioFightGameplay : AudioGameplayController
     /// </summary>
     void StartMusic()
     {
-        if (Singleton<FlowControl>.instance.gameMode == GameMode.TRAINING)
+        if (Singleton<FlowControl>.instance.gameMode == GameModeType.SinglePlayer_Pratice)
         {
             StartCalm();
             return;
@@ -784,7 +784,7 @@ public class AudioFightGameplay : AudioGameplayController
     /// </summary>
     void ComebackCalm()
     {
-        if (Singleton<FlowControl>.instance.gameMode != GameMode.TRAINING)
+        if (Singleton<FlowControl>.instance.gameMode != GameModeType.SinglePlayer_Pratice)
         {
             isCalm = false;
             string _state = "part_0" + statepart;
@@ -1842,7 +1842,7 @@ public class AudioFightGameplay : AudioGameplayController
         if (ufe != null)
         {
             ufe.OnHeal -= Heal;
-            if (Singleton<FlowControl>.instance.gameMode != GameMode.TRAINING)
+            if (Singleton<FlowControl>.instance.gameMode != GameModeType.SinglePlayer_Pratice)
             {
                 ufe.OnDismember -= Dismember;
                 ufe.OnGutsMove -= GutsMove;

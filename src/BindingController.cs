@@ -42,6 +42,12 @@ public class BindingController : MonoBehaviour {
 	/// </summary>
 	public int navigationState = 0;
 	/// <summary>
+	/// Names for the navigationState values, which are ints.
+	/// </summary>
+	public static class BindingStates {
+		public const int NAVIGATION = 0;
+	}
+	/// <summary>
 	/// Set the first frame the screen is active, so OnEnterScreen fires only once per visit.
 	/// ResetEnterScreen clears it again after the screen is left.
 	/// </summary>

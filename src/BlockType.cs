@@ -18,4 +18,5 @@ public enum BlockType
     , HoldButton10
     , HoldButton11
     , HoldButton12
+    , Disabled
 }

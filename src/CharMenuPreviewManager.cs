@@ -100,7 +100,7 @@ public class CharMenuPreviewManager : MonoBehaviour {
 
     if (usePoolMethod) {
       //INSTANTIATE CHAR SELECTED
-      go = poolmanager.Instantiate((PrefabsEnum)Enum.Parse(typeof(PrefabsEnum), "char_" + currentCharName + "_preview"),
+      go = (Transform)poolmanager.Instantiate((PrefabsEnum)Enum.Parse(typeof(PrefabsEnum), "char_" + currentCharName + "_preview"),
                                         charTransform[_player].position,
                                         charTransform[_player].rotation, typeof(Transform));
       go.SetParent(charTransform[_player]);

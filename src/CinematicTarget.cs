@@ -7,5 +7,6 @@ public enum CinematicTarget
     Player,
     Opponent,
     Center,
-    AdditionalTarget
+    AdditionalTarget,
+    Attacker
 };

@@ -21,5 +21,6 @@ public enum CombatStances
     Stance13,
     Stance14,
     Stance15,
-    Stance16
+    Stance16,
+    Stance0
 };

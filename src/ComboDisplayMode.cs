@@ -4,5 +4,6 @@ public enum ComboDisplayMode
     /// ShowDuringComboExecution is 0 and the default. ShowAfterComboExecution is 1.
     /// </summary>
     ShowDuringComboExecution,
-    ShowAfterComboExecution
+    ShowAfterComboExecution,
+    ShowInRealTime = ShowDuringComboExecution
 }

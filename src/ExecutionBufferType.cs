@@ -16,5 +16,6 @@ public enum ExecutionBufferType
     /// <summary>
     /// New inputs cannot interrupt any running sequences.
     /// </summary>
-    NoBuffer
+    NoBuffer,
+    MoveLink = OnlyMoveLinks
 }

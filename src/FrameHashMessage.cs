@@ -1,5 +1,5 @@
 using Assets.Scripts.GameState;
-using Assets.Scripts.GameState.GameStateCollector;
+using static Assets.Scripts.GameState.GameStateCollector;
 using Assets.Scripts.GameState.NetworkProtocol;
 using Assets.Scripts.GameTransport;
 using System;

@@ -80,6 +80,7 @@ public enum HitStunType
 	FrameAdvantage,
 	Frames,
 	Seconds,
+	FramesAdvantage = FrameAdvantage,
 }
 
 public enum HitType
@@ -157,6 +158,7 @@ public enum IntroState
 	fluxIntro,
 	tutorialPopup,
 	demoPopup,
+	Warning,
 }
 
 public enum JumpArc
@@ -200,6 +202,7 @@ public enum LinkType
 	HitConfirm,
 	CounterMove,
 	NoConditions,
+	OnHitConfirm = HitConfirm,
 }
 
 public enum LobbyMatchCreationSystem
@@ -230,6 +233,7 @@ public enum MainNavigation
 	StageSelect,
 	StoryMode,
 	Lobby,
+	None,
 }
 
 public enum MatchMakingFilterType
@@ -294,6 +298,7 @@ public enum MenuStates
 	Profile,
 	Training,
 	Options,
+	MainMenu,
 }
 
 public enum MoveCategory
@@ -454,6 +459,7 @@ public enum ParryType
 	TapButton10,
 	TapButton11,
 	TapButton12,
+	Disabled,
 }
 
 public enum PauseItemType
@@ -505,6 +511,7 @@ public enum PraticeOptions
 	PlayerHasRightArm,
 	ResetPlayer1,
 	ResetPlayer2,
+	DummySettings,
 }
 
 /// <summary>
@@ -607,6 +614,7 @@ public enum ProjectilePoolType
 	Move,
 	Member,
 	UsableObject,
+	False,
 }
 
 public enum ProjectileTriggerType
@@ -671,6 +679,7 @@ public enum Scenes
 	HowToPlay,
 	Extras,
 	Credits,
+	mainMenu = MainMenu,
 }
 
 public enum ServerVariableType
@@ -769,6 +778,7 @@ public enum Stages
 	Goryland,
 	VIPGig,
 	CrimsonStreet,
+	DEFAULT,
 }
 
 public enum StanceTarget
@@ -799,6 +809,7 @@ public enum StickerType
 	CameraCinematic,
 	Image,
 	Video,
+	MAIN,
 }
 
 public enum SubStates
@@ -808,6 +819,7 @@ public enum SubStates
 	MovingBack,
 	Blocking,
 	Stunned,
+	Standing,
 }
 
 public enum TargetCharacter
@@ -871,12 +883,14 @@ public enum Upoints
 	dodge,
 	throwobject,
 	fillguts,
+	none,
 }
 
 public enum UsableObjectsType
 {
 	people,
 	mcFly,
+	CivilianBoat,
 }
 
 public enum WeatherState

@@ -12,5 +12,15 @@ public enum GameModeType
     SinglePlayer_StoryMode,
     Multiplayer_LocalVersus,
     Multiplayer_OnlineNormal,
-    Multiplayer_OnlineRanked
+    Multiplayer_OnlineRanked,
+    BaseTraining = SinglePlayer_Pratice,
+    LocalTraining = SinglePlayer_Pratice,
+    Multiplayer_OnlineFriendly,
+    SinglePlayer_Arcade,
+    SinglePlayer_GutsWarmUp,
+    SinglePlayer_TrainingMode = SinglePlayer_Pratice,
+    SinglePlayer_VSHost,
+    StoryMode = SinglePlayer_StoryMode,
+    TrainingRoomMirror = SinglePlayer_Pratice,
+    Unknown
 }

@@ -8,5 +8,7 @@ public enum GeneralGameType
     /// </summary>
     SinglePlayer,
     LocalVersus,
-    Online
+    Online,
+    LocalArcade,
+    Training
 }

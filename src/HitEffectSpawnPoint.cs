@@ -8,5 +8,6 @@ public enum HitEffectSpawnPoint
     /// </summary>
     StrikingHurtBox,
     StrokeHitBox,
-    InBetween
+    InBetween,
+    ArmorHitBox
 }

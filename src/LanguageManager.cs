@@ -3,11 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// The order here is not the order of the saved integers; SaveLoadLanguage maps them explicitly.
-/// </summary>
-public enum Languages { English, Portuguese, Spanish, Russian, Polish, Chinese }
-
-/// <summary>
 /// Loads the UI and Twitter sheets for the saved language when constructed; a new instance is
 /// needed to see a language change.
 /// </summary>

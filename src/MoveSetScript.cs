@@ -882,7 +882,7 @@ public class MoveSetScript : MonoBehaviour, IPrivateSerliazedClass<SerializedDat
 	}
 	
 
-	public MoveInfo GetMove(InputControlType[] inputControlTypeArr, float charge, MoveInfo currentMove, bool inputUp)
+	public MoveInfo GetMove(InputControlType[] inputControlTypeArr, float charge, MoveInfo currentMove, bool inputUp = false)
 	{
 		return GetMove (inputControlTypeArr, charge, currentMove, inputUp, false);
 	}

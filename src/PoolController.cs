@@ -84,7 +84,7 @@ public class PoolController : Singleton<PoolController>
     }
 
     //Instantiate Particle on Position by Pool Index and then recycle
-    public void InstantiateThenRecycle(PrefabsEnum _particle, int _playerIndex, Transform _transform, float _recycleTime, bool _isParent)
+    public void InstantiateThenRecycle(PrefabsEnum _particle, int _playerIndex, Transform _transform, float _recycleTime, bool _isParent = false)
     {
         Transform particleObj = activePools[_playerIndex].Instantiate(_particle, _transform.position, _transform.rotation, typeof(Transform)) as Transform;
 

@@ -138,7 +138,7 @@ public class PraticeManager : MonoBehaviour
     /// </summary>
     private void Pausemanager_OnSelectButton(int _player, PauseItemType _itemType, int _menuNavigationIndex)
     {
-        if (pausemanager.menuItems[_menuNavigationIndex].itemType == PauseItemType.Practice)
+        if (pausemanager.menuItems[_menuNavigationIndex].itemType == MenuSelectables.Pratice)
         {
             index = 9;
             FireOnHover(9);

@@ -896,7 +896,7 @@ public class UFEBaseControlsScript : MonoBehaviour, IPrivateSerliazedClass<Seria
         return;
     } // doFixedUpdate
 
-	protected bool testMoveExecution(InControl.InputControlType InputControlType, bool inputUp) {
+	protected bool testMoveExecution(InControl.InputControlType InputControlType, bool inputUp = false) {
 
         return testMoveExecution(new InControl.InputControlType[] { InputControlType }, inputUp);
 

@@ -10,7 +10,7 @@ namespace Google2u
 	/// class is sealed and its only constructor is private, so no code outside this class can
 	/// create an instance with new.
 	/// </summary>
-	public sealed class enUS : IGoogle2uDB
+	public sealed partial class enUS : IGoogle2uDB
 	{
 		/// <summary>
 		/// The keys, in table order. A key's position in this array is also the position of its row

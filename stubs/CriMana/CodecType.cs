@@ -1,0 +1,9 @@
+// Stand-in for CRI Sofdec's CriMana.CodecType.
+namespace CriMana
+{
+	public enum CodecType
+	{
+		Unknown,
+		SofdecPrime,
+	}
+}

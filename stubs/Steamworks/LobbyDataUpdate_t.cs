@@ -1,0 +1,10 @@
+// Stand-in for Steamworks.NET's LobbyDataUpdate_t: lobby data changed.
+namespace Steamworks
+{
+	public struct LobbyDataUpdate_t
+	{
+		public ulong m_ulSteamIDLobby;
+		public ulong m_ulSteamIDMember;
+		public byte m_bSuccess;
+	}
+}

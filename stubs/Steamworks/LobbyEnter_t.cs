@@ -1,0 +1,9 @@
+// Stand-in for Steamworks.NET's LobbyEnter_t: the result of SteamMatchmaking.JoinLobby.
+namespace Steamworks
+{
+	public struct LobbyEnter_t
+	{
+		public ulong m_ulSteamIDLobby;
+		public uint m_EChatRoomEnterResponse;
+	}
+}

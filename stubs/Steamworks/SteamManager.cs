@@ -1,0 +1,55 @@
+// Stand-in for the Steamworks.NET sample SteamManager: starts the SteamAPI stand-in in Awake and runs its callbacks each frame. Not signed in unless a test calls SignInForTest before the manager is created.
+using Steamworks;
+using UnityEngine;
+
+public class SteamManager : MonoBehaviour
+{
+	static SteamManager instance;
+
+	public static bool Initialized
+	{
+		get { return instance != null && SteamAPI.running; }
+	}
+
+	public static void SignInForTest(ulong steamId, string personaName)
+	{
+		SteamAPI.SignIn(steamId, personaName);
+	}
+
+	public static void SignOutForTest()
+	{
+		SteamAPI.SignIn(0, "");
+	}
+
+	// A friend's lobby invite accepted in the (absent) Steam overlay.
+	public static void JoinRequestForTest(ulong lobbyId, ulong friendId)
+	{
+		SteamAPI.Post(new GameLobbyJoinRequested_t { m_steamIDLobby = new CSteamID(lobbyId), m_steamIDFriend = new CSteamID(friendId) });
+	}
+
+	void Awake()
+	{
+		if (instance != null)
+		{
+			Destroy(gameObject);
+			return;
+		}
+		instance = this;
+		DontDestroyOnLoad(gameObject);
+		SteamAPI.Init();
+	}
+
+	void Update()
+	{
+		if (SteamAPI.running)
+			SteamAPI.RunCallbacks();
+	}
+
+	void OnDestroy()
+	{
+		if (instance != this)
+			return;
+		instance = null;
+		SteamAPI.Shutdown();
+	}
+}

@@ -1,0 +1,8 @@
+// Stand-in for Unity's Avatar asset: a blank placeholder (no skeleton here).
+namespace UnityEngine
+{
+	public class Avatar : Object
+	{
+		public Avatar() { }
+	}
+}

@@ -1,0 +1,9 @@
+// Stand-in for Unity's ISerializationCallbackReceiver: AssetReader calls OnAfterDeserialize after reading an asset.
+namespace UnityEngine
+{
+	public interface ISerializationCallbackReceiver
+	{
+		void OnBeforeSerialize();
+		void OnAfterDeserialize();
+	}
+}

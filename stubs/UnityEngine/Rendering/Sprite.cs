@@ -1,0 +1,8 @@
+// Stand-in for Unity's Sprite asset: a blank placeholder that keeps its name.
+namespace UnityEngine
+{
+	public class Sprite : Object
+	{
+		public Sprite() { }
+	}
+}

@@ -1,0 +1,149 @@
+// Stand-in for Unity's SceneManager: loads scenes by name/build index at the end of the frame; the host's
+// sceneBuilder creates each scene's root objects (scene files are not written).
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine.SceneManagement
+{
+	public static class SceneManager
+	{
+		// Host side: scene names by build index, and the callback that creates a scene's objects.
+		public static List<string> buildScenes = new List<string>();
+		public static Action<string> sceneBuilder;
+
+		public static event Action<Scene, LoadSceneMode> sceneLoaded;
+		public static event Action<Scene> sceneUnloaded;
+		public static event Action<Scene, Scene> activeSceneChanged;
+
+		internal class SceneInfo
+		{
+			public string name;
+			public int buildIndex;
+			public bool loaded;
+		}
+		class Request
+		{
+			public string name;
+			public LoadSceneMode mode;
+			public AsyncOperation op;
+		}
+
+		internal const int DontDestroyHandle = -1;
+		static readonly Dictionary<int, SceneInfo> scenes = new Dictionary<int, SceneInfo>();
+		static readonly List<Request> pending = new List<Request>();
+		static int activeHandle, loadingHandle, nextHandle;
+
+		static SceneManager() { Reset(); }
+
+		internal static void Reset()
+		{
+			scenes.Clear();
+			pending.Clear();
+			scenes[DontDestroyHandle] = new SceneInfo { name = "DontDestroyOnLoad", buildIndex = -1, loaded = true };
+			scenes[1] = new SceneInfo { name = "", buildIndex = -1, loaded = true };
+			activeHandle = 1;
+			nextHandle = 2;
+			loadingHandle = 0;
+		}
+
+		internal static SceneInfo Info(int handle)
+		{
+			SceneInfo s;
+			return scenes.TryGetValue(handle, out s) ? s : null;
+		}
+		internal static int creationHandle { get { return loadingHandle != 0 ? loadingHandle : activeHandle; } }
+
+		public static int sceneCount
+		{
+			get { int n = 0; foreach (var kv in scenes) if (kv.Key != DontDestroyHandle && kv.Value.loaded) n++; return n; }
+		}
+		public static int sceneCountInBuildSettings { get { return buildScenes.Count; } }
+		public static Scene GetActiveScene() { return new Scene(activeHandle); }
+		public static Scene GetSceneAt(int index)
+		{
+			foreach (var kv in scenes)
+				if (kv.Key != DontDestroyHandle && kv.Value.loaded && index-- == 0) return new Scene(kv.Key);
+			throw new ArgumentException("Invalid scene index");
+		}
+		public static Scene GetSceneByName(string name)
+		{
+			foreach (var kv in scenes)
+				if (kv.Key != DontDestroyHandle && kv.Value.loaded && kv.Value.name == name) return new Scene(kv.Key);
+			return new Scene(0);
+		}
+
+		public static void LoadScene(string sceneName) { LoadScene(sceneName, LoadSceneMode.Single); }
+		public static void LoadScene(int sceneBuildIndex) { LoadScene(sceneBuildIndex, LoadSceneMode.Single); }
+		public static void LoadScene(string sceneName, LoadSceneMode mode) { Enqueue(sceneName, mode, false); }
+		public static void LoadScene(int sceneBuildIndex, LoadSceneMode mode) { Enqueue(NameOf(sceneBuildIndex), mode, false); }
+		public static AsyncOperation LoadSceneAsync(string sceneName) { return LoadSceneAsync(sceneName, LoadSceneMode.Single); }
+		public static AsyncOperation LoadSceneAsync(int sceneBuildIndex) { return LoadSceneAsync(sceneBuildIndex, LoadSceneMode.Single); }
+		public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneMode mode) { return Enqueue(sceneName, mode, true); }
+		public static AsyncOperation LoadSceneAsync(int sceneBuildIndex, LoadSceneMode mode) { return Enqueue(NameOf(sceneBuildIndex), mode, true); }
+
+		static string NameOf(int index) { return index >= 0 && index < buildScenes.Count ? buildScenes[index] : "#" + index; }
+
+		static AsyncOperation Enqueue(string name, LoadSceneMode mode, bool async)
+		{
+			if (!buildScenes.Contains(name))
+			{
+				Debug.LogError("Scene '" + name + "' couldn't be loaded because it has not been added to the build settings or the AssetBundle has not been loaded.");
+				return null;
+			}
+			var r = new Request { name = name, mode = mode, op = async ? new AsyncOperation() : null };
+			pending.Add(r);
+			return r.op;
+		}
+
+		// Called by EngineLoop at the end of each frame: carries out the loads asked for before it.
+		internal static void ProcessPending()
+		{
+			var requests = pending.ToArray();
+			foreach (var r in requests)
+			{
+				if (r.op != null && !r.op.allowSceneActivation) { r.op.progressValue = 0.9f; return; }
+				pending.Remove(r);
+				Load(r);
+			}
+		}
+
+		static void Load(Request r)
+		{
+			var old = GetActiveScene();
+			if (r.mode == LoadSceneMode.Single)
+			{
+				foreach (var kv in new List<KeyValuePair<int, SceneInfo>>(scenes))
+				{
+					if (kv.Key == DontDestroyHandle || !kv.Value.loaded) continue;
+					foreach (var root in new Scene(kv.Key).GetRootGameObjects()) EngineLoop.DestroyNow(root);
+					kv.Value.loaded = false;
+					if (sceneUnloaded != null) sceneUnloaded(new Scene(kv.Key));
+				}
+			}
+			int handle = nextHandle++;
+			scenes[handle] = new SceneInfo { name = r.name, buildIndex = buildScenes.IndexOf(r.name), loaded = true };
+			if (r.mode == LoadSceneMode.Single)
+			{
+				activeHandle = handle;
+				Time.levelLoadTime = Time.timeD;
+			}
+			loadingHandle = handle;
+			Lifecycle.suspended++;
+			try
+			{
+				if (sceneBuilder != null) sceneBuilder(r.name);
+			}
+			catch (Exception e) { Debug.LogException(e); }
+			finally
+			{
+				Lifecycle.suspended--;
+				loadingHandle = 0;
+			}
+			var scene = new Scene(handle);
+			foreach (var root in scene.GetRootGameObjects()) Lifecycle.AwakenTree(root);
+			if (r.mode == LoadSceneMode.Single && activeSceneChanged != null) activeSceneChanged(old, scene);
+			if (sceneLoaded != null) sceneLoaded(scene, r.mode);
+			if (r.op != null) r.op.Complete();
+		}
+	}
+}

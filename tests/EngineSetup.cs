@@ -1,0 +1,28 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// Each test starts from an empty engine with its own save folder, as a fresh start of the game would.
+public abstract class EngineTest : IDisposable
+{
+	protected readonly string dataPath;
+
+	protected EngineTest()
+	{
+		dataPath = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(dataPath);
+		Environment.SetEnvironmentVariable("PERSISTENT_DATA_PATH", dataPath);
+		Debug.logToConsole = false;
+		EngineLoop.Reset();
+		SceneTable.Register();
+	}
+
+	public void Dispose()
+	{
+		EngineLoop.Reset();
+		try { Directory.Delete(dataPath, true); } catch (IOException) { }
+	}
+}
