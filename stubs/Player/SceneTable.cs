@@ -1,36 +1,24 @@
-// The Player's scene table: scene files are not written, so each scene names the game's root scripts it carries.
+// The Player's scene table: scene files are not written, so each scene names the game's root scripts it carries (stubs/Player/Scenes).
 using System;
 using System.Collections.Generic;
-using UnityEngine;
 using UnityEngine.SceneManagement;
 
 public static class SceneTable
 {
-	static readonly Dictionary<string, Action> scenes = new Dictionary<string, Action>
-	{
-		{ "Intro", () => { } },
-		{ "MainMenu", () => { } },
-		{ "Loading", () => { } },
-		{ "StoryModeFlow", () => { } },
-		{ "HowToPlay", () => { } },
-		{ "Extras", () => { } },
-		{ "Credits", () => { } },
-		{ "LastResort", () => { } },
-		{ "TroningStage", () => { } },
-		{ "TutorialStage", () => { } },
-		{ "Goryland", () => { } },
-		{ "VIPGig", () => { } },
-		{ "CrimsonStreet", () => { } },
-	};
+	// Scene names by build index, as in src/Resources/Scenes/SceneNamesInfo.json; Intro is scene 0.
+	static readonly string[] buildOrder = { "Intro", "MainMenu", "Loading", "StoryModeFlow", "HowToPlay", "Extras", "Credits",
+		"LastResort", "TroningStage", "TutorialStage", "Goryland", "VIPGig", "CrimsonStreet" };
+
+	static readonly Dictionary<string, Action> builders = new Dictionary<string, Action>();
 
 	public static void Register()
 	{
 		SceneManager.buildScenes.Clear();
-		SceneManager.buildScenes.AddRange(scenes.Keys);
+		SceneManager.buildScenes.AddRange(buildOrder);
 		SceneManager.sceneBuilder = name =>
 		{
 			Action build;
-			if (scenes.TryGetValue(name, out build)) build();
+			if (builders.TryGetValue(name, out build)) build();
 		};
 	}
 }
