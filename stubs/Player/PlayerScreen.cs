@@ -1,5 +1,9 @@
-// The Player's `screen` line: the stand-in's screen, the active objects of the scene and the text of each active label and sprite.
+// The Player's `screen` line: the stand-in's screen. Lists the active scene's objects that show something or carry a game
+// script: {scripts}, "label text", [sprite], <animator state: last trigger!, bools on>, [movie playing], and the kept
+// (DontDestroyOnLoad) objects on the first line.
 using System;
+using System.Collections.Generic;
+using System.Text;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -8,22 +12,47 @@ public static class PlayerScreen
 	public static void Print()
 	{
 		Scene scene = SceneManager.GetActiveScene();
-		Console.WriteLine("== screen: scene " + scene.name + ", frame " + Time.frameCount);
+		var kept = new List<string>();
+		foreach (GameObject g in UnityEngine.Object.FindObjectsOfType<GameObject>())
+			if (g.transform.parent == null && g.scene != scene) kept.Add(g.name);
+		Console.WriteLine("== screen: scene " + scene.name + ", frame " + Time.frameCount + (kept.Count > 0 ? " (kept: " + string.Join(", ", kept) + ")" : ""));
+		var lines = new List<string>();
 		foreach (GameObject root in scene.GetRootGameObjects())
-			Print(root.transform, 1);
+			Collect(root.transform, 1, lines);
+		foreach (string line in lines) Console.WriteLine(line);
 		Console.WriteLine("== end of screen");
 	}
 
-	static void Print(Transform t, int depth)
+	// Adds the object's line when it or an active child shows something.
+	static void Collect(Transform t, int depth, List<string> lines)
 	{
 		if (!t.gameObject.activeSelf) return;
-		string line = new string(' ', depth * 2) + t.name;
-		UILabel label = t.GetComponent<UILabel>();
-		if (label != null && label.enabled) line += " [label] \"" + label.text + "\"";
-		UISprite sprite = t.GetComponent<UISprite>();
-		if (sprite != null && sprite.enabled) line += " [sprite] " + sprite.spriteName;
-		Console.WriteLine(line);
+		int at = lines.Count;
 		for (int i = 0; i < t.childCount; i++)
-			Print(t.GetChild(i), depth + 1);
+			Collect(t.GetChild(i), depth + 1, lines);
+		string shown = Shown(t.gameObject);
+		if (shown.Length > 0 || lines.Count > at)
+			lines.Insert(at, new string(' ', depth * 2) + t.name + shown);
+	}
+
+	static string Shown(GameObject go)
+	{
+		var text = new StringBuilder();
+		var scripts = new List<string>();
+		foreach (MonoBehaviour b in go.GetComponents<MonoBehaviour>())
+		{
+			if (b is UIWidget || b is CriManaMovieMaterial || b.GetType().Assembly.GetName().Name != "Assembly-CSharp") continue;
+			scripts.Add(b.enabled ? b.GetType().Name : b.GetType().Name + "(off)");
+		}
+		if (scripts.Count > 0) text.Append(" {" + string.Join(" ", scripts) + "}");
+		UILabel label = go.GetComponent<UILabel>();
+		if (label != null && label.enabled) text.Append(" \"" + label.text + "\"");
+		UISprite sprite = go.GetComponent<UISprite>();
+		if (sprite != null && sprite.enabled) text.Append(" [sprite " + sprite.spriteName + "]");
+		Animator animator = go.GetComponent<Animator>();
+		if (animator != null && animator.hostState.Length > 0) text.Append(" <" + animator.hostState + ">");
+		CriManaMovieMaterial movie = go.GetComponent<CriManaMovieMaterial>();
+		if (movie != null && movie.player.status == CriMana.Player.Status.Playing) text.Append(" [movie playing]");
+		return text.ToString();
 	}
 }

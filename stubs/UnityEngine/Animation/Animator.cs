@@ -22,6 +22,8 @@ namespace UnityEngine
 		readonly Dictionary<int, bool> bools = new Dictionary<int, bool>();
 		readonly Dictionary<int, float> layerWeights = new Dictionary<int, float>();
 		readonly Dictionary<int, LayerState> layers = new Dictionary<int, LayerState>();
+		readonly HashSet<int> triggers = new HashSet<int>();
+		int lastTrigger;
 		float animatorSpeed = 1f;
 		float lastSyncTime;
 		bool activeAtLastSync;
@@ -77,7 +79,7 @@ namespace UnityEngine
 
 		// No transitions consume triggers here, so a trigger stays set until ResetTrigger.
 		public void SetTrigger(string name) { SetTrigger(StringToHash(name)); }
-		public void SetTrigger(int id) { bools[id] = true; }
+		public void SetTrigger(int id) { bools[id] = true; triggers.Add(id); lastTrigger = id; }
 		public void ResetTrigger(string name) { ResetTrigger(StringToHash(name)); }
 		public void ResetTrigger(int id) { bools[id] = false; }
 
@@ -163,6 +165,18 @@ namespace UnityEngine
 				foreach (var clip in runtimeAnimatorController.animationClips)
 					if (clip != null && StringToHash(clip.name) == hash) return clip.name;
 			return null;
+		}
+
+		// For the host's screen: the last trigger set and the bools that are on, by name.
+		public string hostState
+		{
+			get
+			{
+				var on = new List<string>();
+				if (lastTrigger != 0 && GetBool(lastTrigger)) on.Add(NameOf(lastTrigger) + "!");
+				foreach (var kv in bools) if (kv.Value && !triggers.Contains(kv.Key)) on.Add(NameOf(kv.Key));
+				return string.Join(" ", on);
+			}
 		}
 
 		static string LayerName(int layer) { return layer == 0 ? "Base Layer" : "Layer " + layer; }

@@ -1,0 +1,37 @@
+// Scene 0, Intro: the first-run settings screen, the intro and vignette videos and the demo/tutorial prompts (IntroWarningsManager).
+using UnityEngine;
+using static SceneParts;
+
+public static class IntroScene
+{
+	public static void Build()
+	{
+		GameObject root = Obj("IntroWarnings");
+		IntroWarningsManager manager = root.AddComponent<IntroWarningsManager>();
+		manager.options = new[] { SettingsType.resolution, SettingsType.windowed, SettingsType.quality, SettingsType.done };
+		manager.screenModeOptions = new[] { MenuSettingsScreenMode.fullscreen, MenuSettingsScreenMode.windowed, MenuSettingsScreenMode.borderless };
+		manager.qualitydata = Resources.Load<QualitySettingsData>("Settings/QualitySettingsData");
+
+		UI_IntroWarnings ui = root.AddComponent<UI_IntroWarnings>();
+		root.AddComponent<AudioUIWarningScene>();
+		ui.introanim = Anim("IntroFlux", root.transform);
+		ui.settingsanim = Anim("SettingsPanel", root.transform);
+		ui.demoAnimator = Anim("DemoPopup", root.transform);
+		ui.telaoAnim = Anim("Telao", root.transform);
+		ui.crimoviemanager = Add<CriManaMovieMaterial>("Movie", root.transform);
+
+		// One row per option: the value label the manager writes, and the Hover animator.
+		ui.settingsItems = new UI_WarningSettingsItem[manager.options.Length];
+		for (int i = 0; i < manager.options.Length; i++)
+		{
+			GameObject row = Obj("Setting_" + manager.options[i], ui.settingsanim.transform);
+			row.AddComponent<Animator>();
+			UI_WarningSettingsItem item = row.AddComponent<UI_WarningSettingsItem>();
+			item.type = manager.options[i];
+			item.valueLabel = Label("Value", row.transform);
+			ui.settingsItems[i] = item;
+		}
+
+		Obj("IntroHelper").AddComponent<IntroHelper>();
+	}
+}

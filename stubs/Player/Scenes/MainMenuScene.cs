@@ -1,0 +1,176 @@
+// The MainMenu scene: GeneralManager and the sections it toggles (title screen, main menu, char/stage select, ...), the
+// menu camera and audio, the shared menu chrome and matchmaking. One method per section; later jobs fill in their own.
+using UnityEngine;
+using static SceneParts;
+
+public static class MainMenuScene
+{
+	public static void Build()
+	{
+		GeneralManager gm = Add<GeneralManager>("GeneralManager");
+		gm.camera = Camera();
+		gm.audiomanager = Add<AudioMenuManager>("AudioMenu");
+
+		// Sections: GeneralManager shows one at a time; the title screen opens 2 s after the scene starts.
+		Transform sections = Obj("Sections").transform;
+		gm.introMgr = Intro(sections);
+		gm.mainMenuMgr = MainMenu(sections);
+		gm.charSelectMgr = CharSelect(sections);
+		gm.stageSelectMgr = StageSelect(sections);
+		gm.spinOffSelectMgr = SpinOff(sections);
+		gm.howToPlayManager = HowToPlay(sections);
+		gm.onlineMenuManager = Online(sections);
+		gm.warmupManager = Warmup(sections);
+		gm.settingsManager = Settings(sections);
+
+		MenuChrome(gm);
+		Matchmaking();
+	}
+
+	// The menu camera: its Animator follows FlowControl's menu states; the host's lip sync.
+	static UI_CameraManager Camera()
+	{
+		GameObject go = Obj("MenuCamera");
+		go.AddComponent<Animator>();
+		UI_CameraManager camera = go.AddComponent<UI_CameraManager>();
+		camera.lipManager = Add<RogoDigital.Lipsync.LipSync>("Judge", go.transform);
+		camera.lipDatas.Add(ScriptableObject.CreateInstance<RogoDigital.Lipsync.LipSyncData>());
+		return camera;
+	}
+
+	// The title screen: waits for a key from player 1, then opens the main menu.
+	static IntroManager Intro(Transform sections)
+	{
+		GameObject go = Obj("Intro", sections, false);
+		IntroManager intro = go.AddComponent<IntroManager>();
+		go.AddComponent<AudioUIIntro>();
+		return intro;
+	}
+
+	static readonly MainMenuManager.MainMenuSelectables[] menuEntries =
+	{
+		MainMenuManager.MainMenuSelectables.Story, MainMenuManager.MainMenuSelectables.SoloShow,
+		MainMenuManager.MainMenuSelectables.Versus, MainMenuManager.MainMenuSelectables.Online,
+		MainMenuManager.MainMenuSelectables.GutsWarmUp, MainMenuManager.MainMenuSelectables.Tutorial,
+		MainMenuManager.MainMenuSelectables.HowToPlay, MainMenuManager.MainMenuSelectables.Vip,
+		MainMenuManager.MainMenuSelectables.SpinOff, MainMenuManager.MainMenuSelectables.Options,
+		MainMenuManager.MainMenuSelectables.Exit,
+	};
+
+	// The main menu: a grid of entries (down moves one, right five), the intro video behind it, the exit popup.
+	static MainMenuManager MainMenu(Transform sections)
+	{
+		GameObject go = Obj("MainMenu", sections, false);
+		MainMenuManager menu = go.AddComponent<MainMenuManager>();
+		menu.mainMenuSelectables = (MainMenuManager.MainMenuSelectables[])menuEntries.Clone();
+		menu.startGameMenuGO = Obj("StartGameMenu", go.transform, false);
+
+		IntroVideo video = go.AddComponent<IntroVideo>();
+		video.telaoAnim = Anim("Telao", go.transform);
+		video.crimoviemanager = Add<CriManaMovieMaterial>("Movie", go.transform);
+		go.AddComponent<AudioUIMainMenu>().mainMenuManager = menu;
+
+		UI_MainMenuScreen screen = Add<UI_MainMenuScreen>("Screen", go.transform);
+		screen.popupExitAnimator = Anim("PopupExit", screen.transform);
+		screen.mainMenuItems = new UI_MainMenuItem[menuEntries.Length];
+		for (int i = 0; i < menuEntries.Length; i++)
+		{
+			GameObject item = Obj("Item_" + menuEntries[i], screen.transform);
+			item.AddComponent<Animator>();
+			screen.mainMenuItems[i] = item.AddComponent<UI_MainMenuItem>();
+			Label("Name", item.transform);
+		}
+		return menu;
+	}
+
+	static CharSelectManager CharSelect(Transform sections)
+	{
+		GameObject go = Obj("CharSelect", sections, false);
+		CharSelectManager charSelect = go.AddComponent<CharSelectManager>();
+		charSelect.charSelectMenuGO = Obj("CharSelectMenu", go.transform, false);
+		charSelect.storyCharSelectMenuGO = Obj("StoryCharSelectMenu", go.transform, false);
+		return charSelect;
+	}
+
+	static StageSelectManager StageSelect(Transform sections)
+	{
+		GameObject go = Obj("StageSelect", sections, false);
+		StageSelectManager stageSelect = go.AddComponent<StageSelectManager>();
+		stageSelect.stageSelectMenuGO = Obj("StageSelectMenu", go.transform, false);
+		return stageSelect;
+	}
+
+	static SpinOffManager SpinOff(Transform sections)
+	{
+		GameObject go = Obj("SpinOff", sections, false);
+		SpinOffManager spinOff = go.AddComponent<SpinOffManager>();
+		spinOff.spinOffGO = Obj("SpinOffMenu", go.transform, false);
+		return spinOff;
+	}
+
+	static HowToPlayManager HowToPlay(Transform sections)
+	{
+		GameObject go = Obj("HowToPlay", sections, false);
+		HowToPlayManager howToPlay = go.AddComponent<HowToPlayManager>();
+		howToPlay.howToPlayAnimator = go.AddComponent<Animator>();
+		return howToPlay;
+	}
+
+	// The online manager stays active (it watches for a cancelled search); GeneralManager toggles its onlineGO.
+	static OnlineMenuManager Online(Transform sections)
+	{
+		GameObject go = Obj("Online", sections);
+		OnlineMenuManager online = go.AddComponent<OnlineMenuManager>();
+		online.onlineGO = Obj("OnlineMenu", go.transform, false);
+		return online;
+	}
+
+	static WarmupManager Warmup(Transform sections)
+	{
+		GameObject go = Obj("Warmup", sections, false);
+		WarmupManager warmup = go.AddComponent<WarmupManager>();
+		warmup.warmupGO = Obj("WarmupMenu", go.transform, false);
+		return warmup;
+	}
+
+	static MenuSettingsManager Settings(Transform sections)
+	{
+		GameObject go = Obj("Settings", sections, false);
+		MenuSettingsManager settings = go.AddComponent<MenuSettingsManager>();
+		settings.menuGO = Obj("SettingsMenu", go.transform, false);
+		settings.qualitydata = Resources.Load<QualitySettingsData>("Settings/QualitySettingsData");
+		return settings;
+	}
+
+	// The chrome over every section: footer description, header titles, back button, clock, the fake loading.
+	static void MenuChrome(GeneralManager gm)
+	{
+		GameObject go = Obj("MenuChrome");
+		UI_MenuManager chrome = go.AddComponent<UI_MenuManager>();
+		chrome.mainmenumanager = gm.mainMenuMgr;
+		chrome.spinoff = gm.spinOffSelectMgr;
+		chrome.charselectmanager = gm.charSelectMgr;
+		chrome.stageselectmanager = gm.stageSelectMgr;
+		chrome.descriptionContainer = Obj("Description", go.transform, false);
+		chrome.descriptionLabel = Label("Text", chrome.descriptionContainer.transform);
+		chrome.stageSelectTitle = Label("StageSelectTitle", go.transform);
+		chrome.charSelectTitle = Label("CharSelectTitle", go.transform);
+		chrome.backbtn = Obj("BackButton", go.transform, false);
+		chrome.versusButtons = Obj("VersusButtons", go.transform, false);
+		chrome.singleButtons = new[] { Obj("SingleButtons", go.transform) };
+		chrome.clockLabel = Label("Clock", go.transform);
+		chrome.intronAnim = Anim("IntroAnim", go.transform);
+		chrome.fakeLoadingObj = Obj("FakeLoading", go.transform);
+		chrome.fakeLoadingAnim = chrome.fakeLoadingObj.AddComponent<Animator>();
+		chrome.headerAnim = Anim("Header", go.transform);
+		chrome.introObjs = new[] { chrome.intronAnim.gameObject };
+	}
+
+	// Online matchmaking: the controller drives the game's network manager on the same object.
+	static void Matchmaking()
+	{
+		GameObject go = Obj("Matchmaking");
+		go.AddComponent<UnityEngine.Networking.GutsNetworkManager>();
+		go.AddComponent<MatchmakingController>();
+	}
+}
