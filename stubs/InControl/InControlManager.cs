@@ -1,4 +1,4 @@
-// Stand-in for InControl's InControlManager: the MonoBehaviour that updates InputManager each frame; useFixedUpdate is kept as set (actions here read their bindings per frame either way).
+// Stand-in for InControl's InControlManager: the MonoBehaviour that updates InputManager each frame and ends it when destroyed; useFixedUpdate is kept as set (actions here read their bindings per frame either way).
 using UnityEngine;
 
 namespace InControl
@@ -10,6 +10,11 @@ namespace InControl
 		protected void Update()
 		{
 			InputManager.Update();
+		}
+
+		protected void OnDestroy()
+		{
+			InputManager.Reset();
 		}
 	}
 }

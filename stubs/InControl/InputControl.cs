@@ -1,4 +1,4 @@
-// Stand-in for InControl's InputControl: one control of a device; the value is set by whoever drives the device (a test), and the previous frame's value is kept.
+// Stand-in for InControl's InputControl: one control of a device; whoever drives the device (a test) sets its value between frames, and the frame after reads it, with the value it had the frame before.
 using UnityEngine;
 
 namespace InControl
@@ -18,12 +18,13 @@ namespace InControl
 
 		public InputControlType Target { get; private set; }
 
+		// The value holds from the next frame on, as InControl samples devices at the start of a frame.
 		public void UpdateWithValue(float newValue)
 		{
-			int frame = Time.frameCount;
+			int frame = Time.frameCount + 1;
 			if (frame != valueFrame)
 			{
-				previousValue = value;
+				previousValue = ValueAt(frame - 1);
 				valueFrame = frame;
 			}
 			value = newValue;
@@ -35,14 +36,19 @@ namespace InControl
 			UpdateWithValue(state ? 1f : 0f);
 		}
 
+		float ValueAt(int frame)
+		{
+			return frame >= valueFrame ? value : previousValue;
+		}
+
 		protected override float GetRawValue()
 		{
-			return value;
+			return ValueAt(Time.frameCount);
 		}
 
 		protected override float GetLastRawValue()
 		{
-			return valueFrame == Time.frameCount ? previousValue : value;
+			return ValueAt(Time.frameCount - 1);
 		}
 	}
 }

@@ -1,4 +1,4 @@
-// Stand-in for InControl's InputManager: the attached devices (none unless a caller attaches one), the active device, attach/detach/active-device events, and the per-frame update.
+// Stand-in for InControl's InputManager: the attached devices (none unless a caller attaches one), the active device, attach/detach/active-device events, the per-frame update, and the reset when its manager goes.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -45,6 +45,18 @@ namespace InControl
 			if (!devices.Remove(device)) return;
 			device.IsAttached = false;
 			if (OnDeviceDetached != null) OnDeviceDetached(device);
+		}
+
+		// The input system ends with its manager: no devices or listeners are left for the next start.
+		internal static void Reset()
+		{
+			foreach (InputDevice device in devices) device.IsAttached = false;
+			devices.Clear();
+			OnDeviceAttached = null;
+			OnDeviceDetached = null;
+			OnActiveDeviceChanged = null;
+			lastActiveDevice = InputDevice.Null;
+			lastUpdateFrame = -1;
 		}
 
 		// Once per frame: reports a change of active device.

@@ -110,8 +110,10 @@ namespace UnityEngine
 		public static void Reset()
 		{
 			Lifecycle.suspended = 0;
-			foreach (var g in gameObjects.ToArray())
-				if (!g.destroyed && g.transform.parent == null) Lifecycle.Destroy(g);
+			// A script's OnDisable/OnDestroy may create objects (a singleton asked for again): those go too, as a restart has none.
+			for (int pass = 0; pass < 4 && gameObjects.Exists(g => !g.destroyed); pass++)
+				foreach (var g in gameObjects.ToArray())
+					if (!g.destroyed && g.transform.parent == null) Lifecycle.Destroy(g);
 			foreach (var a in assets.ToArray()) if (!a.destroyed) Lifecycle.Destroy(a);
 			gameObjects.Clear();
 			components.Clear();

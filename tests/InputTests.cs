@@ -1,0 +1,200 @@
+using InControl;
+using UnityEngine;
+using Xunit;
+
+public class InputTests : EngineTest
+{
+	InputDevice pad;
+
+	[Fact]
+	public void ASecondPlayerJoinsFromAPadBesideTheKeyboardPlayer()
+	{
+		GutsPlayerManager manager = StartGame().gutsPlayerManager;
+		int connects = 0;
+		manager.OnDeviceConnect += () => connects++;
+
+		GutsPlayer first = JoinFromKeyboard(manager);
+		pad = Attach();
+		PressPad(InputControlType.ActionA);
+
+		Assert.Equal(2, manager.players.Count);
+		GutsPlayer second = manager.players[1];
+		Assert.Equal(2, second.playerControl_ID);
+		Assert.True(manager.hasPlayer02);
+		Assert.False(second.isKeyboard);
+		Assert.Same(pad, second.Actions.Device);
+		Assert.Equal(2, connects);
+		pad.GetControl(InputControlType.ActionB).UpdateWithState(true);
+		EngineLoop.Step();
+		Assert.True(second.CancelWasPressed());
+		Assert.False(first.CancelWasPressed());
+	}
+
+	[Fact]
+	public void AnActionReboundOnTheControlsPageTakesTheNextKeyAndIsLoadedBackAfterARestart()
+	{
+		FlowControl flow = StartGame();
+		GutsPlayer player = JoinFromKeyboard(flow.gutsPlayerManager);
+		GameObject settings = OpenSettings(flow);
+		Press(KeyCode.Return);
+		Press(KeyCode.G);
+		Press(KeyCode.Alpha5);
+
+		Assert.True(FightReads(player, KeyCode.Alpha5, InputControlType.ActionA));
+		Assert.False(FightReads(player, KeyCode.G, InputControlType.ActionA));
+		Assert.Equal("5", RowLabel(settings, 0));
+
+		EngineLoop.Reset();
+		flow = StartGame();
+		player = JoinFromKeyboard(flow.gutsPlayerManager);
+		Assert.True(FightReads(player, KeyCode.Alpha5, InputControlType.ActionA));
+		settings = OpenSettings(flow);
+		Press(KeyCode.Return);
+		Assert.Equal("5", RowLabel(settings, 0));
+		Assert.Equal("5", settings.transform.Find("Controls/Legend/P1/img_btnactionA/Key").GetComponent<UILabel>().text);
+	}
+
+	[Fact]
+	public void UnpluggingThePlayersPadPausesTheMenuAndAsksForAPadUntilOneJoins()
+	{
+		FlowControl flow = StartGame();
+		GutsPlayerManager manager = flow.gutsPlayerManager;
+		pad = Attach();
+		PressPad(InputControlType.ActionA);
+		Assert.True(manager.hasPlayer01);
+
+		GameObject menu = new GameObject("MainMenu");
+		menu.SetActive(false);
+		MainMenuManager mainMenu = menu.AddComponent<MainMenuManager>();
+		GameObject watcher = new GameObject("ControllerDisconnect");
+		watcher.SetActive(false);
+		ControllerDisconnectManager disconnect = watcher.AddComponent<ControllerDisconnectManager>();
+		disconnect.mainMenuManager = mainMenu;
+		GameObject prompt = new GameObject("DisconnectPrompt");
+		prompt.SetActive(false);
+		disconnect.disconnectAnimator = prompt.AddComponent<Animator>();
+		watcher.SetActive(true);
+		// What MainMenuManager does as it opens.
+		flow.gameMode = GameModeType.SinglePlayer_IA;
+		mainMenu.Fire_EnterScreen(0);
+		EngineLoop.Run(5);
+		Assert.Equal(1f, Time.timeScale);
+
+		InputManager.DetachDevice(pad);
+		EngineLoop.Run(5);
+		Assert.False(manager.hasPlayer01);
+		Assert.Equal(0f, Time.timeScale);
+		Assert.True(prompt.activeSelf);
+		Assert.True(disconnect.disconnectAnimator.GetBool("Player1"));
+
+		// Plugged in again, the pad is a new device; its first press brings player 1 back.
+		pad = Attach();
+		PressPad(InputControlType.ActionA);
+		EngineLoop.Run(2);
+		Assert.True(manager.hasPlayer01);
+		Assert.Same(pad, manager.players[0].Actions.Device);
+		Assert.Equal(1f, Time.timeScale);
+		Assert.False(prompt.activeSelf);
+	}
+
+	[Fact]
+	public void TheControlsPageIgnoresKeysAndButtonsItDoesNotBind()
+	{
+		FlowControl flow = StartGame();
+		GutsPlayer keyboardPlayer = JoinFromKeyboard(flow.gutsPlayerManager);
+		pad = Attach();
+		PressPad(InputControlType.ActionA);
+		GutsPlayer padPlayer = flow.gutsPlayerManager.players[1];
+		GameObject settings = OpenSettings(flow);
+		Press(KeyCode.Return);
+		BindingController[] controllers = settings.GetComponents<BindingController>();
+
+		// Escape (the keyboard's Command) is not a key the page binds: row 0 still waits, and nothing is saved.
+		Press(KeyCode.G);
+		Press(KeyCode.Escape);
+		Assert.Equal(1, controllers[0].navigationState);
+		Assert.Same(keyboardPlayer.Actions.ActionA, keyboardPlayer.inputRef[InputControlType.ActionA]);
+		// A pad binds only its eight buttons: the D-pad and Start are refused, a bumper is taken.
+		PressPad(InputControlType.ActionA);
+		PressPad(InputControlType.DPadUp);
+		PressPad(InputControlType.Start);
+		Assert.Equal(1, controllers[1].navigationState);
+		Assert.Same(padPlayer.Actions.ActionA, padPlayer.inputRef[InputControlType.ActionA]);
+		Assert.False(flow.GetData().bindingControllers.ContainsKey("binding_2_controller"));
+		PressPad(InputControlType.RightBumper);
+		Assert.Equal(0, controllers[1].navigationState);
+		Assert.Same(padPlayer.Actions.RightBumper, padPlayer.inputRef[InputControlType.ActionA]);
+		Assert.True(flow.GetData().bindingControllers.ContainsKey("binding_2_controller"));
+		Assert.False(flow.GetData().bindingControllers.ContainsKey("binding_1_keyboard"));
+	}
+
+	FlowControl StartGame()
+	{
+		FlowControl flow = Singleton<FlowControl>.instance;
+		EngineLoop.Step();
+		return flow;
+	}
+
+	GutsPlayer JoinFromKeyboard(GutsPlayerManager manager)
+	{
+		Press(KeyCode.G);
+		EngineLoop.Run(20);
+		return manager.players[manager.players.Count - 1];
+	}
+
+	// The settings section of the main menu as GeneralManager opens it, on its list with the controls page first.
+	GameObject OpenSettings(FlowControl flow)
+	{
+		flow.mainNavigationState = MainNavigation.Config;
+		GeneralManager general = new GameObject("GeneralManager").AddComponent<GeneralManager>();
+		general.initialized = true;
+		GameObject section = new GameObject("MenuSettings");
+		section.SetActive(false);
+		MenuSettingsManager settings = section.AddComponent<MenuSettingsManager>();
+		settings.menuGO = new GameObject("SettingsMenu");
+		settings.settingsOptions = new[] { MenuSettingsManager.MenuSettingsOptions.buttonSettings, MenuSettingsManager.MenuSettingsOptions.audioSettings };
+		ControlsMenu.Build(section.transform);
+		section.SetActive(true);
+		EngineLoop.Run(20);
+		return section;
+	}
+
+	static string RowLabel(GameObject settings, int row)
+	{
+		return settings.transform.Find("Controls/P1Bindings/Row" + row + "/Key").GetComponent<UILabel>().text;
+	}
+
+	// Holds the key for a frame and asks the fight's input controller whether the control is down.
+	static bool FightReads(GutsPlayer player, KeyCode key, InputControlType control)
+	{
+		GutsInputController fight = player.gameObject.AddComponent<GutsInputController>();
+		fight.Device = player;
+		Input.SetKey(key, true);
+		EngineLoop.Step();
+		bool pressed = fight.ReadInput(new InputReferences { engineRelatedButton = control, inputType = InputType.Button }).button;
+		Input.SetKey(key, false);
+		EngineLoop.Run(2);
+		return pressed;
+	}
+
+	static void Press(KeyCode key)
+	{
+		Input.PressKey(key);
+		EngineLoop.Run(2);
+	}
+
+	InputDevice Attach()
+	{
+		InputDevice device = new InputDevice("Pad") { DeviceClass = InputDeviceClass.Controller, DeviceStyle = InputDeviceStyle.XboxOne };
+		InputManager.AttachDevice(device);
+		return device;
+	}
+
+	void PressPad(InputControlType control)
+	{
+		pad.GetControl(control).UpdateWithState(true);
+		EngineLoop.Step();
+		pad.GetControl(control).UpdateWithState(false);
+		EngineLoop.Step();
+	}
+}
