@@ -182,7 +182,7 @@ public class GutsPlayer : MonoBehaviour
 		// keeps the swap below from undoing itself.
 		if(inputRef[_inputControlType] != _playerAction){
 			// Direction actions are named Up/Down/Left/Right, but their controls are DPadUp and so
-			// on. The name is mapped here so Enum.Parse can turn it into a control. Any other name
+			// on, and Start's control is KeyReturn. The name is mapped here so Enum.Parse can turn it into a control. Any other name
 			// is parsed as a control name as it is, ignoring case.
 			if(_out == "Up"){
 				_out = "DPadUp";
@@ -192,6 +192,8 @@ public class GutsPlayer : MonoBehaviour
 				_out = "DPadLeft";
 			}else if(_out == "Right"){
 				_out = "DPadRight";
+			}else if(_out == "Start"){
+				_out = "KeyReturn";
 			}
 			// This is the swap. The control that fires the stored action now takes this control's
 			// default action. For example, if the stored value for ActionA is "ActionB", then

@@ -201,9 +201,7 @@ public class GutsPlayerActions : PlayerActionSet
 		Key01 = CreatePlayerAction("Key01");
 		Key02 = CreatePlayerAction("Key02");
 		Key03 = CreatePlayerAction("Key03");
-		// This action name is lowercase unlike its siblings, and any saved binding data keyed by
-		// the name has to match it exactly.
-		Key04 = CreatePlayerAction("key04");
+		Key04 = CreatePlayerAction("Key04");
 		Key05 = CreatePlayerAction("Key05");
 		Key06 = CreatePlayerAction("Key06");
 		Key07 = CreatePlayerAction("Key07");

@@ -31,27 +31,37 @@ public class InputTests : EngineTest
 	}
 
 	[Fact]
-	public void AnActionReboundOnTheControlsPageTakesTheNextKeyAndIsLoadedBackAfterARestart()
+	public void ActionsReboundOnTheControlsPageTakeTheNextKeyAndAreLoadedBackAfterARestart()
 	{
 		FlowControl flow = StartGame();
 		GutsPlayer player = JoinFromKeyboard(flow.gutsPlayerManager);
 		GameObject settings = OpenSettings(flow);
 		Press(KeyCode.Return);
 		Press(KeyCode.G);
-		Press(KeyCode.Alpha5);
+		Press(KeyCode.Alpha4);
+		EngineLoop.Run(15);
+		Press(KeyCode.S);
+		Press(KeyCode.G);
+		Press(KeyCode.Return);
 
-		Assert.True(FightReads(player, KeyCode.Alpha5, InputControlType.ActionA));
+		Assert.True(FightReads(player, KeyCode.Alpha4, InputControlType.ActionA));
 		Assert.False(FightReads(player, KeyCode.G, InputControlType.ActionA));
-		Assert.Equal("5", RowLabel(settings, 0));
+		Assert.True(FightReads(player, KeyCode.Return, InputControlType.ActionB));
+		Assert.Equal("4", RowLabel(settings, 0));
+		Assert.Equal("Return", RowLabel(settings, 1));
 
 		EngineLoop.Reset();
 		flow = StartGame();
 		player = JoinFromKeyboard(flow.gutsPlayerManager);
-		Assert.True(FightReads(player, KeyCode.Alpha5, InputControlType.ActionA));
+		Assert.True(FightReads(player, KeyCode.Alpha4, InputControlType.ActionA));
+		Assert.False(FightReads(player, KeyCode.G, InputControlType.ActionA));
+		Assert.True(FightReads(player, KeyCode.Return, InputControlType.ActionB));
+		Assert.True(FightReads(player, KeyCode.H, InputControlType.KeyReturn));
 		settings = OpenSettings(flow);
 		Press(KeyCode.Return);
-		Assert.Equal("5", RowLabel(settings, 0));
-		Assert.Equal("5", settings.transform.Find("Controls/Legend/P1/img_btnactionA/Key").GetComponent<UILabel>().text);
+		Assert.Equal("4", RowLabel(settings, 0));
+		Assert.Equal("Return", RowLabel(settings, 1));
+		Assert.Equal("4", settings.transform.Find("Controls/Legend/P1/img_btnactionA/Key").GetComponent<UILabel>().text);
 	}
 
 	[Fact]
