@@ -2,12 +2,14 @@
 using System;
 using System.Collections.Concurrent;
 using System.Threading;
+using InControl;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
 public static class Player
 {
 	static readonly BlockingCollection<string> lines = new BlockingCollection<string>();
+	static InputDevice pad;
 
 	public static int Main(string[] args)
 	{
@@ -44,7 +46,13 @@ public static class Player
 			if (words[0] == "quit") break;
 			if (words[0] == "screen") { PlayerScreen.Print(); continue; }
 			int count = 1;
+			InputControl padControl = null;
 			if (words[0] == "wait") count = words.Length > 1 ? int.Parse(words[1]) : 1;
+			else if (words[0] == "pad")
+			{
+				padControl = Pad(words.Length > 1 ? words[1] : "");
+				if (padControl == null) continue;
+			}
 			else
 			{
 				KeyCode key;
@@ -52,9 +60,33 @@ public static class Player
 				Input.PressKey(key);
 			}
 			for (int n = 0; n < count && !EngineLoop.quitRequested && (maxFrames < 0 || frames < maxFrames); n++, frames++)
+			{
 				EngineLoop.Step();
+				if (padControl != null) padControl.UpdateWithState(false);
+			}
 		}
 		return 0;
+	}
+
+	// `pad <InputControlType>`: a gamepad (plugged in on first use) presses that control for one frame; `pad detach` unplugs it.
+	static InputControl Pad(string control)
+	{
+		if (control == "detach")
+		{
+			if (pad != null) InputManager.DetachDevice(pad);
+			pad = null;
+			return null;
+		}
+		InputControlType type;
+		if (!Enum.TryParse(control, true, out type)) { Console.Error.WriteLine("Player: unknown pad control " + control); return null; }
+		if (pad == null)
+		{
+			pad = new InputDevice("Pad") { DeviceClass = InputDeviceClass.Controller, DeviceStyle = InputDeviceStyle.XboxOne };
+			InputManager.AttachDevice(pad);
+		}
+		InputControl padControl = pad.GetControl(type);
+		padControl.UpdateWithState(true);
+		return padControl;
 	}
 
 	static void ReadInput()
