@@ -129,7 +129,7 @@ public class CutsceneManager : MonoBehaviour {
     }
 
     /// <summary>
-    /// Returns milliseconds; e.g. 900 frames at framerateN 30 gives 30000.
+    /// Returns seconds: framerateN counts thousandths of a frame a second, so 900 frames at 30000 give 30.
     /// </summary>
     public float GetCutsceneDuration(){
 		// The ad branch skips the null checks.

@@ -8,10 +8,6 @@ using UFE3D;
 /// </summary>
 public class DebugActions : MonoBehaviour {
 
-	/// <summary>
-	/// Read and unsubscribed in OnDestroy, but never assigned in this class, so the handlers are
-	/// only hooked if something else sets it.
-	/// </summary>
 	private UFE ufe;
 	private bool initialized;
 	
@@ -46,6 +42,11 @@ public class DebugActions : MonoBehaviour {
 
 	// Use this for initialization
 	void Awake() {
+		ufe = FindObjectOfType<UFE>();
+		if (ufe) {
+			ufe.OnRoundBegins += Initialize;
+			ufe.OnOpponentAdded += OpponentAdded;
+		}
 	}
 	
 	// Update is called once per frame

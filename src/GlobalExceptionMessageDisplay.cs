@@ -8,6 +8,7 @@ internal class GlobalExceptionMessageDisplay : MonoBehaviour
     [RuntimeInitializeOnLoadMethod]
     private static void OnRuntimeMethodLoad()
     {
+        Application.logMessageReceived += Application_logMessageReceived;
     }
 
     /// <summary>

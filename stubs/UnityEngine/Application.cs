@@ -42,6 +42,13 @@ namespace UnityEngine
 		public static void Quit() { EngineLoop.quitRequestedFlag = true; }
 		public static void OpenURL(string url) { Debug.Log("OpenURL: " + url); }
 
+		// A fresh run starts with no log listeners.
+		internal static void ResetEvents()
+		{
+			logMessageReceived = null;
+			logMessageReceivedThreaded = null;
+		}
+
 		internal static void RaiseLog(string condition, string stackTrace, LogType type)
 		{
 			var threaded = logMessageReceivedThreaded;

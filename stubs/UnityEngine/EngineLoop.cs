@@ -125,6 +125,8 @@ namespace UnityEngine
 			Input.Reset();
 			Time.Reset();
 			PlayerPrefs.ClearCache();
+			Application.ResetEvents();
+			RuntimeInitialize.done = false;
 			quitRequestedFlag = quitSent = false;
 		}
 

@@ -143,6 +143,7 @@ namespace UnityEngine.SceneManagement
 			foreach (var root in scene.GetRootGameObjects()) Lifecycle.AwakenTree(root);
 			if (r.mode == LoadSceneMode.Single && activeSceneChanged != null) activeSceneChanged(old, scene);
 			if (sceneLoaded != null) sceneLoaded(scene, r.mode);
+			if (!RuntimeInitialize.done) RuntimeInitialize.Run();
 			if (r.op != null) r.op.Complete();
 		}
 	}
