@@ -143,4 +143,166 @@ public class MediaTests : EngineTest
 		Assert.Equal(Scenes.GamePlay, flow.currentScene);
 		Assert.True(exceptions.Count == 0, string.Join("\n", exceptions));
 	}
+
+	// The match engine's object as the fight scene holds it, its fight not started (a disabled UFE runs no frames), and the two fighters' infos.
+	static UFE BuildIdleFightEngine(Characters p1, Characters p2)
+	{
+		var ufe = new GameObject("UFE").AddComponent<UFE>();
+		ufe.enabled = false;
+		UFE.config = ScriptableObject.CreateInstance<GlobalInfo>();
+		UFE.config.player1Character = Fighter(p1, 1);
+		UFE.config.player2Character = Fighter(p2, 2);
+		return ufe;
+	}
+
+	static GutsCharacterInfo Fighter(Characters character, int playerNum)
+	{
+		var info = ScriptableObject.CreateInstance<GutsCharacterInfo>();
+		info.characterID = character;
+		info.playerNum = playerNum;
+		info.currentLifePoints = info.lifePoints;
+		return info;
+	}
+
+	static bool Sent(string category, string eventId)
+	{
+		return GameAnalyticsSDK.GameAnalytics.events.Any(e => e.category == category && e.eventId == eventId);
+	}
+
+	[Fact]
+	public void SignedAnalyticsSendTheStoryFightAsDesignAndProgressionEventsAndStopWhenUnsigned()
+	{
+		new GameObject("Analytics test").AddComponent<TestAnalytics>();
+		var flow = Singleton<FlowControl>.instance;
+		flow.gameMode = GameModeType.SinglePlayer_StoryMode;
+		flow.selectedCharP1 = Characters.Jack;
+		flow.storyModeSection = 10;
+		var ufe = BuildIdleFightEngine(Characters.Jack, Characters.Maromba);
+		EngineLoop.Step();
+		Assert.True(Sent("design", "dismembersTotal"));
+
+		flow.SignAnalyticsEvents();
+		ufe.FireGameBegins();
+		ufe.FireJump(UFE.config.player1Character);
+		flow.endingStoryMode = true;
+		ufe.FireGameEnds(UFE.config.player1Character, UFE.config.player2Character);
+		Assert.True(Sent("design", "1Fight:Story") && Sent("design", "Jack:Winner") && Sent("design", "Maromba:Loser") && Sent("design", "jump"));
+		Assert.True(Sent("progression", "Start:Jack") && Sent("progression", "Complete:Jack"));
+
+		int count = GameAnalyticsSDK.GameAnalytics.events.Count;
+		flow.UnsignAnalyticsEvents();
+		ufe.FireGameEnds(UFE.config.player1Character, UFE.config.player2Character);
+		Assert.Equal(count, GameAnalyticsSDK.GameAnalytics.events.Count);
+		Assert.True(exceptions.Count == 0, string.Join("\n", exceptions));
+	}
+
+	static UILabel Label(string name)
+	{
+		return new GameObject(name).AddComponent<UILabel>();
+	}
+
+	[Fact]
+	public void AFlawlessWinCompletesItsAchievementOnScreenInTheSaveAndOnSteam()
+	{
+		const string key = "ach_awr_FlawlessVictoryMatch";
+		SteamManager.SignInForTest(76561190000000001, "Tester");
+		new GameObject("SteamManager").AddComponent<SteamManager>();
+		var flow = Singleton<FlowControl>.instance;
+		flow.gameMode = GameModeType.Multiplayer_LocalVersus;
+		flow.currentStage = Stages.LastResort;
+		var ufe = BuildIdleFightEngine(Characters.Jack, Characters.Maromba);
+		var endGameObject = new GameObject("EndGame");
+		endGameObject.SetActive(false);
+		endGameObject.AddComponent<EndGameManager>().normalModeSelectables = new EndGameSelectables[0];
+		var hud = new GameObject("Achievements");
+		hud.SetActive(false);
+		var achievements = hud.AddComponent<AchievementManager>();
+		var popup = hud.AddComponent<UI_Achievements>();
+		hud.AddComponent<AudioUIAchievements>();
+		popup.achievementGameObject = new GameObject("Popup");
+		popup.achievementGameObject.SetActive(false);
+		popup.achievementAnim = popup.achievementGameObject.AddComponent<Animator>();
+		popup.titleLabel = Label("Title");
+		popup.descriptionLabel = Label("Description");
+		popup.fansLabel = Label("Fans");
+		popup.moneyLabel = Label("Money");
+		popup.achievSprite = new GameObject("Icon").AddComponent<UISprite>();
+		popup.popularityOldLabel = Label("OldLevel");
+		popup.popularityNewLabel = Label("NewLevel");
+		popup.actualFansLabel = Label("TotalFans");
+		popup.actualGoldLabel = Label("TotalGold");
+		popup.newTitleLabel = Label("NewTitle");
+		endGameObject.SetActive(true);
+		hud.SetActive(true);
+		EngineLoop.Step();
+
+		// The match ends with a flawless win for player 1; the end screen pays its awards.
+		ufe.FireGameEnds(UFE.config.player1Character, UFE.config.player2Character);
+		achievements.EndGameAwards();
+		Assert.True(popup.achievementGameObject.activeSelf);
+		Assert.Equal("icon_" + key, popup.achievSprite.spriteName);
+		Assert.Equal("1250", popup.fansLabel.text);
+		Assert.True(Posted("Play_ui_overall_achiev") && AkBankManager.loadedBanks.ContainsKey("ui_overall"));
+		Assert.Contains(key, Steamworks.SteamUserStats.storedAchievements);
+		Assert.Equal(new[] { "awr_PlayGameMode_Versus", "awr_Win", "awr_WinStage_LastResort", key }, achievements.GetAwardListP1().Select(a => a.key));
+		Assert.True(exceptions.Count == 0, string.Join("\n", exceptions));
+
+		// The next start of the game, by the same Steam user, reads them from the save.
+		EngineLoop.Reset();
+		new GameObject("SteamManager").AddComponent<SteamManager>();
+		Assert.True(Singleton<FlowControl>.instance.GetAchievementData(key));
+		Assert.True(Singleton<FlowControl>.instance.GetAwardtData("awr_WinStage_LastResort"));
+	}
+
+	[Fact]
+	public void TheDebugHotkeyCWith2FillsTheSecondFightersGutsBar()
+	{
+		Singleton<FlowControl>.instance.gameMode = GameModeType.SinglePlayer_IA;
+		var ufe = BuildIdleFightEngine(Characters.Jack, Characters.Maromba);
+		new GameObject("Debug").AddComponent<DebugActions>();
+		var opponent = new GameObject("Opponent").AddComponent<ControlsScript>();
+		opponent.myInfo = UFE.config.player2Character;
+		opponent.myInfo.maxGaugePoints = 500;
+		bool gaugeChanged = false;
+		ufe.OnGutsGaugeChange += () => gaugeChanged = true;
+		ufe.FireRoundBegins(1);
+		ufe.FireOpponentAdded(opponent);
+
+		Input.SetKey(KeyCode.C, true);
+		EngineLoop.Step();
+		Assert.Equal(0f, opponent.myInfo.currentGaugePoints);
+		Input.PressKey(KeyCode.Alpha2);
+		EngineLoop.Step();
+		Assert.Equal(500f, opponent.myInfo.currentGaugePoints);
+		Assert.True(gaugeChanged);
+		Assert.True(exceptions.Count == 0, string.Join("\n", exceptions));
+	}
+
+	[Fact]
+	public void GlobalExceptionMessageDisplayOpensOnceOnTheFirstExceptionLogged()
+	{
+		SceneManager.LoadScene("Credits");
+		EngineLoop.Step();
+		var display = typeof(FlowControl).Assembly.GetType("GlobalExceptionMessageDisplay");
+		Assert.Empty(Object.FindObjectsOfType(display));
+
+		Debug.LogException(new System.InvalidOperationException("first"));
+		Debug.LogException(new System.InvalidOperationException("second"));
+		Debug.LogError("not an exception");
+		var dialogs = Object.FindObjectsOfType(display);
+		Assert.Single(dialogs);
+		Assert.StartsWith("System.InvalidOperationException: first", (string)display.GetField("message", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialogs[0]));
+		Assert.Equal("DontDestroyOnLoad", ((Component)dialogs[0]).gameObject.scene.name);
+	}
+
+	[Fact]
+	public void TheLightRoomListsItsModels()
+	{
+		new GameObject("FbxList").AddComponent<FbxUiList>();
+		EngineLoop.Step();
+		var models = log.Where(line => line.EndsWith(".fbx")).Select(System.IO.Path.GetFileName).ToList();
+		Assert.Contains("Jack.fbx", models);
+		Assert.Equal(9, models.Count);
+		Assert.True(exceptions.Count == 0, string.Join("\n", exceptions));
+	}
 }

@@ -110,8 +110,13 @@ namespace UnityEngine
 		public static void Reset()
 		{
 			Lifecycle.suspended = 0;
-			foreach (var g in gameObjects.ToArray())
-				if (!g.destroyed && g.transform.parent == null) Lifecycle.Destroy(g);
+			// An OnDestroy may make new objects (a singleton asked for again); they go too, a few rounds at most.
+			for (int round = 0; round < 4; round++)
+			{
+				var roots = gameObjects.FindAll(g => !g.destroyed && g.transform.parent == null);
+				if (roots.Count == 0) break;
+				foreach (var g in roots) Lifecycle.Destroy(g);
+			}
 			foreach (var a in assets.ToArray()) if (!a.destroyed) Lifecycle.Destroy(a);
 			gameObjects.Clear();
 			components.Clear();
