@@ -13,14 +13,14 @@ public enum GameModeType
     Multiplayer_LocalVersus,
     Multiplayer_OnlineNormal,
     Multiplayer_OnlineRanked,
-    BaseTraining = SinglePlayer_Pratice,
-    LocalTraining = SinglePlayer_Pratice,
     Multiplayer_OnlineFriendly,
     SinglePlayer_Arcade,
     SinglePlayer_GutsWarmUp,
-    SinglePlayer_TrainingMode = SinglePlayer_Pratice,
     SinglePlayer_VSHost,
+    Unknown,
+    BaseTraining = SinglePlayer_Pratice,
+    LocalTraining = SinglePlayer_Pratice,
+    SinglePlayer_TrainingMode = SinglePlayer_Pratice,
     StoryMode = SinglePlayer_StoryMode,
-    TrainingRoomMirror = SinglePlayer_Pratice,
-    Unknown
+    TrainingRoomMirror = SinglePlayer_Pratice
 }

@@ -208,7 +208,7 @@ public class MediaTests : EngineTest
 		SteamManager.SignInForTest(76561190000000001, "Tester");
 		new GameObject("SteamManager").AddComponent<SteamManager>();
 		var flow = Singleton<FlowControl>.instance;
-		flow.gameMode = GameModeType.Multiplayer_LocalVersus;
+		flow.gameMode = GameModeType.SinglePlayer_VSHost;
 		flow.currentStage = Stages.LastResort;
 		var ufe = BuildIdleFightEngine(Characters.Jack, Characters.Maromba);
 		var endGameObject = new GameObject("EndGame");
@@ -236,7 +236,7 @@ public class MediaTests : EngineTest
 		hud.SetActive(true);
 		EngineLoop.Step();
 
-		// The match ends with a flawless win for player 1; the end screen pays its awards.
+		// A match against the host ends with a flawless win for player 1 (an offline mode: its awards are player 1's); the end screen pays them.
 		ufe.FireGameEnds(UFE.config.player1Character, UFE.config.player2Character);
 		achievements.EndGameAwards();
 		Assert.True(popup.achievementGameObject.activeSelf);
@@ -244,7 +244,7 @@ public class MediaTests : EngineTest
 		Assert.Equal("1250", popup.fansLabel.text);
 		Assert.True(Posted("Play_ui_overall_achiev") && AkBankManager.loadedBanks.ContainsKey("ui_overall"));
 		Assert.Contains(key, Steamworks.SteamUserStats.storedAchievements);
-		Assert.Equal(new[] { "awr_PlayGameMode_Versus", "awr_Win", "awr_WinStage_LastResort", key }, achievements.GetAwardListP1().Select(a => a.key));
+		Assert.Equal(new[] { "awr_PlayGameMode_Other", "awr_Win", "awr_WinStage_LastResort", key }, achievements.GetAwardListP1().Select(a => a.key));
 		Assert.True(exceptions.Count == 0, string.Join("\n", exceptions));
 
 		// The next start of the game, by the same Steam user, reads them from the save.
