@@ -21,6 +21,7 @@ public class MediaTests : EngineTest
 		AkSoundEngine.postedEvents.Clear();
 		AkSoundEngine.eventActions.Clear();
 		AkSoundEngine.states.Clear();
+		AkSoundEngine.switches.Clear();
 		AkBankManager.loadedBanks.Clear();
 		GameAnalyticsSDK.GameAnalytics.events.Clear();
 		SteamManager.SignOutForTest();
@@ -77,7 +78,7 @@ public class MediaTests : EngineTest
 	}
 
 	// What the story scene carries: the cutscene player with its two movie screens, the progression with its audio, the subtitles.
-	static StoryProgressionManager BuildStoryScene(out CutsceneManager cutscenes, out UnityEngine.UI.Text subtitle)
+	static void BuildStoryScene(out CutsceneManager cutscenes, out UnityEngine.UI.Text subtitle)
 	{
 		var cutsceneObject = new GameObject("Cutscenes");
 		cutscenes = cutsceneObject.AddComponent<CutsceneManager>();
@@ -101,7 +102,6 @@ public class MediaTests : EngineTest
 
 		storyObject.SetActive(true);
 		subtitlesObject.SetActive(true);
-		return story;
 	}
 
 	static int RunUntil(System.Func<bool> condition, int maxFrames)
@@ -136,7 +136,8 @@ public class MediaTests : EngineTest
 		Assert.Equal(CriMana.Player.Status.Stop, movie.status);
 		Assert.False(subtitle.gameObject.activeSelf);
 		Assert.True(RunUntil(() => Posted("Play_judge_vo_narration_story_jack"), 70) > 0);
-		Assert.Equal("judge_vo_narration_story_01_01", AkSoundEngine.switches.Values.Select(s => s.ContainsKey("judge_vo_narration_story_jack") ? s["judge_vo_narration_story_jack"] : null).First(v => v != null));
+		var narrator = AkSoundEngine.postedEvents.First(e => e.name == "Play_judge_vo_narration_story_jack").gameObject;
+		Assert.Equal("judge_vo_narration_story_01_01", AkSoundEngine.switches[narrator]["judge_vo_narration_story_jack"]);
 		Assert.True(AkBankManager.loadedBanks.ContainsKey("sm_vo_narration_story_jack"));
 
 		Assert.True(RunUntil(() => SceneManager.GetActiveScene().name == "Loading", 3 * 60) > 0);
