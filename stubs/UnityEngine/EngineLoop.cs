@@ -110,10 +110,13 @@ namespace UnityEngine
 		public static void Reset()
 		{
 			Lifecycle.suspended = 0;
-			// Objects made while others are torn down (a singleton asked for in OnDisable or OnDestroy) go too.
-			for (int pass = 0; pass < 3 && gameObjects.Exists(g => !g.destroyed); pass++)
-				foreach (var g in gameObjects.ToArray())
-					if (!g.destroyed && g.transform.parent == null) Lifecycle.Destroy(g);
+			// An OnDestroy may make new objects (a singleton asked for again); they go too, a few rounds at most.
+			for (int round = 0; round < 4; round++)
+			{
+				var roots = gameObjects.FindAll(g => !g.destroyed && g.transform.parent == null);
+				if (roots.Count == 0) break;
+				foreach (var g in roots) Lifecycle.Destroy(g);
+			}
 			foreach (var a in assets.ToArray()) if (!a.destroyed) Lifecycle.Destroy(a);
 			gameObjects.Clear();
 			components.Clear();
@@ -127,6 +130,8 @@ namespace UnityEngine
 			Input.Reset();
 			Time.Reset();
 			PlayerPrefs.ClearCache();
+			Application.ResetEvents();
+			RuntimeInitialize.done = false;
 			quitRequestedFlag = quitSent = false;
 		}
 
