@@ -1,5 +1,6 @@
 using Assets.Scripts.GameState.NetworkProtocol;
 using System;
+using System.Net;
 using System.Net.Sockets;
 using UnityEngine;
 
@@ -8,6 +9,7 @@ public class LanDiscoveryClient : MonoBehaviour {
 	protected UdpClient receiver;
 
 	public int remotePort = 19784;
+	public string serverAddress;
 
 	public void StartReceivingIP() {
 		try {
@@ -25,6 +27,9 @@ public class LanDiscoveryClient : MonoBehaviour {
 		if(receiver == null) {
 			return;
 		}
+		IPEndPoint server = null;
+		receiver.EndReceive(result, ref server);
+		serverAddress = server.Address.ToString();
 		// Arms the next receive, so listening goes on until receiver is null.
 		receiver.BeginReceive(new AsyncCallback(ReceiveData), null);
 	}

@@ -10,11 +10,13 @@ public class LanDiscoveryServer : MonoBehaviour {
 	public float timeBetweenBroadcasts = 5.0f;
 
 	public int remotePort = 19784;
+	// Where the announcements go: the LAN's broadcast address in a release; this machine in runs and tests.
+	public string broadcastAddress = "127.0.0.1";
 	protected int localPort = 1234;
 
 	protected virtual void Start() {
 		sender = new UdpClient(localPort, AddressFamily.InterNetwork);
-		IPEndPoint groupEP = new IPEndPoint(IPAddress.Broadcast, remotePort);
+		IPEndPoint groupEP = new IPEndPoint(IPAddress.Parse(broadcastAddress), remotePort);
 		// Connect sets the default destination, so Send needs no endpoint.
 		sender.Connect(groupEP);
 				
@@ -23,8 +25,8 @@ public class LanDiscoveryServer : MonoBehaviour {
 	}
 
 	protected virtual void SendData() {
-		// The payload is zero bytes.
-		var buffer = new byte[0];
+		// The payload is one byte: an empty datagram is never sent.
+		var buffer = new byte[1];
 		sender.Send(buffer, buffer.Length);
 	}
 }

@@ -110,6 +110,7 @@ namespace UnityEngine
 		public static void Reset()
 		{
 			Lifecycle.suspended = 0;
+			Networking.LoopbackTransport.Reset();
 			foreach (var g in gameObjects.ToArray())
 				if (!g.destroyed && g.transform.parent == null) Lifecycle.Destroy(g);
 			foreach (var a in assets.ToArray()) if (!a.destroyed) Lifecycle.Destroy(a);

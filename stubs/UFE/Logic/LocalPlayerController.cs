@@ -1,11 +1,13 @@
 // Stand-in for UFE's LocalPlayerController: the online player on this machine; each frame it reads the wrapped
 // human (or CPU) controller, keeps that as the input of the frame its delay away, sends the last frames' inputs to
-// the peer (InputBufferMessage) and gives the fight the inputs kept for the current frame.
+// the peer (InputBufferMessage) and gives the fight the inputs kept for the current frame. Once a frame has been
+// simulated it sends the hash of the state it left (FrameHashMessage), which the peer checks against its own.
 using System.Collections.Generic;
 
 public class LocalPlayerController : NetworkController
 {
 	const int resentFrames = 8;
+	long hashedFrame;
 
 	public override void DoUpdate()
 	{
@@ -22,6 +24,12 @@ public class LocalPlayerController : NetworkController
 			Send(target);
 		}
 		ApplyFrame(now);
+		if (hashedFrame != now)
+		{
+			hashedFrame = now;
+			Assets.Scripts.GameState.GameStateCollector state = ufe.GetSerializedGameState(now);
+			if (state != null) ufe.SendNetworkMessage(new FrameHashMessage(player, now, state.GetHashCode()));
+		}
 	}
 
 	void Send(long frame)

@@ -1,5 +1,6 @@
 // Stand-in for UFE's MultiplayerAPI: the connection service a fight talks through (server/client state, connection
-// events, sending a game network message); the forms below say how the messages travel.
+// events, sending a game network message, handing the opponent's messages to the fight's remote player); the forms below
+// say how the messages travel.
 using System;
 using UnityEngine;
 
@@ -33,4 +34,12 @@ public abstract class MultiplayerAPI : MonoBehaviour
 	protected void RaisePlayerConnectedToServer(NetworkPlayer player) { if (OnPlayerConnectedToServer != null) OnPlayerConnectedToServer(player); }
 	protected void RaisePlayerDisconnectedFromServer(NetworkPlayer player) { if (OnPlayerDisconnectedFromServer != null) OnPlayerDisconnectedFromServer(player); }
 	protected void RaiseServerStarted() { if (OnServerStarted != null) OnServerStarted(); }
+
+	// A message from the opponent goes to the fight's remote player.
+	protected void Deliver(byte[] message)
+	{
+		UFE ufe = FindObjectOfType<UFE>();
+		RemotePlayerController remote = ufe != null ? ufe.RemotePlayerController : null;
+		if (remote != null) remote.OnMessageReceived(message, default(NetworkMessageInfo));
+	}
 }

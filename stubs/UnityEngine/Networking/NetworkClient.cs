@@ -1,6 +1,8 @@
-// Stand-in for UNET's NetworkClient: connects to the server listening on a port of this machine; Connect and the other
-// messages reach its handlers on the next frame. A port nobody listens on ends in Disconnect with a Timeout error.
+// Stand-in for UNET's NetworkClient: connects over TCP to the server listening on a port of this machine (another Player's
+// or this one's); Connect reaches its handlers on the next frame. An address of another machine, or a port nobody listens
+// on, ends in Disconnect with a Timeout error.
 using System.Collections.Generic;
+using System.Net.Sockets;
 
 namespace UnityEngine.Networking
 {
@@ -28,16 +30,20 @@ namespace UnityEngine.Networking
 		{
 			Disconnect();
 			NetworkConnection conn = NewConnection(serverIp);
+			Socket socket = LoopbackTransport.IsLocal(serverIp) ? LoopbackTransport.Connect(serverPort) : null;
 			LoopbackTransport.Post(() =>
 			{
-				if (m_Connection != conn) return;
-				if (!NetworkServer.IsListening(serverIp, serverPort))
+				if (m_Connection != conn)
+				{
+					if (socket != null) socket.Close();
+					return;
+				}
+				if (socket == null)
 				{
 					conn.Closed(NetworkError.Timeout);
 					return;
 				}
-				NetworkConnection serverEnd = NetworkServer.Accept(conn, false);
-				serverEnd.InvokeEvent(MsgType.Connect);
+				conn.Attach(socket);
 				connected = true;
 				conn.InvokeEvent(MsgType.Connect);
 			});
@@ -48,7 +54,7 @@ namespace UnityEngine.Networking
 		{
 			Disconnect();
 			NetworkConnection conn = NewConnection("localServer");
-			NetworkServer.Accept(conn, true).InvokeEvent(MsgType.Connect);
+			NetworkServer.AcceptLocal(conn).InvokeEvent(MsgType.Connect);
 			LoopbackTransport.Post(() =>
 			{
 				if (m_Connection != conn || !conn.isConnected) return;

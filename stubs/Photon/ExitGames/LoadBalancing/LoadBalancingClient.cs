@@ -1,4 +1,4 @@
-// Stand-in for Photon LoadBalancing's LoadBalancingClient: a client of a Photon server kept in this process (the rooms are shared by the clients of this process). State changes are told at once; events (a member joined or left the room) and operation responses wait for Service.
+// Stand-in for Photon LoadBalancing's LoadBalancingClient: a client of the stand-in Photon server (RoomStore), whose rooms the Players of this machine share. State changes are told at once; operation responses wait for Service, which also looks at the room's members and tells a member that joined or left as an event.
 using System;
 using System.Collections.Generic;
 
@@ -12,8 +12,6 @@ namespace ExitGames.Client.Photon.LoadBalancing
 		const byte JoinOperationCode = 226;
 		const byte LeaveOperationCode = 254;
 		const short GameFullReturnCode = 32765;
-
-		public static readonly Dictionary<string, Room> rooms = new Dictionary<string, Room>();
 
 		public Action<EventData> OnEventAction;
 		public Action<ClientState> OnStateChangeAction;
@@ -52,21 +50,27 @@ namespace ExitGames.Client.Photon.LoadBalancing
 			if (!IsConnectedAndReady)
 				return false;
 			OpLeaveRoom();
-			Room room;
-			if (!rooms.TryGetValue(roomName, out room))
-				rooms[roomName] = room = new Room { Name = roomName, MaxPlayers = maxPlayers };
-			if (room.MaxPlayers > 0 && room.PlayerCount >= room.MaxPlayers)
+			var joined = RoomStore.Change(rooms =>
+			{
+				RoomStore.StoredRoom room;
+				if (!rooms.TryGetValue(roomName, out room))
+					rooms[roomName] = room = new RoomStore.StoredRoom { maxPlayers = maxPlayers };
+				if (room.maxPlayers > 0 && room.members.Count >= room.maxPlayers)
+					return null;
+				room.members.Add(new RoomStore.Member { actor = ++room.lastActor, process = RoomStore.process });
+				return room;
+			});
+			if (joined == null)
 			{
 				Respond(JoinOperationCode, GameFullReturnCode, "Game full");
 				return true;
 			}
-			actorNumber = ++room.lastActorNumber;
-			room.players.Add(this);
-			CurrentRoom = room;
+			actorNumber = joined.lastActor;
+			CurrentRoom = new Room { Name = roomName, MaxPlayers = joined.maxPlayers };
+			CurrentRoom.actors.AddRange(joined.members.ConvertAll(m => m.actor));
 			SetState(ClientState.Joined);
 			Respond(JoinOperationCode, 0, "Joined " + roomName);
-			foreach (var member in room.players)
-				member.Tell(JoinEventCode, actorNumber);
+			Tell(JoinEventCode, actorNumber);
 			return true;
 		}
 
@@ -82,8 +86,30 @@ namespace ExitGames.Client.Photon.LoadBalancing
 
 		public void Service()
 		{
+			LookAtRoom();
 			for (int n = pending.Count; n > 0 && pending.Count > 0; n--)
 				pending.Dequeue()();
+		}
+
+		// Members that came or went since the last look are told as join and leave events.
+		void LookAtRoom()
+		{
+			var room = CurrentRoom;
+			if (room == null)
+				return;
+			var now = RoomStore.Read(rooms =>
+			{
+				RoomStore.StoredRoom stored;
+				return rooms.TryGetValue(room.Name, out stored) ? stored.members.ConvertAll(m => m.actor) : new List<int>();
+			});
+			var left = room.actors.FindAll(a => !now.Contains(a));
+			var came = now.FindAll(a => !room.actors.Contains(a));
+			room.actors.Clear();
+			room.actors.AddRange(now);
+			foreach (var actor in left)
+				Tell(LeaveEventCode, actor);
+			foreach (var actor in came)
+				Tell(JoinEventCode, actor);
 		}
 
 		Room ExitRoom()
@@ -91,12 +117,12 @@ namespace ExitGames.Client.Photon.LoadBalancing
 			var room = CurrentRoom;
 			if (room == null)
 				return null;
-			room.players.Remove(this);
-			if (room.players.Count == 0)
-				rooms.Remove(room.Name);
+			RoomStore.Change(rooms =>
+			{
+				RoomStore.StoredRoom stored;
+				return rooms.TryGetValue(room.Name, out stored) && stored.members.RemoveAll(m => m.actor == actorNumber) > 0;
+			});
 			CurrentRoom = null;
-			foreach (var member in room.players)
-				member.Tell(LeaveEventCode, actorNumber);
 			return room;
 		}
 

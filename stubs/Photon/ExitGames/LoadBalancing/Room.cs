@@ -1,4 +1,5 @@
-// Stand-in for Photon LoadBalancing's Room: a room on the stand-in Photon server, with the clients in it.
+// Stand-in for Photon LoadBalancing's Room: a room on the stand-in Photon server (RoomStore), with the actor numbers of
+// the clients in it as this client last saw them.
 using System.Collections.Generic;
 
 namespace ExitGames.Client.Photon.LoadBalancing
@@ -7,12 +8,11 @@ namespace ExitGames.Client.Photon.LoadBalancing
 	{
 		public string Name;
 		public int MaxPlayers;
-		internal readonly List<LoadBalancingClient> players = new List<LoadBalancingClient>();
-		internal int lastActorNumber;
+		internal readonly List<int> actors = new List<int>();
 
 		public int PlayerCount
 		{
-			get { return players.Count; }
+			get { return actors.Count; }
 		}
 
 		public string ToStringFull()

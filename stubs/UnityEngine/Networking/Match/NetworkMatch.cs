@@ -1,8 +1,10 @@
-// Stand-in for UNET's NetworkMatch (the Unity matchmaking service): the matches are kept on this machine (this process
-// for now). Create, list, join, destroy and drop act on that store, and each callback comes on the next frame with the
-// outcome the store gives.
+// Stand-in for UNET's NetworkMatch (the Unity matchmaking service): the matches are kept on this machine (MatchStore), where
+// every Player sees them. Create, list, join, destroy and drop act on that store, and each callback comes on the next
+// frame with the outcome the store gives.
 using System;
 using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
 using System.Security.Cryptography;
 using UnityEngine.Networking.Types;
 
@@ -13,49 +15,28 @@ namespace UnityEngine.Networking.Match
 		public delegate void BasicResponseDelegate(bool success, string extendedInfo);
 		public delegate void DataResponseDelegate<T>(bool success, string extendedInfo, T responseData);
 
-		class StoredMatch
-		{
-			public NetworkID id;
-			public string name;
-			public uint size;
-			public bool advertise;
-			public string password;
-			public int elo;
-			public int domain;
-			public int port;
-			public NetworkAccessToken token;
-			public NodeID host;
-			public List<NodeID> members = new List<NodeID>();
-		}
-
-		static readonly List<StoredMatch> store = new List<StoredMatch>();
-		static ulong nextMatchId = 1;
-		static ushort nextNodeId = 1;
-
-		// The host's server listens on its NetworkManager's port (Unity's default 7777 without one).
-		int HostPort()
-		{
-			NetworkManager manager = GetComponent<NetworkManager>();
-			return manager != null ? manager.networkPort : 7777;
-		}
-
-		static StoredMatch Find(NetworkID netId, int domain)
-		{
-			return store.Find(m => m.id == netId && m.domain == domain);
-		}
-
-		static MatchInfo InfoFor(StoredMatch match, NodeID node)
+		static MatchInfo InfoFor(MatchStore.StoredMatch match, ushort node)
 		{
 			return new MatchInfo
 			{
 				address = "127.0.0.1",
 				port = match.port,
 				domain = match.domain,
-				networkId = match.id,
-				accessToken = match.token,
-				nodeId = node,
+				networkId = (NetworkID)match.id,
+				accessToken = new NetworkAccessToken(Convert.FromBase64String(match.token)),
+				nodeId = (NodeID)node,
 				usingRelay = false
 			};
+		}
+
+		// Several Players share this machine, so each match gets a free port of its own for its host's server.
+		static int FreePort()
+		{
+			TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+			probe.Start();
+			int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+			probe.Stop();
+			return port;
 		}
 
 		static void Answer<T>(DataResponseDelegate<T> callback, bool success, string extendedInfo, T data)
@@ -79,22 +60,26 @@ namespace UnityEngine.Networking.Match
 			byte[] token = new byte[64];
 			using (RandomNumberGenerator rng = RandomNumberGenerator.Create())
 				rng.GetBytes(token);
-			StoredMatch match = new StoredMatch
+			MatchInfo info = MatchStore.Change(store =>
 			{
-				id = (NetworkID)nextMatchId++,
-				name = matchName ?? "",
-				size = matchSize,
-				advertise = matchAdvertise,
-				password = matchPassword ?? "",
-				elo = eloScoreForMatch,
-				domain = requestDomain,
-				port = HostPort(),
-				token = new NetworkAccessToken(token),
-				host = (NodeID)nextNodeId++
-			};
-			match.members.Add(match.host);
-			store.Add(match);
-			Answer(callback, true, "", InfoFor(match, match.host));
+				MatchStore.StoredMatch match = new MatchStore.StoredMatch
+				{
+					id = store.nextMatchId++,
+					name = matchName ?? "",
+					size = matchSize,
+					advertise = matchAdvertise,
+					password = matchPassword ?? "",
+					elo = eloScoreForMatch,
+					domain = requestDomain,
+					port = FreePort(),
+					token = Convert.ToBase64String(token),
+					host = store.nextNodeId++
+				};
+				match.members.Add(new MatchStore.Member { node = match.host, process = MatchStore.process });
+				store.matches.Add(match);
+				return InfoFor(match, match.host);
+			});
+			Answer(callback, true, "", info);
 		}
 
 		public virtual void ListMatches(int startPageNumber, int resultPageSize, string matchNameFilter, bool filterOutPrivateMatchesFromResults,
@@ -102,7 +87,7 @@ namespace UnityEngine.Networking.Match
 		{
 			List<MatchInfoSnapshot> found = new List<MatchInfoSnapshot>();
 			int skip = Math.Max(0, startPageNumber) * resultPageSize;
-			foreach (StoredMatch match in store)
+			foreach (MatchStore.StoredMatch match in MatchStore.Change(store => store.matches))
 			{
 				if (match.domain != requestDomain || !match.advertise) continue;
 				if (filterOutPrivateMatchesFromResults && match.password.Length > 0) continue;
@@ -111,8 +96,8 @@ namespace UnityEngine.Networking.Match
 				if (found.Count >= resultPageSize) break;
 				found.Add(new MatchInfoSnapshot
 				{
-					networkId = match.id,
-					hostNodeId = match.host,
+					networkId = (NetworkID)match.id,
+					hostNodeId = (NodeID)match.host,
 					name = match.name,
 					averageEloScore = match.elo,
 					maxSize = (int)match.size,
@@ -126,34 +111,43 @@ namespace UnityEngine.Networking.Match
 		public virtual void JoinMatch(NetworkID netId, string matchPassword, string publicClientAddress, string privateClientAddress,
 			int eloScoreForClient, int requestDomain, DataResponseDelegate<MatchInfo> callback)
 		{
-			StoredMatch match = Find(netId, requestDomain);
-			if (match == null)
-				Answer(callback, false, "Match not found", (MatchInfo)null);
-			else if (match.password != (matchPassword ?? ""))
-				Answer(callback, false, "Wrong password", (MatchInfo)null);
-			else if (match.members.Count >= match.size)
-				Answer(callback, false, "Match is full", (MatchInfo)null);
-			else
+			string failure = null;
+			MatchInfo info = MatchStore.Change(store =>
 			{
-				NodeID node = (NodeID)nextNodeId++;
-				match.members.Add(node);
-				Answer(callback, true, "", InfoFor(match, node));
-			}
+				MatchStore.StoredMatch match = store.matches.Find(m => m.id == (ulong)netId && m.domain == requestDomain);
+				if (match == null)
+					failure = "Match not found";
+				else if (match.password != (matchPassword ?? ""))
+					failure = "Wrong password";
+				else if (match.members.Count >= match.size)
+					failure = "Match is full";
+				else
+				{
+					ushort node = store.nextNodeId++;
+					match.members.Add(new MatchStore.Member { node = node, process = MatchStore.process });
+					return InfoFor(match, node);
+				}
+				return null;
+			});
+			Answer(callback, failure == null, failure ?? "", info);
 		}
 
 		public virtual void DestroyMatch(NetworkID netId, int requestDomain, BasicResponseDelegate callback)
 		{
-			StoredMatch match = Find(netId, requestDomain);
-			if (match != null) store.Remove(match);
-			Answer(callback, match != null, match != null ? "" : "Match not found");
+			bool found = MatchStore.Change(store => store.matches.RemoveAll(m => m.id == (ulong)netId && m.domain == requestDomain) > 0);
+			Answer(callback, found, found ? "" : "Match not found");
 		}
 
 		// A member leaves the match; when the host leaves, the match goes.
 		public virtual void DropConnection(NetworkID netId, NodeID dropNodeId, int requestDomain, BasicResponseDelegate callback)
 		{
-			StoredMatch match = Find(netId, requestDomain);
-			bool dropped = match != null && match.members.Remove(dropNodeId);
-			if (dropped && dropNodeId == match.host) store.Remove(match);
+			bool dropped = MatchStore.Change(store =>
+			{
+				MatchStore.StoredMatch match = store.matches.Find(m => m.id == (ulong)netId && m.domain == requestDomain);
+				if (match == null || match.members.RemoveAll(m => m.node == (ushort)dropNodeId) == 0) return false;
+				if ((ushort)dropNodeId == match.host) store.matches.Remove(match);
+				return true;
+			});
 			Answer(callback, dropped, dropped ? "" : "Match member not found");
 		}
 	}
