@@ -83,7 +83,8 @@ public class FrameInput
 
     public override string ToString()
     {
-        StringBuilder sb = new StringBuilder("{");
+        // Square brackets: the frame log takes this text as a format string.
+        StringBuilder sb = new StringBuilder("[");
         for (int i = 0; i < entries.Length; i++)
         {
             if (i > 0)
@@ -92,6 +93,6 @@ public class FrameInput
             if (entries[i].button)
                 sb.Append(" pressed");
         }
-        return sb.Append('}').ToString();
+        return sb.Append(']').ToString();
     }
 }

@@ -1,11 +1,13 @@
 using System;
+using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.Networking;
 using UnityEngine.Networking.Match;
+using UnityEngine.Networking.NetworkSystem;
 using Xunit;
 
-// Online play: the game's matchmaking and messages between two Players over loopback sockets. The other Player is played
-// here by plain UNET calls (a matchmaker and a client or server of its own) in the same process.
+// Online play: the game's matchmaking, messages and fight between two Players over loopback sockets. The other Player
+// is played here by plain UNET calls (a matchmaker and a client or server of its own) in the same process.
 public class OnlineTests : EngineTest
 {
 	public OnlineTests()
@@ -30,8 +32,40 @@ public class OnlineTests : EngineTest
 		Assert.True(done(), "not reached in " + maxFrames + " frames");
 	}
 
+	static List<MatchInfoSnapshot> ListMatches(NetworkMatch matchmaker)
+	{
+		List<MatchInfoSnapshot> listed = null;
+		matchmaker.ListMatches(0, 20, "", false, 0, 0, (ok, info, matches) => listed = matches);
+		RunUntil(() => listed != null);
+		return listed;
+	}
+
+	// The game starts a quick match and hosts it; the other Player finds it in the list and connects to it.
+	static NetworkClient OtherPlayerJoins(MatchmakingController matchmaking)
+	{
+		bool setUp = false;
+		matchmaking.MatchSetupCompleted += () => setUp = true;
+		matchmaking.QuickMatch();
+		RunUntil(() => NetworkServer.active);
+		Assert.False(matchmaking.isClient);
+
+		PhotonMatchmaker otherMatchmaker = new GameObject("other Player").AddComponent<PhotonMatchmaker>();
+		MatchInfo joined = null;
+		otherMatchmaker.JoinMatch(ListMatches(otherMatchmaker)[0].networkId, "", "", "", 0, 0, (ok, info, match) => joined = match);
+		RunUntil(() => joined != null);
+		NetworkClient other = new NetworkClient();
+		other.Connect(joined.address, joined.port);
+		RunUntil(() => setUp && other.isConnected);
+		return other;
+	}
+
+	static void SendInGame(NetworkClient client, byte[] message)
+	{
+		client.Send(GutsMessageType.IN_GAME_MESSAGE, new InGameMessage { bytes = message, length = message.Length });
+	}
+
 	// The other Player hosts a quick match: it is listed on this machine, the game's quick match joins it and connects
-	// to its server over a socket.
+	// to its server over a socket, and both sit in the match's Photon room.
 	[Fact]
 	public void QuickMatchJoinsTheMatchAnotherPlayerHosts()
 	{
@@ -55,34 +89,37 @@ public class OnlineTests : EngineTest
 		Assert.Equal(2, matchmaking.photonMatchmaker.client.CurrentRoom.PlayerCount);
 	}
 
-	// The game hosts; the other Player joins its match over a socket. Accepting the match brings back the start of the
-	// character selection, the Player's info reaches the host's matchmaking as its opponent, and the host's
-	// character-selection handler passes a pick on to the Players.
+	// A Player who cancels the search takes its match off the machine's list, so nobody tries to join it.
+	[Fact]
+	public void CancellingTheSearchTakesTheMatchOffTheList()
+	{
+		MatchmakingController matchmaking = StartMatchmaking();
+		matchmaking.QuickMatch();
+		RunUntil(() => NetworkServer.active);
+		NetworkMatch otherMatchmaker = new GameObject("other Player").AddComponent<NetworkMatch>();
+		Assert.Single(ListMatches(otherMatchmaker));
+
+		matchmaking.Disconnect(false);
+
+		Assert.False(NetworkServer.active);
+		Assert.Empty(ListMatches(otherMatchmaker));
+	}
+
+	// Accepting the match brings back the start of the character selection, the other Player's info reaches the host's
+	// matchmaking as its opponent, the host's character-selection handler passes a pick on, and the other Player leaving
+	// is reported as a disconnection.
 	[Fact]
 	public void GameMessagesRoundTripBetweenTheHostAndTheJoiningPlayer()
 	{
 		MatchmakingController matchmaking = StartMatchmaking();
-		bool setUp = false;
-		matchmaking.MatchSetupCompleted += () => setUp = true;
-		matchmaking.QuickMatch();
-		RunUntil(() => NetworkServer.active);
-		Assert.False(matchmaking.isClient);
-
-		PhotonMatchmaker otherMatchmaker = new GameObject("other Player").AddComponent<PhotonMatchmaker>();
-		MatchInfo joined = null;
-		otherMatchmaker.ListMatches(0, 20, "", false, 0, 0, (ok, info, matches) =>
-			otherMatchmaker.JoinMatch(matches[0].networkId, "", "", "", 0, 0, (joinedOk, joinInfo, match) => joined = match));
-		RunUntil(() => joined != null);
-		NetworkClient other = new NetworkClient();
+		NetworkClient other = OtherPlayerJoins(matchmaking);
 		bool charSelectionStarted = false;
 		CharChooseMessage choice = null;
 		other.RegisterHandler(GutsMessageType.START_CHAR_SELECTION, msg => charSelectionStarted = true);
 		other.RegisterHandler(GutsMessageType.PLAYER_INFO, msg => { });
 		other.RegisterHandler(GutsMessageType.CHARACTER_SELECTED, msg => choice = msg.ReadMessage<CharChooseMessage>());
-		other.Connect(joined.address, joined.port);
-		RunUntil(() => setUp && other.isConnected);
 
-		other.Send(GutsMessageType.MATCH_ACCEPTED, new UnityEngine.Networking.NetworkSystem.EmptyMessage());
+		other.Send(GutsMessageType.MATCH_ACCEPTED, new EmptyMessage());
 		RunUntil(() => charSelectionStarted);
 		NetworkingClientMessageController.Instance.SendMatchAccepted();
 		RunUntil(() => matchmaking.isConnected);
@@ -99,6 +136,61 @@ public class OnlineTests : EngineTest
 		Assert.Equal(1, choice.player);
 		Assert.Equal(4, choice.index);
 		Assert.True(choice.choosing);
+
+		OpponentDisconnectReason? reason = null;
+		matchmaking.OnOpponentDisconnected += (why, confirm) => reason = why;
+		other.Disconnect();
+		RunUntil(() => reason != null);
+		Assert.Equal(OpponentDisconnectReason.Disconnected, reason);
+	}
+
+	// The online fight sends each frame's state hash to the other Player, whose inputs it waits for. While the hashes
+	// agree the fight goes on; when the other Player's hash of a frame differs, this side sends its field hashes of that
+	// frame, reports the desync and stops. (No character data here: the fight runs without fighters.)
+	[Fact]
+	public void OnlineFightReportsADesyncWhenTheOtherPlayersStateDiffers()
+	{
+		MatchmakingController matchmaking = StartMatchmaking();
+		NetworkClient other = OtherPlayerJoins(matchmaking);
+		const long differingFrame = 20;
+		long lastHashedFrame = -1;
+		FrameDetailedHashMessage details = null;
+		other.RegisterHandler(GutsMessageType.IN_GAME_MESSAGE, msg =>
+		{
+			byte[] bytes = msg.ReadMessage<InGameMessage>().bytes;
+			if (bytes[0] == (byte)NetworkMessageType.FrameHash)
+			{
+				FrameHashMessage hash = new FrameHashMessage(bytes);
+				lastHashedFrame = hash.CurrentFrame;
+				int answer = hash.CurrentFrame == differingFrame ? hash.Data + 1 : hash.Data;
+				SendInGame(other, new FrameHashMessage(2, hash.CurrentFrame, answer).Serialize());
+			}
+			else if (bytes[0] == (byte)NetworkMessageType.FrameHashDetailed)
+				details = new FrameDetailedHashMessage(bytes);
+		});
+		FrameInput[] noInput = new FrameInput[200];
+		for (int i = 0; i < noInput.Length; i++) noInput[i] = new FrameInput(new Dictionary<InputReferences, InputEvents>());
+		SendInGame(other, new InputBufferMessage(2, 199, noInput, 199, 199).Serialize());
+		OpponentDisconnectReason? reason = null;
+		matchmaking.OnOpponentDisconnected += (why, confirm) => reason = why;
+
+		Singleton<FlowControl>.instance.gameMode = GameModeType.Multiplayer_OnlineNormal;
+		UFE ufe = new GameObject("UFE").AddComponent<UFE>();
+		ufe.UFE_Config = ScriptableObject.CreateInstance<GlobalInfo>();
+		RunUntil(() => ufe.multiplayerAPI is MatchmakingMultiplayerAPI);
+		ufe.OnFixedUpdate += () => { };
+		ufe.FireGameBegins();
+		RunUntil(() => lastHashedFrame == differingFrame - 1);
+		Assert.False(matchmaking.DidDesync);
+
+		RunUntil(() => details != null);
+		Assert.True(matchmaking.DidDesync);
+		Assert.Equal(OpponentDisconnectReason.Desync, reason);
+		Assert.Equal(differingFrame, details.CurrentFrame);
+		Assert.Equal(differingFrame - 1, details.Data["ufe.currentNetworkFrame"]);
+		long stoppedAt = ufe.currentNetworkFrame;
+		EngineLoop.Run(10);
+		Assert.Equal(stoppedAt, ufe.currentNetworkFrame);
 	}
 
 	// A Player hosting a direct game announces itself on this machine; the other finds its address and joins it.
