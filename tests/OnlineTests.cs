@@ -4,6 +4,7 @@ using UnityEngine;
 using UnityEngine.Networking;
 using UnityEngine.Networking.Match;
 using UnityEngine.Networking.NetworkSystem;
+using Steamworks;
 using Xunit;
 
 // Online play: the game's matchmaking, messages and fight between two Players over loopback sockets. The other Player
@@ -103,6 +104,44 @@ public class OnlineTests : EngineTest
 
 		Assert.False(NetworkServer.active);
 		Assert.Empty(ListMatches(otherMatchmaker));
+	}
+
+	// A friendly match by invitation: the game makes a Steam lobby for it and writes the match's name there; the invited
+	// friend reads the name, finds the match by it and joins, and the game then leaves the lobby.
+	[Fact]
+	public void FriendlyMatchPublishesItsNameInALobbyTheFriendJoinsBy()
+	{
+		SteamManager.SignInForTest(76561198000000001, "Host");
+		try
+		{
+			MatchmakingController matchmaking = StartMatchmaking();
+			bool setUp = false;
+			matchmaking.MatchSetupCompleted += () => setUp = true;
+			matchmaking.CreateFriendlyMatch();
+			RunUntil(() => NetworkServer.active && SteamMatchmaking.lobbies.Count == 1);
+			ulong lobby = new List<ulong>(SteamMatchmaking.lobbies.Keys)[0];
+			RunUntil(() => SteamMatchmaking.GetLobbyData(new CSteamID(lobby), "matchName") != "");
+			string matchName = SteamMatchmaking.GetLobbyData(new CSteamID(lobby), "matchName");
+
+			PhotonMatchmaker friendMatchmaker = new GameObject("friend").AddComponent<PhotonMatchmaker>();
+			List<MatchInfoSnapshot> found = null;
+			friendMatchmaker.ListMatches(0, 20, matchName, false, 0, 0, (ok, info, matches) => found = matches);
+			RunUntil(() => found != null);
+			MatchInfo joined = null;
+			friendMatchmaker.JoinMatch(Assert.Single(found).networkId, "", "", "", 0, 0, (ok, info, match) => joined = match);
+			RunUntil(() => joined != null);
+			new NetworkClient().Connect(joined.address, joined.port);
+			RunUntil(() => setUp);
+
+			Assert.True(matchName.Length < 10);
+			Assert.Empty(SteamMatchmaking.lobbies);
+		}
+		finally
+		{
+			SteamManager.SignOutForTest();
+			PlayFab.PlayFabClientAPI.loggedIn = null;
+			PlayFab.PlayFabClientAPI.accounts.Clear();
+		}
 	}
 
 	// Accepting the match brings back the start of the character selection, the other Player's info reaches the host's

@@ -1,7 +1,8 @@
 // Stand-in for UFE's MatchmakingMultiplayerAPI: the online form of MultiplayerAPI over the game's matchmaking
 // (MatchmakingController), which makes and ends the connection: the host is the server, the Player who joined the client.
 // A game network message goes to the opponent as an InGameMessage over UNET; the opponent's InGameMessages, which
-// MatchmakingController collects, are handed to the fight's remote player each frame, and tell it the opponent is alive.
+// MatchmakingController collects, are handed to the fight's remote player each frame, and tell it the opponent is alive
+// (but for a desynced match, which stays stopped).
 using UnityEngine;
 using UnityEngine.Networking;
 
@@ -55,7 +56,7 @@ public class MatchmakingMultiplayerAPI : MultiplayerAPI
 		if (Matchmaking == null || Matchmaking.InGameMessagesList.Count == 0) return;
 		InGameMessage[] arrived = Matchmaking.InGameMessagesList.ToArray();
 		Matchmaking.InGameMessagesList.Clear();
-		Matchmaking.OpponentIsAlive();
+		if (!Matchmaking.DidDesync) Matchmaking.OpponentIsAlive();
 		foreach (InGameMessage inGame in arrived)
 			Deliver(inGame.bytes);
 	}
