@@ -110,6 +110,7 @@ namespace UnityEngine
 		public static void Reset()
 		{
 			Lifecycle.suspended = 0;
+			Networking.LoopbackTransport.Reset();
 			// An OnDestroy may make new objects (a singleton asked for again); they go too, a few rounds at most.
 			for (int round = 0; round < 4; round++)
 			{

@@ -1,0 +1,267 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.Networking;
+using UnityEngine.Networking.Match;
+using UnityEngine.Networking.NetworkSystem;
+using Steamworks;
+using Xunit;
+
+// Online play: the game's matchmaking, messages and fight between two Players over loopback sockets. The other Player
+// is played here by plain UNET calls (a matchmaker and a client or server of its own) in the same process.
+public class OnlineTests : EngineTest
+{
+	public OnlineTests()
+	{
+		Environment.SetEnvironmentVariable("MATCHMAKING_PATH", dataPath);
+	}
+
+	static MatchmakingController StartMatchmaking()
+	{
+		GameObject online = new GameObject("Online");
+		online.AddComponent<GutsNetworkManager>();
+		online.AddComponent<PlayFabCommunicationController>();
+		MatchmakingController matchmaking = online.AddComponent<MatchmakingController>();
+		online.AddComponent<NetworkingClientMessageController>();
+		return matchmaking;
+	}
+
+	static void RunUntil(Func<bool> done, int maxFrames = 600)
+	{
+		for (int i = 0; i < maxFrames && !done(); i++)
+			EngineLoop.Step();
+		Assert.True(done(), "not reached in " + maxFrames + " frames");
+	}
+
+	static List<MatchInfoSnapshot> ListMatches(NetworkMatch matchmaker)
+	{
+		List<MatchInfoSnapshot> listed = null;
+		matchmaker.ListMatches(0, 20, "", false, 0, 0, (ok, info, matches) => listed = matches);
+		RunUntil(() => listed != null);
+		return listed;
+	}
+
+	// The game starts a quick match and hosts it; the other Player finds it in the list and connects to it.
+	static NetworkClient OtherPlayerJoins(MatchmakingController matchmaking)
+	{
+		bool setUp = false;
+		matchmaking.MatchSetupCompleted += () => setUp = true;
+		matchmaking.QuickMatch();
+		RunUntil(() => NetworkServer.active);
+		Assert.False(matchmaking.isClient);
+
+		PhotonMatchmaker otherMatchmaker = new GameObject("other Player").AddComponent<PhotonMatchmaker>();
+		MatchInfo joined = null;
+		otherMatchmaker.JoinMatch(ListMatches(otherMatchmaker)[0].networkId, "", "", "", 0, 0, (ok, info, match) => joined = match);
+		RunUntil(() => joined != null);
+		NetworkClient other = new NetworkClient();
+		other.Connect(joined.address, joined.port);
+		RunUntil(() => setUp && other.isConnected);
+		return other;
+	}
+
+	static void SendInGame(NetworkClient client, byte[] message)
+	{
+		client.Send(GutsMessageType.IN_GAME_MESSAGE, new InGameMessage { bytes = message, length = message.Length });
+	}
+
+	// The other Player hosts a quick match: it is listed on this machine, the game's quick match joins it and connects
+	// to its server over a socket, and both sit in the match's Photon room.
+	[Fact]
+	public void QuickMatchJoinsTheMatchAnotherPlayerHosts()
+	{
+		PhotonMatchmaker otherMatchmaker = new GameObject("other Player").AddComponent<PhotonMatchmaker>();
+		MatchInfo hosted = null;
+		otherMatchmaker.CreateMatch("", 2, true, "", "", "", 0, 0, (ok, info, match) => hosted = match);
+		RunUntil(() => hosted != null);
+		Assert.True(NetworkServer.Listen(hosted.port));
+		NetworkConnection joined = null;
+		NetworkServer.RegisterHandler(MsgType.Connect, msg => joined = msg.conn);
+
+		MatchmakingController matchmaking = StartMatchmaking();
+		bool setUp = false;
+		matchmaking.MatchSetupCompleted += () => setUp = true;
+		matchmaking.QuickMatch();
+		RunUntil(() => setUp);
+
+		Assert.True(matchmaking.isClient);
+		Assert.Equal(hosted.networkId, matchmaking.currentMatchInfo.networkId);
+		Assert.NotNull(joined);
+		Assert.Equal(2, matchmaking.photonMatchmaker.client.CurrentRoom.PlayerCount);
+	}
+
+	// A Player who cancels the search takes its match off the machine's list, so nobody tries to join it.
+	[Fact]
+	public void CancellingTheSearchTakesTheMatchOffTheList()
+	{
+		MatchmakingController matchmaking = StartMatchmaking();
+		matchmaking.QuickMatch();
+		RunUntil(() => NetworkServer.active);
+		NetworkMatch otherMatchmaker = new GameObject("other Player").AddComponent<NetworkMatch>();
+		Assert.Single(ListMatches(otherMatchmaker));
+
+		matchmaking.Disconnect(false);
+
+		Assert.False(NetworkServer.active);
+		Assert.Empty(ListMatches(otherMatchmaker));
+	}
+
+	// A friendly match by invitation: the game makes a Steam lobby for it and writes the match's name there; the invited
+	// friend reads the name, finds the match by it and joins, and the game then leaves the lobby.
+	[Fact]
+	public void FriendlyMatchPublishesItsNameInALobbyTheFriendJoinsBy()
+	{
+		SteamManager.SignInForTest(76561198000000001, "Host");
+		try
+		{
+			MatchmakingController matchmaking = StartMatchmaking();
+			bool setUp = false;
+			matchmaking.MatchSetupCompleted += () => setUp = true;
+			matchmaking.CreateFriendlyMatch();
+			RunUntil(() => NetworkServer.active && SteamMatchmaking.lobbies.Count == 1);
+			ulong lobby = new List<ulong>(SteamMatchmaking.lobbies.Keys)[0];
+			RunUntil(() => SteamMatchmaking.GetLobbyData(new CSteamID(lobby), "matchName") != "");
+			string matchName = SteamMatchmaking.GetLobbyData(new CSteamID(lobby), "matchName");
+
+			PhotonMatchmaker friendMatchmaker = new GameObject("friend").AddComponent<PhotonMatchmaker>();
+			List<MatchInfoSnapshot> found = null;
+			friendMatchmaker.ListMatches(0, 20, matchName, false, 0, 0, (ok, info, matches) => found = matches);
+			RunUntil(() => found != null);
+			MatchInfo joined = null;
+			friendMatchmaker.JoinMatch(Assert.Single(found).networkId, "", "", "", 0, 0, (ok, info, match) => joined = match);
+			RunUntil(() => joined != null);
+			new NetworkClient().Connect(joined.address, joined.port);
+			RunUntil(() => setUp);
+
+			Assert.True(matchName.Length < 10);
+			Assert.Empty(SteamMatchmaking.lobbies);
+		}
+		finally
+		{
+			SteamManager.SignOutForTest();
+			PlayFab.PlayFabClientAPI.loggedIn = null;
+			PlayFab.PlayFabClientAPI.accounts.Clear();
+		}
+	}
+
+	// Accepting the match brings back the start of the character selection, the other Player's info reaches the host's
+	// matchmaking as its opponent, the host's character-selection handler passes a pick on, and the other Player leaving
+	// is reported as a disconnection.
+	[Fact]
+	public void GameMessagesRoundTripBetweenTheHostAndTheJoiningPlayer()
+	{
+		MatchmakingController matchmaking = StartMatchmaking();
+		NetworkClient other = OtherPlayerJoins(matchmaking);
+		bool charSelectionStarted = false;
+		CharChooseMessage choice = null;
+		other.RegisterHandler(GutsMessageType.START_CHAR_SELECTION, msg => charSelectionStarted = true);
+		other.RegisterHandler(GutsMessageType.PLAYER_INFO, msg => { });
+		other.RegisterHandler(GutsMessageType.CHARACTER_SELECTED, msg => choice = msg.ReadMessage<CharChooseMessage>());
+
+		other.Send(GutsMessageType.MATCH_ACCEPTED, new EmptyMessage());
+		RunUntil(() => charSelectionStarted);
+		NetworkingClientMessageController.Instance.SendMatchAccepted();
+		RunUntil(() => matchmaking.isConnected);
+
+		bool opponentKnown = false;
+		matchmaking.OnReceivedOponnentInfo += () => opponentKnown = true;
+		other.Send(GutsMessageType.PLAYER_INFO, new PlayerInfoMessage { player = new NetworkingPlayer { nickName = "Rival", victories = 3, isClient = true } });
+		RunUntil(() => opponentKnown);
+		Assert.Equal("Rival", matchmaking.opponent.nickName);
+		Assert.Equal(3, matchmaking.opponent.victories);
+
+		other.Send(GutsMessageType.CHARACTER_SELECTED, new CharChooseMessage { player = 1, index = 4, choosing = true });
+		RunUntil(() => choice != null);
+		Assert.Equal(1, choice.player);
+		Assert.Equal(4, choice.index);
+		Assert.True(choice.choosing);
+
+		OpponentDisconnectReason? reason = null;
+		matchmaking.OnOpponentDisconnected += (why, confirm) => reason = why;
+		other.Disconnect();
+		RunUntil(() => reason != null);
+		Assert.Equal(OpponentDisconnectReason.Disconnected, reason);
+	}
+
+	// The online fight sends each frame's state hash to the other Player, whose inputs it waits for. While the hashes
+	// agree the fight goes on; when the other Player's hash of a frame differs, this side sends its field hashes of that
+	// frame, reports the desync and stops. (No character data here: the fight runs without fighters.)
+	[Fact]
+	public void OnlineFightReportsADesyncWhenTheOtherPlayersStateDiffers()
+	{
+		MatchmakingController matchmaking = StartMatchmaking();
+		NetworkClient other = OtherPlayerJoins(matchmaking);
+		const long differingFrame = 20;
+		long lastHashedFrame = -1;
+		FrameDetailedHashMessage details = null;
+		other.RegisterHandler(GutsMessageType.IN_GAME_MESSAGE, msg =>
+		{
+			byte[] bytes = msg.ReadMessage<InGameMessage>().bytes;
+			if (bytes[0] == (byte)NetworkMessageType.FrameHash)
+			{
+				FrameHashMessage hash = new FrameHashMessage(bytes);
+				lastHashedFrame = hash.CurrentFrame;
+				int answer = hash.CurrentFrame == differingFrame ? hash.Data + 1 : hash.Data;
+				SendInGame(other, new FrameHashMessage(2, hash.CurrentFrame, answer).Serialize());
+			}
+			else if (bytes[0] == (byte)NetworkMessageType.FrameHashDetailed)
+				details = new FrameDetailedHashMessage(bytes);
+		});
+		FrameInput[] noInput = new FrameInput[200];
+		for (int i = 0; i < noInput.Length; i++) noInput[i] = new FrameInput(new Dictionary<InputReferences, InputEvents>());
+		SendInGame(other, new InputBufferMessage(2, 199, noInput, 199, 199).Serialize());
+		OpponentDisconnectReason? reason = null;
+		matchmaking.OnOpponentDisconnected += (why, confirm) => reason = why;
+
+		Singleton<FlowControl>.instance.gameMode = GameModeType.Multiplayer_OnlineNormal;
+		UFE ufe = new GameObject("UFE").AddComponent<UFE>();
+		ufe.UFE_Config = ScriptableObject.CreateInstance<GlobalInfo>();
+		RunUntil(() => ufe.multiplayerAPI is MatchmakingMultiplayerAPI);
+		ufe.OnFixedUpdate += () => { };
+		ufe.FireGameBegins();
+		RunUntil(() => lastHashedFrame == differingFrame - 1);
+		Assert.False(matchmaking.DidDesync);
+
+		RunUntil(() => details != null);
+		Assert.True(matchmaking.DidDesync);
+		Assert.Equal(OpponentDisconnectReason.Desync, reason);
+		Assert.Equal(differingFrame, details.CurrentFrame);
+		Assert.Equal(differingFrame - 1, details.Data["ufe.currentNetworkFrame"]);
+		long stoppedAt = ufe.currentNetworkFrame;
+		EngineLoop.Run(10);
+		Assert.Equal(stoppedAt, ufe.currentNetworkFrame);
+	}
+
+	// A Player hosting a direct game announces itself on this machine; the other finds its address and joins it.
+	[Fact]
+	public void LanDiscoveryFindsTheHostAndDirectPlayJoinsIt()
+	{
+		GlobalInfo config = ScriptableObject.CreateInstance<GlobalInfo>();
+		System.Net.Sockets.TcpListener probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+		probe.Start();
+		config.networkOptions.port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+		probe.Stop();
+
+		GameObject hostObject = new GameObject("host");
+		NetworkManager host = hostObject.AddComponent<NetworkManager>();
+		host.InitializeNetwork(config);
+		host.Host();
+		hostObject.AddComponent<LanDiscoveryServer>();
+
+		LanDiscoveryClient discovery = new GameObject("discovery").AddComponent<LanDiscoveryClient>();
+		discovery.StartReceivingIP();
+		for (int i = 0; i < 2000 && discovery.serverAddress == null; i++)
+		{
+			EngineLoop.Step();
+			System.Threading.Thread.Sleep(1);
+		}
+		Assert.Equal("127.0.0.1", discovery.serverAddress);
+
+		NetworkManager joining = new GameObject("joining").AddComponent<NetworkManager>();
+		joining.InitializeNetwork(config);
+		joining.Join(discovery.serverAddress);
+		RunUntil(() => host.networkPlayerIndex == 1 && joining.networkPlayerIndex == 2);
+		Assert.True(host.NetworkMultiplayerApi.IsServer());
+		Assert.True(joining.NetworkMultiplayerApi.IsConnected());
+	}
+}
