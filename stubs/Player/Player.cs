@@ -17,6 +17,8 @@ public static class Player
 		for (int i = 0; i + 1 < args.Length; i++)
 			if (args[i] == "--frames") maxFrames = int.Parse(args[i + 1]);
 		bool piped = Console.IsInputRedirected;
+		// Typed input, or --realtime, runs at 60 frames a second (two Players playing each other need it).
+		bool realtime = !piped || Array.IndexOf(args, "--realtime") >= 0;
 		new Thread(ReadInput) { IsBackground = true }.Start();
 
 		SceneTable.Register();
@@ -35,7 +37,7 @@ public static class Player
 			if (line == null)
 			{
 				if (!inputOpen && maxFrames < 0) break;
-				if (!piped) Thread.Sleep(16);
+				if (realtime) Thread.Sleep(16);
 				EngineLoop.Step();
 				frames++;
 				continue;
@@ -61,6 +63,7 @@ public static class Player
 			}
 			for (int n = 0; n < count && !EngineLoop.quitRequested && (maxFrames < 0 || frames < maxFrames); n++, frames++)
 			{
+				if (realtime) Thread.Sleep(16);
 				EngineLoop.Step();
 				if (padControl != null) padControl.UpdateWithState(false);
 			}
