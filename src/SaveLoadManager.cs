@@ -45,10 +45,15 @@ public class SaveLoadManager : ScriptableObject
 					}
 					break;
 				}
-				catch(Exception) {
+				catch(IOException) {
 					Debug.Log("Data load failed, retrying...");
 					Thread.Sleep(500);
 					continue;
+				}
+				catch(Exception) {
+					// A file that cannot be read as a save (corrupt) is not retried: it loads as none.
+					loadedgutsData = null;
+					break;
 				}
 			}
 		}));
@@ -104,10 +109,15 @@ public class SaveLoadManager : ScriptableObject
 					}
 					break;
 				}
-				catch(Exception) {
+				catch(IOException) {
 					Debug.Log("Data load failed, retrying...");
 					Thread.Sleep(500);
 					continue;
+				}
+				catch(Exception) {
+					// A file that cannot be read as a save (corrupt) is not retried: it loads as none.
+					loadedgutsData = null;
+					break;
 				}
 			}
 		}));
