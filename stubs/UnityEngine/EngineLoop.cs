@@ -18,6 +18,10 @@ namespace UnityEngine
 
 		public static bool quitRequested { get { return quitRequestedFlag; } }
 
+		// A host that runs the game inside its own process, as Unity's editor does (the tests), sets this:
+		// Application.isEditor then answers true, and the game leaves the process alive where a build ends it.
+		public static bool hostIsEditor;
+
 		public static void Run(int frames)
 		{
 			for (int i = 0; i < frames; i++) Step();
@@ -125,6 +129,9 @@ namespace UnityEngine
 			Input.Reset();
 			Time.Reset();
 			PlayerPrefs.ClearCache();
+			Screen.Reset();
+			QualitySettings.Reset();
+			RenderSettings.Reset();
 			quitRequestedFlag = quitSent = false;
 		}
 

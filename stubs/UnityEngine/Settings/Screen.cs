@@ -33,6 +33,12 @@ namespace UnityEngine
 			get { return fullScreen ? new Resolution { width = width, height = height, refreshRate = desktop.refreshRate } : desktop; }
 		}
 
+		// A new start of the engine (EngineLoop.Reset) opens on the desktop's mode again.
+		internal static void Reset()
+		{
+			SetResolution(desktop.width, desktop.height, true);
+		}
+
 		public static void SetResolution(int width, int height, bool fullscreen)
 		{
 			Screen.width = width;
