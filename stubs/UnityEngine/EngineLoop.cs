@@ -114,8 +114,11 @@ namespace UnityEngine
 		public static void Reset()
 		{
 			Lifecycle.suspended = 0;
-			foreach (var g in gameObjects.ToArray())
-				if (!g.destroyed && g.transform.parent == null) Lifecycle.Destroy(g);
+			// A script's OnDisable/OnDestroy may create objects while the others go (a singleton asked for again):
+			// those go too, a few rounds at most.
+			for (int round = 0; round < 4 && gameObjects.Exists(g => !g.destroyed); round++)
+				foreach (var g in gameObjects.ToArray())
+					if (!g.destroyed && g.transform.parent == null) Lifecycle.Destroy(g);
 			foreach (var a in assets.ToArray()) if (!a.destroyed) Lifecycle.Destroy(a);
 			gameObjects.Clear();
 			components.Clear();
