@@ -114,9 +114,8 @@ namespace UnityEngine
 		public static void Reset()
 		{
 			Lifecycle.suspended = 0;
-			// A script's OnDisable/OnDestroy may create objects while the others go (a singleton asked for again):
-			// those go too, a few rounds at most.
-			for (int round = 0; round < 4 && gameObjects.Exists(g => !g.destroyed); round++)
+			// Objects made while others are torn down (a singleton asked for in OnDisable or OnDestroy) go too.
+			for (int pass = 0; pass < 3 && gameObjects.Exists(g => !g.destroyed); pass++)
 				foreach (var g in gameObjects.ToArray())
 					if (!g.destroyed && g.transform.parent == null) Lifecycle.Destroy(g);
 			foreach (var a in assets.ToArray()) if (!a.destroyed) Lifecycle.Destroy(a);
