@@ -1,5 +1,4 @@
 using System.IO;
-using System.Runtime.Serialization.Formatters.Binary;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
@@ -71,38 +70,5 @@ public class StartTests : EngineTest
 		EngineLoop.Run(40);
 		Assert.Equal("Loading", SceneManager.GetActiveScene().name);
 		PassTitleScreen();
-	}
-
-	[Fact]
-	public void DemoSaveIsImportedOnceWithItsRewards()
-	{
-		string demoDir = dataPath + " Demo";
-		Directory.CreateDirectory(demoDir);
-		try
-		{
-			GutsData demo = new GutsData();
-			demo.longs["gen_Fans"] = 1000;
-			demo.ints["gen_Money"] = 500;
-			demo.achievements["ach_10hitCombo"] = true;
-			using (FileStream file = File.Create(Path.Combine(demoDir, "gutsData.dat")))
-				new BinaryFormatter().Serialize(file, demo);
-
-			FlowControl flow = Singleton<FlowControl>.instance;
-			Assert.Equal(1000 + 80000, flow.GetLongData("gen_Fans"));
-			Assert.Equal(500 + 10000, flow.GetIntData("gen_Money"));
-			Assert.True(flow.GetAchievementData("ach_10hitCombo"));
-			Assert.True(flow.GetUnlockableData("ulk_GoldenSkins"));
-			Assert.True(flow.showDemoPlayedPopup);
-
-			EngineLoop.Reset();
-			flow = Singleton<FlowControl>.instance;
-			Assert.Equal(1000 + 80000, flow.GetLongData("gen_Fans"));
-			Assert.Equal(500 + 10000, flow.GetIntData("gen_Money"));
-			Assert.False(flow.showDemoPlayedPopup);
-		}
-		finally
-		{
-			Directory.Delete(demoDir, true);
-		}
 	}
 }

@@ -21,7 +21,7 @@ public static class MainMenuScene
 		gm.howToPlayManager = HowToPlay(sections);
 		gm.onlineMenuManager = Online(sections);
 		gm.warmupManager = Warmup(sections);
-		gm.settingsManager = Settings(sections);
+		gm.settingsManager = SettingsMenu.Build(sections);
 
 		MenuChrome(gm);
 		Matchmaking();
@@ -131,15 +131,6 @@ public static class MainMenuScene
 		WarmupManager warmup = go.AddComponent<WarmupManager>();
 		warmup.warmupGO = Obj("WarmupMenu", go.transform, false);
 		return warmup;
-	}
-
-	static MenuSettingsManager Settings(Transform sections)
-	{
-		GameObject go = Obj("Settings", sections, false);
-		MenuSettingsManager settings = go.AddComponent<MenuSettingsManager>();
-		settings.menuGO = Obj("SettingsMenu", go.transform, false);
-		settings.qualitydata = Resources.Load<QualitySettingsData>("Settings/QualitySettingsData");
-		return settings;
 	}
 
 	// The chrome over every section: footer description, header titles, back button, clock, the fake loading.

@@ -53,13 +53,8 @@ public static class SettingsMenu
 		settings.qualitydata = Resources.Load<QualitySettingsData>("Settings/QualitySettingsData");
 		settings.uifont = Resources.Load<UI_ChangeFont>("NGUIFonts/ChangeFont");
 
-		// The binding screens of controller 0 and 1, in that order; AudioUIMenuSettings hears them on this object.
-		for (int i = 0; i < 2; i++)
-		{
-			BindingController binding = go.AddComponent<BindingController>();
-			binding.isMenu = true;
-			binding.controllerID = i;
-		}
+		// The controls page with the binding controllers of controller 0 and 1; AudioUIMenuSettings hears them on this object.
+		ControlsMenu.Build(go.transform);
 		go.AddComponent<AudioUIMenuSettings>();
 
 		Transform menu = settings.menuGO.transform;
