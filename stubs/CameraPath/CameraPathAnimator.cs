@@ -14,17 +14,14 @@ public class CameraPathAnimator : MonoBehaviour
 	public Transform orientationTarget;
 	public Transform animationObject;
 	public float animationTime = 3f;
-	public bool isPlaying;
-	public float percentage;
+	bool isPlaying;
+	float percentage;
 
 	public event Action AnimationStartedEvent;
 	public event Action AnimationFinishedEvent;
 
-	UFE ufe;
-
 	public void InitializeUFE(UFE ufe)
 	{
-		this.ufe = ufe;
 	}
 
 	public void Play()

@@ -3,7 +3,6 @@ namespace CriMana
 {
 	public enum CodecType
 	{
-		Unknown,
 		SofdecPrime,
 	}
 }

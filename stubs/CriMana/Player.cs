@@ -29,7 +29,6 @@ namespace CriMana
 		float elapsed;
 		bool shaderChosen;
 		ShaderDispatchCallback shaderDispatch;
-		Shader shader;
 
 		public Status status { get; private set; }
 		public MovieInfo movieInfo { get; private set; }
@@ -92,7 +91,7 @@ namespace CriMana
 			{
 				shaderChosen = true;
 				if (shaderDispatch != null)
-					shader = shaderDispatch(movieInfo, false);
+					shaderDispatch(movieInfo, false);
 			}
 			if (paused)
 				return;

@@ -1,12 +1,10 @@
-// Stand-in for NGUI's UIPanel: keeps the size of its clipping region, which GetViewSize reports.
+// Stand-in for NGUI's UIPanel: there is no clipping region here, so its view size is zero.
 using UnityEngine;
 
 public class UIPanel : MonoBehaviour
 {
-	public Vector2 clipSize;
-
 	public Vector2 GetViewSize()
 	{
-		return clipSize;
+		return Vector2.zero;
 	}
 }

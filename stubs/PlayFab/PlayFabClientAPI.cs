@@ -67,8 +67,6 @@ namespace PlayFab
 			var info = request.InfoRequestParameters;
 			if (info != null && info.GetUserData)
 				result.InfoResultPayload.UserData = CopyData(account, null);
-			if (info != null && info.GetPlayerStatistics)
-				result.InfoResultPayload.PlayerStatistics = account.statistics.Select(s => new StatisticValue { StatisticName = s.Key, Value = s.Value }).ToList();
 			Debug.Log("[PlayFab] logged in " + account.playFabId + " (custom id " + account.customId + (created ? ", new)" : ")"));
 			Answer(resultCallback, result);
 		}
@@ -85,7 +83,7 @@ namespace PlayFab
 			loggedIn.username = request.Username;
 			loggedIn.password = request.Password;
 			loggedIn.email = request.Email;
-			Answer(resultCallback, new AddUsernamePasswordResult { Username = request.Username });
+			Answer(resultCallback, new AddUsernamePasswordResult());
 		}
 
 		public static void UpdateUserData(UpdateUserDataRequest request, Action<UpdateUserDataResult> resultCallback, Action<PlayFabError> errorCallback)
@@ -118,15 +116,6 @@ namespace PlayFab
 			Answer(resultCallback, new GetUserDataResult { Data = CopyData(account, request.Keys) });
 		}
 
-		public static void UpdatePlayerStatistics(UpdatePlayerStatisticsRequest request, Action<UpdatePlayerStatisticsResult> resultCallback, Action<PlayFabError> errorCallback)
-		{
-			if (!LoggedIn("UpdatePlayerStatistics", errorCallback))
-				return;
-			foreach (var update in request.Statistics)
-				loggedIn.statistics[update.StatisticName] = update.Value;
-			Answer(resultCallback, new UpdatePlayerStatisticsResult());
-		}
-
 		// Ranked by value, highest first; a player without a value for the statistic comes last with 0.
 		public static void GetLeaderboardAroundPlayer(GetLeaderboardAroundPlayerRequest request, Action<GetLeaderboardAroundPlayerResult> resultCallback, Action<PlayFabError> errorCallback)
 		{
@@ -143,23 +132,19 @@ namespace PlayFab
 			{
 				int value;
 				ranked[i].statistics.TryGetValue(request.StatisticName, out value);
-				result.Leaderboard.Add(new PlayerLeaderboardEntry { PlayFabId = ranked[i].playFabId, DisplayName = ranked[i].username, Position = i, StatValue = value });
+				result.Leaderboard.Add(new PlayerLeaderboardEntry { Position = i, StatValue = value });
 			}
 			Answer(resultCallback, result);
 		}
 
-		// The cloud scripts' code is not known here, so the call is kept and answered with a "not found" script error.
+		// The cloud scripts' code is not known here, so the call is kept and answered with no function result.
 		public static void ExecuteCloudScript(ExecuteCloudScriptRequest request, Action<ExecuteCloudScriptResult> resultCallback, Action<PlayFabError> errorCallback)
 		{
 			if (!LoggedIn("ExecuteCloudScript", errorCallback))
 				return;
 			cloudScriptCalls.Add(new CloudScriptCall { playFabId = loggedIn.playFabId, functionName = request.FunctionName, functionParameter = request.FunctionParameter, generatePlayStreamEvent = request.GeneratePlayStreamEvent });
 			Debug.Log("[PlayFab] cloud script " + request.FunctionName + " " + request.FunctionParameter);
-			Answer(resultCallback, new ExecuteCloudScriptResult
-			{
-				FunctionName = request.FunctionName,
-				Error = new ScriptExecutionError { Error = "CloudScriptNotFound", Message = "No cloud script function named " + request.FunctionName }
-			});
+			Answer(resultCallback, new ExecuteCloudScriptResult());
 		}
 
 		public static void WritePlayerEvent(WriteClientPlayerEventRequest request, Action<WriteEventResponse> resultCallback, Action<PlayFabError> errorCallback)

@@ -4,7 +4,6 @@ namespace Steamworks
 	public struct LobbyDataUpdate_t
 	{
 		public ulong m_ulSteamIDLobby;
-		public ulong m_ulSteamIDMember;
 		public byte m_bSuccess;
 	}
 }

@@ -3,7 +3,6 @@ namespace Steamworks
 {
 	public struct LobbyEnter_t
 	{
-		public ulong m_ulSteamIDLobby;
 		public uint m_EChatRoomEnterResponse;
 	}
 }

@@ -11,10 +11,5 @@ namespace Steamworks
 		{
 			m_SteamAPICall = value;
 		}
-
-		public override string ToString()
-		{
-			return m_SteamAPICall.ToString();
-		}
 	}
 }

@@ -16,17 +16,6 @@ public class SteamManager : MonoBehaviour
 		SteamAPI.SignIn(steamId, personaName);
 	}
 
-	public static void SignOutForTest()
-	{
-		SteamAPI.SignIn(0, "");
-	}
-
-	// A friend's lobby invite accepted in the (absent) Steam overlay.
-	public static void JoinRequestForTest(ulong lobbyId, ulong friendId)
-	{
-		SteamAPI.Post(new GameLobbyJoinRequested_t { m_steamIDLobby = new CSteamID(lobbyId), m_steamIDFriend = new CSteamID(friendId) });
-	}
-
 	void Awake()
 	{
 		if (instance != null)

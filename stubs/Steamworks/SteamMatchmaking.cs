@@ -43,7 +43,7 @@ namespace Steamworks
 				else
 					lobby.members.Add(SteamAPI.userId);
 			}
-			return SteamAPI.Complete(new LobbyEnter_t { m_ulSteamIDLobby = steamIDLobby.m_SteamID, m_EChatRoomEnterResponse = (uint)response });
+			return SteamAPI.Complete(new LobbyEnter_t { m_EChatRoomEnterResponse = (uint)response });
 		}
 
 		public static void LeaveLobby(CSteamID steamIDLobby)
@@ -63,7 +63,7 @@ namespace Steamworks
 			if (!SteamAPI.running || !lobbies.TryGetValue(steamIDLobby.m_SteamID, out lobby) || lobby.owner != SteamAPI.userId)
 				return false;
 			lobby.data[pchKey] = pchValue;
-			SteamAPI.Post(new LobbyDataUpdate_t { m_ulSteamIDLobby = lobby.id, m_ulSteamIDMember = lobby.id, m_bSuccess = 1 });
+			SteamAPI.Post(new LobbyDataUpdate_t { m_ulSteamIDLobby = lobby.id, m_bSuccess = 1 });
 			return true;
 		}
 

@@ -1,4 +1,6 @@
-// Stand-in for Wwise's AkCallbackManager: the event callback delegate and callback infos; it queues the callbacks a posted event asked for (music sync entry, end of event) and runs them in PostCallbacks, which AkInitializer calls each frame.
+// Stand-in for Wwise's AkCallbackManager: the event callback delegate and the music-sync callback info; it queues the callbacks a
+// posted event asked for (music sync entry, end of event) and runs them in PostCallbacks, which AkInitializer calls each frame.
+// The callback infos are not filled in (the game does not read them).
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -6,14 +8,7 @@ public static class AkCallbackManager
 {
 	public delegate void EventCallback(object in_cookie, AkCallbackType in_type, object in_info);
 
-	public class AkEventCallbackInfo
-	{
-		public uint eventID;
-		public uint playingID;
-		public GameObject gameObject;
-	}
-
-	public class AkMusicSyncCallbackInfoBase : AkEventCallbackInfo
+	public class AkMusicSyncCallbackInfoBase
 	{
 	}
 
@@ -22,18 +17,15 @@ public static class AkCallbackManager
 		public EventCallback callback;
 		public object cookie;
 		public AkCallbackType type;
-		public AkEventCallbackInfo info;
 	}
 
 	static readonly List<Pending> pending = new List<Pending>();
 
-	internal static void Schedule(AkSoundEngine.PostedEvent posted, EventCallback callback, object cookie)
+	internal static void Schedule(uint flags, EventCallback callback, object cookie)
 	{
-		var flags = (AkCallbackType)posted.flags;
-		if ((flags & AkCallbackType.AK_MusicSyncEntry) != 0)
-			pending.Add(new Pending { callback = callback, cookie = cookie, type = AkCallbackType.AK_MusicSyncEntry, info = new AkMusicSyncCallbackInfoBase { eventID = posted.eventID, playingID = posted.playingID, gameObject = posted.gameObject } });
-		if ((flags & AkCallbackType.AK_EndOfEvent) != 0)
-			pending.Add(new Pending { callback = callback, cookie = cookie, type = AkCallbackType.AK_EndOfEvent, info = new AkEventCallbackInfo { eventID = posted.eventID, playingID = posted.playingID, gameObject = posted.gameObject } });
+		foreach (var type in new[] { AkCallbackType.AK_MusicSyncEntry, AkCallbackType.AK_EndOfEvent })
+			if ((flags & (uint)type) != 0)
+				pending.Add(new Pending { callback = callback, cookie = cookie, type = type });
 		AkInitializer.Ensure();
 	}
 
@@ -45,7 +37,7 @@ public static class AkCallbackManager
 		{
 			try
 			{
-				p.callback(p.cookie, p.type, p.info);
+				p.callback(p.cookie, p.type, null);
 			}
 			catch (System.Exception e)
 			{

@@ -36,7 +36,7 @@ public static class AkSoundEngine
 		postedEvents.Add(posted);
 		Debug.Log("[Wwise] PostEvent " + in_pszEventName + " on " + (in_gameObjectID != null ? in_gameObjectID.name : "(global)"));
 		if (in_pfnCallback != null)
-			AkCallbackManager.Schedule(posted, in_pfnCallback, in_pCookie);
+			AkCallbackManager.Schedule(in_uFlags, in_pfnCallback, in_pCookie);
 		return posted.playingID;
 	}
 

@@ -3,6 +3,5 @@ namespace PlayFab.ClientModels
 {
 	public class AddUsernamePasswordResult
 	{
-		public string Username;
 	}
 }

@@ -1,4 +1,4 @@
-// Stand-in for PlayFab.ClientModels.GetPlayerCombinedInfoResultPayload: the user data and statistics a login was asked for.
+// Stand-in for PlayFab.ClientModels.GetPlayerCombinedInfoResultPayload: the user data a login was asked for.
 using System.Collections.Generic;
 
 namespace PlayFab.ClientModels
@@ -6,6 +6,5 @@ namespace PlayFab.ClientModels
 	public class GetPlayerCombinedInfoResultPayload
 	{
 		public Dictionary<string, UserDataRecord> UserData;
-		public List<StatisticValue> PlayerStatistics;
 	}
 }

@@ -1,10 +1,7 @@
-// Stand-in for Unity's legacy AnimationState: keeps name, speed and time.
+// Stand-in for Unity's legacy AnimationState: the game only holds references to it.
 namespace UnityEngine
 {
 	public class AnimationState
 	{
-		public string name;
-		public float speed = 1f;
-		public float time;
 	}
 }

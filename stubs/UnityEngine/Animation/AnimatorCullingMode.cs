@@ -4,7 +4,5 @@ namespace UnityEngine
 	public enum AnimatorCullingMode
 	{
 		AlwaysAnimate = 0,
-		CullUpdateTransforms = 1,
-		CullCompletely = 2
 	}
 }

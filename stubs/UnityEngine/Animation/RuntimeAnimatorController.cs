@@ -5,14 +5,9 @@ namespace UnityEngine
 	{
 		[SerializeField] AnimationClip[] m_AnimationClips = new AnimationClip[0];
 
-		public RuntimeAnimatorController() { }
-
-		public AnimationClip[] animationClips
+		public virtual AnimationClip[] animationClips
 		{
-			get { return GetClips(); }
-			set { m_AnimationClips = value != null ? (AnimationClip[])value.Clone() : new AnimationClip[0]; }
+			get { return m_AnimationClips; }
 		}
-
-		internal virtual AnimationClip[] GetClips() { return (AnimationClip[])m_AnimationClips.Clone(); }
 	}
 }
