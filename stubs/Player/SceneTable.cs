@@ -9,7 +9,10 @@ public static class SceneTable
 	static readonly string[] buildOrder = { "Intro", "MainMenu", "Loading", "StoryModeFlow", "HowToPlay", "Extras", "Credits",
 		"LastResort", "TroningStage", "TutorialStage", "Goryland", "VIPGig", "CrimsonStreet" };
 
-	static readonly Dictionary<string, Action> builders = new Dictionary<string, Action>();
+	static readonly Dictionary<string, Action> builders = new Dictionary<string, Action>
+	{
+		{ "LastResort", LastResortScene.Build },
+	};
 
 	public static void Register()
 	{

@@ -1,5 +1,6 @@
 // Stand-in for Unity's asset loading: reads Resources JSON onto the fields Unity serializes (Newtonsoft.Json),
 // builds prefab templates, and hands out placeholders for missing art. Loaded assets are cached by path.
+// Inside a prefab, a string "./Child/Path" (or ".") names an object of that prefab, as the inspector's references do.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -106,7 +107,21 @@ namespace UnityEngine
 			return o;
 		}
 
+		// The prefab whose "./" references are being read: its objects are all built before any component is read.
+		static GameObject prefabRoot;
+
 		static GameObject BuildPrefab(JObject j, string defaultName, Transform parent, string cachePath)
+		{
+			var pending = new List<KeyValuePair<JObject, Component>>();
+			var g = BuildTree(j, defaultName, parent, cachePath, pending);
+			var outer = prefabRoot;
+			prefabRoot = g;
+			try { foreach (var p in pending) Populate(p.Key, p.Value); }
+			finally { prefabRoot = outer; }
+			return g;
+		}
+
+		static GameObject BuildTree(JObject j, string defaultName, Transform parent, string cachePath, List<KeyValuePair<JObject, Component>> pending)
 		{
 			var g = new GameObject(j["name"] != null ? (string)j["name"] : defaultName, true);
 			if (cachePath != null) cache[cachePath] = g;
@@ -119,18 +134,30 @@ namespace UnityEngine
 			if (j["active"] != null) g.activeFlag = (bool)j["active"];
 			if (j["tag"] != null) g.tag = (string)j["tag"];
 			if (j["layer"] != null) g.layer = (int)j["layer"];
+			if (j["position"] != null) g.transform.localPosition = j["position"].ToObject<Vector3>(serializer);
 			var components = j["components"] as JArray;
 			if (components != null)
 				foreach (JObject cj in components)
 				{
 					var t = FindType((string)cj["$type"]);
 					if (t == null || !typeof(Component).IsAssignableFrom(t)) { Debug.LogWarning("Unknown component type " + cj["$type"] + " in prefab " + g.name); continue; }
-					Populate(cj, g.AddComponent(t));
+					pending.Add(new KeyValuePair<JObject, Component>(cj, g.AddComponent(t)));
 				}
 			var children = j["children"] as JArray;
 			if (children != null)
-				foreach (JObject child in children) BuildPrefab(child, "GameObject", g.transform, null);
+				foreach (JObject child in children) BuildTree(child, "GameObject", g.transform, null, pending);
 			return g;
+		}
+
+		// "./A/B" from the prefab root; the object itself, its Transform or its component of the asked type.
+		static Object FindInPrefab(string path, Type type)
+		{
+			Transform t = prefabRoot.transform;
+			if (path.Length > 2) t = t.Find(path.Substring(2));
+			if (t == null) { Debug.LogWarning("No object " + path + " in prefab " + prefabRoot.name); return null; }
+			if (type.IsAssignableFrom(typeof(GameObject))) return t.gameObject;
+			if (type.IsAssignableFrom(typeof(Transform))) return t;
+			return t.GetComponent(type);
 		}
 
 		static void Populate(JObject j, object target)
@@ -220,6 +247,7 @@ namespace UnityEngine
 				if (token.Type == JTokenType.String)
 				{
 					string path = (string)token;
+					if (prefabRoot != null && (path == "." || path.StartsWith("./"))) return FindInPrefab(path, objectType);
 					return path.Length == 0 ? null : Load(path, objectType);
 				}
 				var j = token as JObject;
