@@ -12,6 +12,7 @@ public static class SceneTable
 	static readonly Dictionary<string, Action> builders = new Dictionary<string, Action>
 	{
 		{ "Intro", IntroScene.Build },
+		{ "LastResort", LastResortScene.Build },
 		{ "Loading", LoadingScene.Build },
 		{ "MainMenu", MainMenuScene.Build },
 	};
