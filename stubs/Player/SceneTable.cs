@@ -11,6 +11,8 @@ public static class SceneTable
 
 	static readonly Dictionary<string, Action> builders = new Dictionary<string, Action>
 	{
+		{ "Credits", CreditsScene.Build },
+		{ "Extras", ExtrasScene.Build },
 		{ "Intro", IntroScene.Build },
 		{ "Loading", LoadingScene.Build },
 		{ "MainMenu", MainMenuScene.Build },
