@@ -64,7 +64,7 @@ namespace CriMana
 				status = Status.Error;
 				return;
 			}
-			movieInfo = new MovieInfo { framerateN = FrameRate, totalFrames = (uint)Mathf.Max(1, Mathf.RoundToInt(placeholderSeconds * FrameRate)), codecType = CodecType.SofdecPrime };
+			movieInfo = new MovieInfo { framerateN = FrameRate * 1000, totalFrames = (uint)Mathf.Max(1, Mathf.RoundToInt(placeholderSeconds * FrameRate)), codecType = CodecType.SofdecPrime };
 			frameInfo = new FrameInfo();
 			elapsed = 0;
 			paused = false;
@@ -96,7 +96,7 @@ namespace CriMana
 			}
 			if (paused)
 				return;
-			float length = (float)movieInfo.totalFrames / movieInfo.framerateN;
+			float length = movieInfo.totalFrames * 1000f / movieInfo.framerateN;
 			elapsed += deltaTime;
 			if (elapsed >= length)
 			{

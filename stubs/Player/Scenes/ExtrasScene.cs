@@ -104,7 +104,7 @@ public static class ExtrasScene
 		SubtitlesManager subtitles = Add<SubtitlesManager>("Subtitles", t);
 		subtitles.cutsceneManager = bar.cutscenemanager;
 		subtitles.isExtrasScene = true;
-		subtitles.subtitleLabelNGUI = Label("Text", subtitles.transform);
+		subtitles.subtitleLabel = Add<UnityEngine.UI.Text>("Text", subtitles.transform);
 
 		GameObject stickers = Obj("Stickers", t);
 		stickers.tag = "StickerManager";
