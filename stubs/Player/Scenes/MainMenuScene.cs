@@ -152,8 +152,7 @@ public static class MainMenuScene
 		return charSelect;
 	}
 
-	// The menu data of each fighter: the fight's GutsCharacterInfo where it exists (Characters/<name>/<name>_Info), else
-	// a plain one with the name; the alternate colours of each (Characters/<name>/<name>_AltColors).
+	// The menu data of each fighter and its alternate colours (Characters/<name>/<name>_AltColors).
 	static void CharInfo()
 	{
 		CharInfoManager info = Add<CharInfoManager>("CharInfo");
@@ -166,6 +165,8 @@ public static class MainMenuScene
 		}
 	}
 
+	// The fight's GutsCharacterInfo where it exists (Characters/<name>/<name>_Info), else a plain one with the name;
+	// the voice names the Extras play (Characters/<name>/<name>_Audio) where it names none.
 	public static GutsCharacterInfo CharacterInfo(Characters id)
 	{
 		GutsCharacterInfo character = Resources.Load<GutsCharacterInfo>("Characters/" + id + "/" + id + "_Info");
@@ -175,6 +176,8 @@ public static class MainMenuScene
 			character.characterID = id;
 			character.characterName = id.ToString();
 		}
+		if (character.audioAssetInfo == null)
+			character.audioAssetInfo = Resources.Load<AudioCharacterInfo>("Characters/" + id + "/" + id + "_Audio");
 		return character;
 	}
 
