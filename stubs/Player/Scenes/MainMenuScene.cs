@@ -378,12 +378,23 @@ public static class MainMenuScene
 		return online;
 	}
 
+	// The warm-up menu (up/down): free training, the tutorial, the advanced tutorial.
 	static WarmupManager Warmup(Transform sections)
 	{
 		GameObject go = Obj("Warmup", sections, false);
 		WarmupManager warmup = go.AddComponent<WarmupManager>();
 		warmup.warmupGO = Obj("WarmupMenu", go.transform, false);
 		warmup.warmupoptions = new[] { WarmupManager.WarmupOptions.free, WarmupManager.WarmupOptions.tutorial, WarmupManager.WarmupOptions.advancedTutorial };
+		go.AddComponent<AudioUIWarmup>();
+		UI_WarmupScreen screen = go.AddComponent<UI_WarmupScreen>();
+		screen.warmupItems = new UI_WarmupItem[warmup.warmupoptions.Length];
+		for (int i = 0; i < warmup.warmupoptions.Length; i++)
+		{
+			GameObject item = Obj(warmup.warmupoptions[i].ToString(), warmup.warmupGO.transform);
+			item.AddComponent<Animator>();
+			screen.warmupItems[i] = item.AddComponent<UI_WarmupItem>();
+			Label("Name", item.transform, warmup.warmupoptions[i].ToString());
+		}
 		return warmup;
 	}
 
