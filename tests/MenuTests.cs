@@ -86,10 +86,12 @@ public class MenuTests : EngineTest
 		Assert.Equal(HostInterventionLevel.Medium, Flow.hostInterventionLevel);
 		Assert.Equal(StageVisualTime.Sunset, Flow.stageVisualTime);
 		Assert.Equal(StageVisualWeather.Cloud, Flow.stageVisualWeather);
-		EngineLoop.Run(60);
+		// The Loading scene shows a tip, then heads for the stage FlowControl names.
+		EngineLoop.Run(100);
 		Assert.Equal("Loading", SceneManager.GetActiveScene().name);
 		Assert.Equal(Scenes.GamePlay, Flow.currentScene);
-		EngineLoop.Run(150);
+		Assert.NotEqual("", GameObject.Find("LoadingManager/Tip").GetComponent<UILabel>().text);
+		EngineLoop.Run(110);
 		Assert.Equal("Goryland", SceneManager.GetActiveScene().name);
 		Assert.Equal(before + 1, Reloaded().GetDifficulty());
 	}
@@ -129,7 +131,7 @@ public class MenuTests : EngineTest
 	}
 
 	[Fact]
-	public void SpinOffModeIsBoughtWithSavedMoneyThenStartsItsVersus()
+	public void SpinOffModeIsBoughtWithSavedMoneyThenOpensItsVersusCharacterSelect()
 	{
 		ToMainMenu(20000);
 		Choose(150, KeyCode.D, KeyCode.S, KeyCode.S, KeyCode.S);
@@ -142,6 +144,13 @@ public class MenuTests : EngineTest
 		EngineLoop.Run(250);
 		Assert.Equal(SpecialModes.OneHitDismember, Flow.specialMode);
 		Assert.Equal(GameModeType.Multiplayer_LocalVersus, Flow.gameMode);
+		Assert.NotNull(Object.FindObjectOfType<CharSelectManager>());
+
+		// Cancel with nobody ready goes back to the spin-offs; the bought mode now starts at once.
+		Press(KeyCode.H, 150);
+		Assert.NotNull(Object.FindObjectOfType<SpinOffManager>());
+		Assert.False(Object.FindObjectOfType<SpinOffManager>().inappItems[0].isLocked);
+		Press(KeyCode.G, 150);
 		Assert.NotNull(Object.FindObjectOfType<CharSelectManager>());
 
 		FlowControl saved = Reloaded();
