@@ -1,5 +1,5 @@
 // The MainMenu scene: GeneralManager and the sections it toggles (title screen, main menu, char/stage select, ...), the
-// menu camera and audio, the shared menu chrome and matchmaking. One method per section; later jobs fill in their own.
+// menu camera and audio, the shared menu chrome, the player's profile and matchmaking. One method per section.
 using UnityEngine;
 using static SceneParts;
 
