@@ -1,4 +1,4 @@
-// The game's text-template base of GenClassSerializerPublic (missing from src): collects the text the template writes.
+// The game's text-template base of GenClassSerializerPublic and GenClassSerializerPrivate (missing from src): collects the text the template writes.
 using System;
 using System.CodeDom.Compiler;
 using System.Collections.Generic;
