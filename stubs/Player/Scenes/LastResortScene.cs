@@ -1,17 +1,35 @@
-// The LastResort stage scene: the fight engine (UFE with its GlobalInfo and the stage), the stage's pool, the intro flow
-// and the camera, with the references the inspector would have set.
+// The LastResort stage scene: the fight engine (UFE with its GlobalInfo and the stage), the stage's pool and hazard
+// groups, the intro flow, the camera, the HUD, the pause menu and the end-of-match screens, with the references the
+// inspector would have set. No layout, no art.
 using UnityEngine;
 
 public static class LastResortScene
 {
 	public static void Build()
 	{
-		GameObject ufeObject = new GameObject("UFE");
-		UFE ufe = ufeObject.AddComponent<UFE>();
+		UFE ufe = new GameObject("UFE").AddComponent<UFE>();
 		ufe.UFE_Config = Resources.Load<GlobalInfo>("UFE/GlobalInfo");
 		ufe.currentStage = new StageInfo { SceneName = "LastResort", groundFriction = 100, leftBoundary = -14, rightBoundary = 14 };
 
 		new GameObject("StageManager").AddComponent<StageManager>().poolPrefabName = "Pool_LastResort";
+		GameObject ground = new GameObject("Ground");
+		ground.layer = LayerMask.NameToLayer("Ground");
+		BoxCollider floor = ground.AddComponent<BoxCollider>();
+		floor.center = new Vector3(0, -0.5f, 0);
+		floor.size = new Vector3(40, 1, 20);
+
+		HazardsManager hazards = new GameObject("HazardsManager").AddComponent<HazardsManager>();
+		hazards.easyHazards = Hidden(hazards.transform, "EasyHazards");
+		hazards.mediumHazards = Hidden(hazards.transform, "MediumHazards");
+		hazards.hardHazards = Hidden(hazards.transform, "HardHazards");
+
+		new GameObject("CameraPathManager").AddComponent<CameraPathManager>().cameraPaths = new GameObject[0];
+		GameObject camera = new GameObject("Main Camera");
+		camera.tag = "MainCamera";
+		camera.AddComponent<Camera>();
+		camera.AddComponent<EZCameraShake.CameraShaker>();
+		CameraControl cameraControl = camera.AddComponent<CameraControl>();
+		cameraControl.lensAberrations = camera.AddComponent<UnityStandardAssets.CinematicEffects.LensAberrations>();
 
 		StartGameManager startGame = new GameObject("StartGameManager").AddComponent<StartGameManager>();
 		startGame.vignetteTime = 1;
@@ -21,12 +39,320 @@ public static class LastResortScene
 		startGame.stageIntroCameraPathIds = new[] { "LastResort_Intro" };
 		startGame.hostCameraTarget = new GameObject("HostCameraTarget").transform;
 
-		new GameObject("CameraPathManager").AddComponent<CameraPathManager>().cameraPaths = new GameObject[0];
-		GameObject camera = new GameObject("Main Camera");
-		camera.tag = "MainCamera";
-		camera.AddComponent<Camera>();
-		camera.AddComponent<EZCameraShake.CameraShaker>();
-		CameraControl cameraControl = camera.AddComponent<CameraControl>();
-		cameraControl.lensAberrations = camera.AddComponent<UnityStandardAssets.CinematicEffects.LensAberrations>();
+		TwitterManager twitter = new GameObject("TwitterManager").AddComponent<TwitterManager>();
+		twitter.timeBetweenTweets = 20;
+		twitter.twitterScrollSpeed = 20;
+		twitter.twitterMinimumDuration = 5;
+
+		BuildHud();
+		BuildPause();
+		BuildEndGame();
+	}
+
+	// BattleNGUI: names, guts gauges, U points, combo counters, the guts panel, the limb puppets and the tweet bar.
+	static void BuildHud()
+	{
+		GameObject root = new GameObject("BattleNGUI");
+		BattleNGUI hud = root.AddComponent<BattleNGUI>();
+		hud.structure = Animated(root.transform, "Structure");
+		Transform structure = hud.structure.transform;
+		hud.subAnimator = hud.structure.GetComponent<Animator>();
+		hud.player1Name = Label(structure, "P1Name");
+		hud.player2Name = Label(structure, "P2Name");
+		hud.player1Slider = Add<UISlider>(structure, "P1GutsGauge");
+		hud.player2Slider = Add<UISlider>(structure, "P2GutsGauge");
+		hud.player1GutsBar = Sprite(hud.player1Slider.transform, "Bar", "gauge");
+		hud.player2GutsBar = Sprite(hud.player2Slider.transform, "Bar", "gauge");
+		hud.player1GutsParticles = Child(structure, "P1GutsParticles");
+		hud.player2GutsParticles = Child(structure, "P2GutsParticles");
+		hud.player1Upoint = Slots(structure, "P1UPoint", 6);
+		hud.player2Upoint = Slots(structure, "P2UPoint", 6);
+		hud.player1UpointSprite = Sprite(structure, "P1UPointIcon", "");
+		hud.player2UpointSprite = Sprite(structure, "P2UPointIcon", "");
+		hud.player1ComboAlert = Label(structure, "P1Combo");
+		hud.player2ComboAlert = Label(structure, "P2Combo");
+		hud.player1PuppetSupport = Puppet(structure, "P1Puppet");
+		hud.player2PuppetSupport = Puppet(structure, "P2Puppet");
+		hud.gutsMovePanel = Animated(root.transform, "GutsMovePanel");
+		hud.gutsMovePanel.SetActive(false);
+		hud.gutsPanelFace = Sprite(hud.gutsMovePanel.transform, "Face", "");
+		GameObject memberChoice = Animated(root.transform, "MemberChoice");
+		hud.memberChoiceAnimator = memberChoice.GetComponent<Animator>();
+		hud.p1PuppetSupportMemberChoice = Puppet(memberChoice.transform, "P1Puppet");
+		hud.p2PuppetSupportMemberChoice = Puppet(memberChoice.transform, "P2Puppet");
+		hud.memberChoicePanelHideTime = 2;
+		hud.gutsBlock = Hidden(root.transform, "GutsBlock");
+		hud.interventionAnim = Animated(root.transform, "Intervention").GetComponent<Animator>();
+		hud.hazardPopupSprite = Sprite(structure, "HazardPopup", "");
+		hud.onlineInfosObjects = new[] { Hidden(structure, "P1Online"), Hidden(structure, "P2Online") };
+		hud.onlineInfos = new[] { Label(hud.onlineInfosObjects[0].transform, "Name"), Label(hud.onlineInfosObjects[1].transform, "Name") };
+
+		GameObject tweet = Animated(root.transform, "Twitter");
+		hud.twitterAnimator = tweet.GetComponent<Animator>();
+		hud.twitterAuthorLabel = Label(tweet.transform, "Author");
+		hud.twitterMask = Add<UIPanel>(tweet.transform, "Mask");
+		hud.twitterContentLabel = Label(hud.twitterMask.transform, "Content");
+		hud.twitterTweenMsg = hud.twitterContentLabel.gameObject.AddComponent<TweenPosition>();
+
+		Characters[] characters = (Characters[])System.Enum.GetValues(typeof(Characters));
+		hud.puppets = new BattleNGUI.PuppetObject[characters.Length - 1];
+		hud.faces = new BattleNGUI.FaceObject[characters.Length - 1];
+		for (int i = 1; i < characters.Length; i++)
+		{
+			hud.puppets[i - 1] = new BattleNGUI.PuppetObject
+			{
+				characterID = characters[i],
+				puppetAtlas = Add<UIAtlas>(root.transform, "PuppetAtlas_" + characters[i]),
+				altColorsData = ScriptableObject.CreateInstance<AltColorManager>(),
+				puppetsPos = new BattleNGUI.PuppetPositions()
+			};
+			hud.faces[i - 1] = new BattleNGUI.FaceObject { characterID = characters[i], faceSprite = Sprite(root.transform, "Face_" + characters[i], "face_" + characters[i].ToString().ToLower()) };
+		}
+	}
+
+	// The pause menu: PauseManager with its items in MenuSelectables order, the pause screen, the move list and the settings.
+	static void BuildPause()
+	{
+		GameObject root = new GameObject("Pause");
+		PauseManager pause = root.AddComponent<PauseManager>();
+		pause.pausePanelGO = Child(root.transform, "PausePanel");
+		Transform panel = pause.pausePanelGO.transform;
+		pause.grid = Add<UIGrid>(panel, "Menu");
+		pause.grid.arrangement = UIGrid.Arrangement.Vertical;
+		MenuSelectables[] items = { MenuSelectables.Pratice, MenuSelectables.Resume, MenuSelectables.Retry, MenuSelectables.MoveList,
+			MenuSelectables.ButtonConfig, MenuSelectables.GeneralSettings, MenuSelectables.CharacterChange, MenuSelectables.StageChange,
+			MenuSelectables.Menu };
+		pause.menuItems = new UI_PauseMenuItem[items.Length];
+		for (int i = 0; i < items.Length; i++)
+		{
+			UI_PauseMenuItem item = Add<UI_PauseMenuItem>(pause.grid.transform, items[i].ToString());
+			item.gameObject.AddComponent<Animator>();
+			item.itemType = items[i];
+			Label(item.transform, "Label").text = items[i].ToString();
+			pause.menuItems[i] = item;
+		}
+		pause.middleHovers = new[] { Child(panel, "Hover") };
+		pause.howToPlayContainer = Hidden(root.transform, "HowToPlay");
+
+		UI_PauseScreen screen = panel.gameObject.AddComponent<UI_PauseScreen>();
+		panel.gameObject.AddComponent<Animator>();
+		screen.pauseManager = pause;
+		screen.titleLabel = Label(panel, "Title");
+		screen.timerLabel = Label(panel, "Clock");
+		screen.puppetLabel = Label(panel, "PuppetName");
+		screen.hoverLabel = Label(panel, "HoverText");
+		screen.puppetAnim = Animated(panel, "PuppetAnimator").GetComponent<Animator>();
+		screen.player1PuppetSupport = Puppet(panel, "Puppet");
+
+		PauseMovesetlistManager moveList = Add<PauseMovesetlistManager>(panel, "MoveList");
+		moveList.tabList = new[] { PauseMovesetlistManager.MoveSetTab.Basic, PauseMovesetlistManager.MoveSetTab.GutsMove,
+			PauseMovesetlistManager.MoveSetTab.Special, PauseMovesetlistManager.MoveSetTab.Combo, PauseMovesetlistManager.MoveSetTab.Upoint };
+		moveList.prefabMove = Resources.Load<GameObject>("UI/Pause/MovesetlistItem");
+		moveList.movesContainer = Child(moveList.transform, "Moves");
+		moveList.upointsContainer = Hidden(moveList.transform, "UPoints");
+		moveList.scrollView = Add<UIScrollView>(moveList.movesContainer.transform, "ScrollView");
+		moveList.scrollView.verticalScrollBar = Add<UIProgressBar>(moveList.movesContainer.transform, "ScrollBar");
+		moveList.grid = Add<UIGrid>(moveList.scrollView.transform, "Grid");
+		moveList.grid.arrangement = UIGrid.Arrangement.Vertical;
+		moveList.slider = moveList.scrollView.verticalScrollBar.gameObject.AddComponent<UISlider>();
+
+		SettingsManager settings = Add<SettingsManager>(panel, "Settings");
+		SettingsOption[] options = { SettingsOption.TwitterIndicator, SettingsOption.HazardIndicator, SettingsOption.MasterVolume,
+			SettingsOption.MusicVolume, SettingsOption.AmbientVolume, SettingsOption.AnnouncerVolume, SettingsOption.VoiceVolume,
+			SettingsOption.SFXVolume, SettingsOption.Reorder };
+		settings.options = new UI_SettingsItem[options.Length];
+		for (int i = 0; i < options.Length; i++)
+		{
+			UI_SettingsItem option = Add<UI_SettingsItem>(settings.transform, options[i].ToString());
+			option.settingOption = options[i];
+			option.valueLabel = Label(option.transform, "Value");
+			option.volumeSlider = option.gameObject.AddComponent<UISlider>();
+			settings.options[i] = option;
+		}
+	}
+
+	// The end of the match: EndGameManager and its options, the awards, the results screen and the studio screen.
+	static void BuildEndGame()
+	{
+		GameObject root = new GameObject("EndGame");
+		EndGameManager endGame = root.AddComponent<EndGameManager>();
+		endGame.winnerCinematicDuration = 2;
+		endGame.loserCinematicDuration = 2;
+		endGame.hostCinematicDuration = 2;
+		endGame.confirmationTimeLimit = 30;
+		endGame.readyTime = 1;
+		endGame.hostCameraTarget = Child(root.transform, "HostCameraTarget").transform;
+		endGame.normalModeSelectables = new[] { EndGameSelectables.Rematch, EndGameSelectables.CharacterSelect, EndGameSelectables.StageSelect, EndGameSelectables.Exit };
+		endGame.storyModeSelectablesWin = new[] { EndGameSelectables.Continue, EndGameSelectables.Rematch, EndGameSelectables.Exit };
+		endGame.storyModeSelectablesLose = new[] { EndGameSelectables.Rematch, EndGameSelectables.Exit };
+		endGame.onlineModeSelectablesWin = new[] { EndGameSelectables.Rematch, EndGameSelectables.Lobby, EndGameSelectables.Exit };
+		root.AddComponent<AchievementManager>();
+
+		GameObject results = Animated(root.transform, "Results");
+		UI_EndGameScreen screen = results.AddComponent<UI_EndGameScreen>();
+		screen.endSplash = Hidden(results.transform, "KOSplash");
+		screen.winnerEndGamePanel = Hidden(results.transform, "LeftPanel");
+		screen.loserEndGamePanel = Hidden(results.transform, "RightPanel");
+		screen.studioPanel = Hidden(results.transform, "StudioPanel");
+		Transform left = screen.winnerEndGamePanel.transform, right = screen.loserEndGamePanel.transform;
+		screen.characterName = Label(left, "Result");
+		screen.characterUsername = Label(left, "Username");
+		screen.characterComment = Label(left, "Phrase");
+		screen.successfulGutsMoves = Label(left, "GutsMoves");
+		screen.bloodshed = Label(left, "Bloodshed");
+		screen.consecutiveWins = Label(left, "ConsecutiveWins");
+		screen.longestCombo = Label(left, "LongestCombo");
+		screen.navigationLeftItems = new[] { Hidden(left, "P1Navigation"), Hidden(left, "P2Navigation") };
+		screen.loserCharacterName = Label(right, "Result");
+		screen.loserCharacterUsername = Label(right, "Username");
+		screen.loserCharacterComment = Label(right, "Phrase");
+		screen.loserSuccessfulGutsMoves = Label(right, "GutsMoves");
+		screen.loserBloodshed = Label(right, "Bloodshed");
+		screen.loserConsecutiveWins = Label(right, "ConsecutiveWins");
+		screen.loserLongestCombo = Label(right, "LongestCombo");
+		screen.navigationRightItems = new[] { Hidden(right, "P1Navigation"), Hidden(right, "P2Navigation") };
+		screen.studioWinsPlayer = Label(screen.studioPanel.transform, "Wins");
+		screen.studioCharacterName = Label(screen.studioPanel.transform, "Character");
+		screen.onlineInfos = new[] { Label(results.transform, "P1Online"), Label(results.transform, "P2Online") };
+
+		GameObject studioRoot = Animated(root.transform, "Studio");
+		UI_StudioManager studio = studioRoot.AddComponent<UI_StudioManager>();
+		Transform st = studioRoot.transform;
+		studio.studioAnimator = studioRoot.GetComponent<Animator>();
+		studio.endGameTimerLabel = new[] { Label(st, "P1Timer"), Label(st, "P2Timer") };
+		studio.onlineInfos = new[] { Label(st, "P1Online"), Label(st, "P2Online") };
+		studio.jackVersus = Hidden(st, "JackVersus");
+		studio.marombaAltVersus = Hidden(st, "MarombaVersus");
+		studio.judgeVersus = Hidden(st, "JudgeVersus");
+		studio.questionMarkVersus = Hidden(st, "QuestionMarkVersus");
+		studio.p1NameLabel = Label(st, "P1Versus");
+		studio.p2NameLabel = Label(st, "P2Versus");
+		studio.opponentsSprites = new UISprite[4];
+		studio.opponentsAnimators = new Animator[4];
+		for (int i = 0; i < 4; i++)
+		{
+			studio.opponentsSprites[i] = Sprite(st, "Opponent" + (i + 1), "");
+			studio.opponentsAnimators[i] = studio.opponentsSprites[i].gameObject.AddComponent<Animator>();
+		}
+		GameObject p1Options = Child(st, "P1Options"), p2Options = Child(st, "P2Options");
+		studio.endGameItemsGrid = new[] { p1Options.AddComponent<UIGrid>(), p2Options.AddComponent<UIGrid>() };
+		studio.p1EndGameItems = EndGameItems(p1Options.transform, endGame.normalModeSelectables);
+		studio.p2EndGameItems = EndGameItems(p2Options.transform, endGame.normalModeSelectables);
+		studio.p1StoryModeWinItems = EndGameItems(Hidden(st, "P1StoryWinOptions").transform, endGame.storyModeSelectablesWin);
+		studio.p1StoryModeLoseItems = EndGameItems(Hidden(st, "P1StoryLoseOptions").transform, endGame.storyModeSelectablesLose);
+		studio.p1EndOnlineGameItems = EndGameItems(Hidden(st, "P1OnlineOptions").transform, endGame.onlineModeSelectablesWin);
+		studio.p2EndOnlineGameItems = EndGameItems(Hidden(st, "P2OnlineOptions").transform, endGame.onlineModeSelectablesWin);
+		screen.p1EndGameItems = studio.p1EndGameItems;
+		screen.p2EndGameItems = studio.p2EndGameItems;
+		screen.p1StoryModeWinItems = studio.p1StoryModeWinItems;
+		screen.p1StoryModeLoseItems = studio.p1StoryModeLoseItems;
+		screen.p1Group = p1Options;
+		screen.p2Group = p2Options;
+
+		Transform p1Info = Child(st, "P1Info").transform;
+		studio.p1_rankLabel = Label(p1Info, "Rank");
+		studio.p1_phraseLabel = Label(p1Info, "Phrase");
+		studio.p1_goldTotalLabel = Label(p1Info, "GoldTotal");
+		studio.p1_fansTotalLabel = Label(p1Info, "FansTotal");
+		studio.p1_goldMatchLabel = Label(p1Info, "GoldMatch");
+		studio.p1_fansMatchLabel = Label(p1Info, "FansMatch");
+		studio.p1_charnameLabel = Label(p1Info, "Character");
+		studio.p1_rankProgressLabel = Label(p1Info, "RankProgress");
+		studio.p1_rankSlider = Sprite(p1Info, "RankSlider", "rank_bar");
+		studio.p1_headSprite = Sprite(p1Info, "Head", "head");
+		studio.p1AwardTransform = Add<UIGrid>(p1Info, "Awards").transform;
+		studio.p2_infos = Child(st, "P2Info");
+		Transform p2Info = studio.p2_infos.transform;
+		studio.p2_rankLabel = Label(p2Info, "Rank");
+		studio.p2_phraseLabel = Label(p2Info, "Phrase");
+		studio.p2_goldTotalLabel = Label(p2Info, "GoldTotal");
+		studio.p2_fansTotalLabel = Label(p2Info, "FansTotal");
+		studio.p2_goldMatchLabel = Label(p2Info, "GoldMatch");
+		studio.p2_fansMatchLabel = Label(p2Info, "FansMatch");
+		studio.p2_charnameLabel = Label(p2Info, "Character");
+		studio.p2_rankProgressLabel = Label(p2Info, "RankProgress");
+		studio.p2_rankSlider = Sprite(p2Info, "RankSlider", "rank_bar");
+		studio.p2_headSprite = Sprite(p2Info, "Head", "head");
+		studio.p2AwardTransform = Add<UIGrid>(st, "P2Awards").transform;
+		studio.memberAtlas = new UIAtlas[9];
+		for (int i = 0; i < studio.memberAtlas.Length; i++) studio.memberAtlas[i] = Add<UIAtlas>(st, "MemberAtlas" + (i + 1));
+		studio.prefabAward = Resources.Load<GameObject>("UI/EndGame/AwardItem");
+		studio.popupExit = Animated(st, "PopupExit");
+		studio.popupExit.SetActive(false);
+	}
+
+	static UI_EndGameItem[] EndGameItems(Transform parent, EndGameSelectables[] options)
+	{
+		UI_EndGameItem[] items = new UI_EndGameItem[options.Length];
+		for (int i = 0; i < options.Length; i++)
+		{
+			items[i] = Add<UI_EndGameItem>(parent, options[i].ToString());
+			items[i].buttonAnimator = items[i].gameObject.AddComponent<Animator>();
+			items[i].label = Label(items[i].transform, "Label");
+			items[i].label.text = options[i].ToString();
+		}
+		return items;
+	}
+
+	// The puppet's body, head and four limbs (sprite and pivot each), and the blood of each limb.
+	static PuppetSupport Puppet(Transform parent, string name)
+	{
+		PuppetSupport puppet = Add<PuppetSupport>(parent, name);
+		string[] parts = { "Body", "Head", "ArmLeft", "ArmRight", "LegLeft", "LegRight" };
+		puppet.limbsSprites = new UISprite[parts.Length];
+		puppet.limbsPvt = new Transform[parts.Length];
+		puppet.bloods = new Transform[parts.Length - 2];
+		for (int i = 0; i < parts.Length; i++)
+		{
+			puppet.limbsSprites[i] = Sprite(puppet.transform, parts[i], "puppet_" + parts[i].ToLower());
+			puppet.limbsPvt[i] = puppet.limbsSprites[i].transform;
+			if (i >= 2) puppet.bloods[i - 2] = Hidden(puppet.limbsSprites[i].transform, "Blood").transform;
+		}
+		return puppet;
+	}
+
+	static GameObject[] Slots(Transform parent, string name, int count)
+	{
+		GameObject[] slots = new GameObject[count];
+		for (int i = 0; i < count; i++) slots[i] = Hidden(parent, name + (i + 1));
+		return slots;
+	}
+
+	static GameObject Child(Transform parent, string name)
+	{
+		GameObject child = new GameObject(name);
+		child.transform.SetParent(parent, false);
+		return child;
+	}
+
+	static GameObject Hidden(Transform parent, string name)
+	{
+		GameObject child = Child(parent, name);
+		child.SetActive(false);
+		return child;
+	}
+
+	static GameObject Animated(Transform parent, string name)
+	{
+		GameObject child = Child(parent, name);
+		child.AddComponent<Animator>();
+		return child;
+	}
+
+	static T Add<T>(Transform parent, string name) where T : Component
+	{
+		return Child(parent, name).AddComponent<T>();
+	}
+
+	static UILabel Label(Transform parent, string name)
+	{
+		return Add<UILabel>(parent, name);
+	}
+
+	static UISprite Sprite(Transform parent, string name, string spriteName)
+	{
+		UISprite sprite = Add<UISprite>(parent, name);
+		sprite.spriteName = spriteName;
+		return sprite;
 	}
 }

@@ -1,4 +1,5 @@
-// Stand-in for Unity's LayerMask: a 32-bit layer mask over the layer names (Unity's built-in layers; others answer -1).
+// Stand-in for Unity's LayerMask: a 32-bit layer mask over the layer names (Unity's built-in layers and the game's
+// Ground layer, 8; others answer -1).
 using System;
 
 namespace UnityEngine
@@ -6,7 +7,7 @@ namespace UnityEngine
 	[Serializable]
 	public struct LayerMask
 	{
-		static readonly string[] layerNames = { "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI" };
+		static readonly string[] layerNames = { "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI", "", "", "Ground" };
 
 		int m_Mask;
 

@@ -1,4 +1,4 @@
-// Stand-in for Unity's RaycastHit: what a physics ray hit. There is no physics here, so a hit is never filled in.
+// Stand-in for Unity's RaycastHit: the point and collider a physics ray hit.
 namespace UnityEngine
 {
 	public struct RaycastHit
