@@ -1,0 +1,230 @@
+using System;
+using InControl;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+// The fight in the LastResort stage, as the character and stage select leave it: FlowControl's mode, Jack against Jack,
+// player 1 on the keyboard (its default keys), player 2 on a gamepad in versus or the CPU.
+public class FightTests : EngineTest, IDisposable
+{
+	FlowControl flow;
+	UFE ufe;
+	InputDevice pad;
+	ControlsScript p1, p2;
+
+	void IDisposable.Dispose()
+	{
+		if (pad != null) InputManager.DetachDevice(pad);
+		Dispose();
+	}
+
+	void StartFight(GameModeType mode)
+	{
+		flow = Singleton<FlowControl>.instance;
+		EngineLoop.Step();
+		flow.gameMode = mode;
+		flow.selectedCharP1 = Characters.Jack;
+		flow.selectedCharP2 = Characters.Jack;
+		flow.ChangeGameplayScene(Stages.LastResort);
+		flow.gutsPlayerManager.CreatePlayer(null, false);
+		if (mode == GameModeType.Multiplayer_LocalVersus)
+		{
+			pad = new InputDevice("Pad");
+			InputManager.AttachDevice(pad);
+			flow.gutsPlayerManager.CreatePlayer(pad, false);
+		}
+		SceneManager.LoadScene(flow.gameplayScene);
+		EngineLoop.Step();
+		ufe = UnityEngine.Object.FindObjectOfType<UFE>();
+		Run(() => ufe.hasFightStarted, 600);
+		p1 = ufe.GetPlayer1ControlsScript();
+		p2 = ufe.GetPlayer2ControlsScript();
+	}
+
+	static bool Run(Func<bool> until, int maxFrames)
+	{
+		for (int i = 0; i < maxFrames; i++)
+		{
+			if (until()) return true;
+			EngineLoop.Step();
+		}
+		return until();
+	}
+
+	static void Frames(int count)
+	{
+		for (int i = 0; i < count; i++) EngineLoop.Step();
+	}
+
+	// Player 1 walks to player 2 (D) and punches (T) until the condition holds.
+	static bool Attack(Func<bool> until, int maxPunches)
+	{
+		Input.SetKey(KeyCode.D, true);
+		for (int i = 0; i < maxPunches && !until(); i++)
+		{
+			Input.PressKey(KeyCode.T);
+			Run(until, 30);
+		}
+		Input.SetKey(KeyCode.D, false);
+		return until();
+	}
+
+	[Fact]
+	public void AVersusMatchIsWonByKnockingTheOpponentOutTwice()
+	{
+		StartFight(GameModeType.Multiplayer_LocalVersus);
+		GutsCharacterInfo winner = null;
+		int knockOuts = 0;
+		ufe.OnFigherDie += (w, l) => knockOuts++;
+		ufe.OnGameEnds += (w, l) => winner = w;
+		Assert.True(ufe.hasFightStarted);
+		Assert.Equal(60, ufe.GetIntTimer());
+
+		Assert.True(Attack(() => winner != null, 200));
+
+		Assert.Equal(1, winner.playerNum);
+		Assert.Equal(2, knockOuts);
+		Assert.Equal(2, p1.roundsWon);
+		Assert.Equal(0, p2.myInfo.currentLifePoints);
+		Assert.Equal("Jack", GameObject.Find("P1Name").GetComponent<UILabel>().text);
+	}
+
+	[Fact]
+	public void HoldingBackBlocksAHitForItsBlockDamageOnly()
+	{
+		StartFight(GameModeType.Multiplayer_LocalVersus);
+		int blocks = 0, hits = 0;
+		ufe.OnBlock += (box, move, player) => blocks++;
+		ufe.OnHit += (box, move, player) => hits++;
+		Input.SetKey(KeyCode.D, true);
+		Run(() => Mathf.Abs(p2.transform.position.x - p1.transform.position.x) < 1.5f, 300);
+		Input.SetKey(KeyCode.D, false);
+
+		pad.GetControl(InputControlType.LeftStickRight).UpdateWithValue(1);
+		Input.PressKey(KeyCode.T);
+		Run(() => blocks > 0 || hits > 0, 30);
+
+		Assert.Equal(1, blocks);
+		Assert.Equal(0, hits);
+		Assert.True(p2.blockStunned);
+		Assert.Equal(1000 - 5, p2.myInfo.currentLifePoints);
+
+		pad.GetControl(InputControlType.LeftStickRight).UpdateWithValue(0);
+		Frames(30);
+		Input.SetKey(KeyCode.D, true);
+		Run(() => Mathf.Abs(p2.transform.position.x - p1.transform.position.x) < 1.4f, 300);
+		Input.SetKey(KeyCode.D, false);
+		Input.PressKey(KeyCode.T);
+		Run(() => hits > 0, 30);
+		Assert.Equal(1, hits);
+		Assert.Equal(1000 - 5 - 60, p2.myInfo.currentLifePoints);
+	}
+
+	[Fact]
+	public void WhenTimeRunsOutTheFighterWithMoreLifeWinsTheRound()
+	{
+		StartFight(GameModeType.Multiplayer_LocalVersus);
+		bool timeOver = false;
+		GutsCharacterInfo roundWinner = null;
+		ufe.OnTimeOver += () => timeOver = true;
+		ufe.OnRoundEnds += (w, l) => roundWinner = w;
+		Assert.True(Attack(() => p2.myInfo.currentLifePoints < p2.myInfo.lifePoints, 60));
+
+		Assert.True(Run(() => roundWinner != null, 60 * 70));
+
+		Assert.True(timeOver);
+		Assert.Equal(0, ufe.GetIntTimer());
+		Assert.Equal(1, roundWinner.playerNum);
+		Assert.Equal(1, p1.roundsWon);
+		Assert.False(p2.isDead);
+	}
+
+	[Fact]
+	public void TheCpuFightsBackAndWins()
+	{
+		StartFight(GameModeType.SinglePlayer_IA);
+		GutsCharacterInfo winner = null;
+		ufe.OnGameEnds += (w, l) => winner = w;
+		Assert.True(ufe.GetCPU(2));
+		Assert.False(ufe.GetCPU(1));
+
+		Assert.True(Run(() => winner != null, 60 * 150));
+
+		Assert.Equal(2, winner.playerNum);
+		Assert.True(p1.myInfo.currentLifePoints < p1.myInfo.lifePoints);
+		Assert.Equal(2, p2.roundsWon);
+	}
+
+	[Fact]
+	public void StartPausesTheFightShowsTheMoveListAndResumes()
+	{
+		StartFight(GameModeType.SinglePlayer_IA);
+		PauseManager pause = UnityEngine.Object.FindObjectOfType<PauseManager>();
+
+		Input.PressKey(KeyCode.Return);
+		Frames(2);
+		Assert.True(ufe.isPaused());
+		Assert.Equal(0, Time.timeScale);
+		float timer = ufe.GetTimer();
+		Frames(30);
+		Assert.Equal(timer, ufe.GetTimer());
+
+		Input.PressKey(KeyCode.S);
+		Frames(2);
+		Input.PressKey(KeyCode.S);
+		Frames(2);
+		Input.PressKey(KeyCode.G);
+		Frames(150);
+		Assert.Equal(PauseState.MoveList, pause.pauseState);
+		Transform list = GameObject.Find("Grid").transform;
+		string[] names = new string[list.childCount];
+		for (int i = 0; i < names.Length; i++) names[i] = list.GetChild(i).Find("Name").GetComponent<UILabel>().text;
+		Array.Sort(names);
+		Assert.Equal(new[] { "Heal", "Kick", "Punch", "Strong Punch", "Sweep" }, names);
+
+		Input.PressKey(KeyCode.H);
+		Frames(20);
+		Assert.Equal(PauseState.Menu, pause.pauseState);
+		Input.PressKey(KeyCode.Return);
+		Frames(2);
+		Assert.False(ufe.isPaused());
+		Frames(30);
+		Assert.True(ufe.GetTimer() < timer);
+	}
+
+	[Fact]
+	public void TheEndOfTheMatchPaysTheAwardsIntoTheSaveAndRematchReloadsTheStage()
+	{
+		StartFight(GameModeType.Multiplayer_LocalVersus);
+		long fans = flow.GetTotalFans();
+		int money = flow.GetTotalMoney();
+		string completed = null;
+		UnityEngine.Object.FindObjectOfType<AchievementManager>().OnAchievementCompleted += (key, f, g) => completed = key;
+		bool ended = false;
+		ufe.OnGameEnds += (w, l) => ended = true;
+		Assert.True(Attack(() => ended, 200));
+
+		Assert.True(Run(() => GameObject.Find("FansMatch").GetComponent<UILabel>().text != "", 60 * 10));
+
+		Assert.Equal("ach_awr_FlawlessVictoryMatch", completed);
+		Assert.True(flow.GetAwardtData("awr_Win"));
+		Assert.True(flow.GetAchievementData("ach_awr_FlawlessVictoryMatch"));
+		Assert.True(flow.GetTotalFans() > fans);
+		Assert.True(flow.GetTotalMoney() > money);
+		Assert.Equal("Jack WINS", GameObject.Find("P1Info").transform.Find("Character").GetComponent<UILabel>().text);
+		SaveLoadManager save = ScriptableObject.CreateInstance<SaveLoadManager>();
+		save.Initialize();
+		GutsData saved = save.Load();
+		Assert.Equal(flow.GetTotalFans(), saved.longs["gen_Fans"]);
+		Assert.Equal(flow.GetTotalMoney(), saved.ints["gen_Money"]);
+		Assert.True(saved.awards["awr_WinStage_LastResort"]);
+
+		Input.PressKey(KeyCode.G);
+		Frames(2);
+		pad.GetControl(InputControlType.ActionA).UpdateWithValue(1);
+		Frames(90);
+		Assert.Equal("Loading", SceneManager.GetActiveScene().name);
+		Assert.Equal(Scenes.GamePlay, flow.currentScene);
+	}
+}
