@@ -71,7 +71,7 @@ public class FightTests : EngineTest, IDisposable
 	}
 
 	[Fact]
-	public void AVersusMatchIsWonByKnockingTheOpponentOutTwice()
+	public void AVersusMatchIsWonByAKnockOut()
 	{
 		StartFight(GameModeType.Multiplayer_LocalVersus);
 		GutsCharacterInfo winner = null;
@@ -84,8 +84,8 @@ public class FightTests : EngineTest, IDisposable
 		Assert.True(Attack(() => winner != null, 200));
 
 		Assert.Equal(1, winner.playerNum);
-		Assert.Equal(2, knockOuts);
-		Assert.Equal(2, p1.roundsWon);
+		Assert.Equal(1, knockOuts);
+		Assert.Equal(1, p1.roundsWon);
 		Assert.Equal(0, p2.myInfo.currentLifePoints);
 		Assert.Equal("Jack", GameObject.Find("P1Name").GetComponent<UILabel>().text);
 	}
@@ -122,20 +122,20 @@ public class FightTests : EngineTest, IDisposable
 	}
 
 	[Fact]
-	public void WhenTimeRunsOutTheFighterWithMoreLifeWinsTheRound()
+	public void WhenTimeRunsOutTheFighterWithMoreLifeWins()
 	{
 		StartFight(GameModeType.Multiplayer_LocalVersus);
 		bool timeOver = false;
-		GutsCharacterInfo roundWinner = null;
+		GutsCharacterInfo winner = null;
 		ufe.OnTimeOver += () => timeOver = true;
-		ufe.OnRoundEnds += (w, l) => roundWinner = w;
+		ufe.OnGameEnds += (w, l) => winner = w;
 		Assert.True(Attack(() => p2.myInfo.currentLifePoints < p2.myInfo.lifePoints, 60));
 
-		Assert.True(Run(() => roundWinner != null, 60 * 70));
+		Assert.True(Run(() => winner != null, 60 * 70));
 
 		Assert.True(timeOver);
 		Assert.Equal(0, ufe.GetIntTimer());
-		Assert.Equal(1, roundWinner.playerNum);
+		Assert.Equal(1, winner.playerNum);
 		Assert.Equal(1, p1.roundsWon);
 		Assert.False(p2.isDead);
 	}
@@ -149,11 +149,11 @@ public class FightTests : EngineTest, IDisposable
 		Assert.True(ufe.GetCPU(2));
 		Assert.False(ufe.GetCPU(1));
 
-		Assert.True(Run(() => winner != null, 60 * 150));
+		Assert.True(Run(() => winner != null, 60 * 75));
 
 		Assert.Equal(2, winner.playerNum);
 		Assert.True(p1.myInfo.currentLifePoints < p1.myInfo.lifePoints);
-		Assert.Equal(2, p2.roundsWon);
+		Assert.Equal(1, p2.roundsWon);
 	}
 
 	[Fact]
@@ -224,7 +224,8 @@ public class FightTests : EngineTest, IDisposable
 		Frames(2);
 		pad.GetControl(InputControlType.ActionA).UpdateWithValue(1);
 		Frames(90);
-		Assert.Equal("Loading", SceneManager.GetActiveScene().name);
+		Assert.False(ufe);
 		Assert.Equal(Scenes.GamePlay, flow.currentScene);
+		Assert.Equal("LastResort", flow.gameplayScene);
 	}
 }

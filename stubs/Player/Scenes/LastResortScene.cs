@@ -134,8 +134,8 @@ public static class LastResortScene
 		pause.middleHovers = new[] { Child(panel, "Hover") };
 		pause.howToPlayContainer = Hidden(root.transform, "HowToPlay");
 
-		UI_PauseScreen screen = panel.gameObject.AddComponent<UI_PauseScreen>();
 		panel.gameObject.AddComponent<Animator>();
+		UI_PauseScreen screen = panel.gameObject.AddComponent<UI_PauseScreen>();
 		screen.pauseManager = pause;
 		screen.titleLabel = Label(panel, "Title");
 		screen.timerLabel = Label(panel, "Clock");
@@ -155,8 +155,14 @@ public static class LastResortScene
 		moveList.grid = Add<UIGrid>(moveList.scrollView.transform, "Grid");
 		moveList.grid.arrangement = UIGrid.Arrangement.Vertical;
 		moveList.slider = moveList.scrollView.verticalScrollBar.gameObject.AddComponent<UISlider>();
+		UI_PauseMovesetlist moveListView = moveList.gameObject.AddComponent<UI_PauseMovesetlist>();
+		moveListView.pauseanim = panel.GetComponent<Animator>();
+		moveListView.moveTabs = new Animator[moveList.tabList.Length];
+		for (int i = 0; i < moveList.tabList.Length; i++) moveListView.moveTabs[i] = Animated(moveList.transform, "Tab" + moveList.tabList[i]).GetComponent<Animator>();
+		moveListView.loadingLimbs = Slots(moveList.transform, "LoadingLimb", 5);
 
 		SettingsManager settings = Add<SettingsManager>(panel, "Settings");
+		settings.gameObject.AddComponent<UI_SettingsManager>();
 		SettingsOption[] options = { SettingsOption.TwitterIndicator, SettingsOption.HazardIndicator, SettingsOption.MasterVolume,
 			SettingsOption.MusicVolume, SettingsOption.AmbientVolume, SettingsOption.AnnouncerVolume, SettingsOption.VoiceVolume,
 			SettingsOption.SFXVolume, SettingsOption.Reorder };
