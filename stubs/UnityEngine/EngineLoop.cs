@@ -110,13 +110,10 @@ namespace UnityEngine
 		public static void Reset()
 		{
 			Lifecycle.suspended = 0;
-			// A script's OnDestroy may create objects again (a singleton asked for once more); they go in the next pass.
-			for (int pass = 0; pass < 10; pass++)
-			{
-				var roots = gameObjects.FindAll(g => !g.destroyed && g.transform.parent == null);
-				if (roots.Count == 0) break;
-				foreach (var g in roots) if (!g.destroyed) Lifecycle.Destroy(g);
-			}
+			// Objects made while others are torn down (a singleton asked for in OnDisable or OnDestroy) go too.
+			for (int pass = 0; pass < 3 && gameObjects.Exists(g => !g.destroyed); pass++)
+				foreach (var g in gameObjects.ToArray())
+					if (!g.destroyed && g.transform.parent == null) Lifecycle.Destroy(g);
 			foreach (var a in assets.ToArray()) if (!a.destroyed) Lifecycle.Destroy(a);
 			gameObjects.Clear();
 			components.Clear();
