@@ -110,10 +110,8 @@ namespace UnityEngine
 		public static void Reset()
 		{
 			Lifecycle.suspended = 0;
-			// Objects made while others are torn down (a singleton asked for in OnDisable or OnDestroy) go too.
-			for (int pass = 0; pass < 3 && gameObjects.Exists(g => !g.destroyed); pass++)
-				foreach (var g in gameObjects.ToArray())
-					if (!g.destroyed && g.transform.parent == null) Lifecycle.Destroy(g);
+			foreach (var g in gameObjects.ToArray())
+				if (!g.destroyed && g.transform.parent == null) Lifecycle.Destroy(g);
 			foreach (var a in assets.ToArray()) if (!a.destroyed) Lifecycle.Destroy(a);
 			gameObjects.Clear();
 			components.Clear();
