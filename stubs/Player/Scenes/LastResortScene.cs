@@ -118,7 +118,6 @@ public static class LastResortScene
 		pause.pausePanelGO = Child(root.transform, "PausePanel");
 		Transform panel = pause.pausePanelGO.transform;
 		pause.grid = Add<UIGrid>(panel, "Menu");
-		pause.grid.arrangement = UIGrid.Arrangement.Vertical;
 		MenuSelectables[] items = { MenuSelectables.Pratice, MenuSelectables.Resume, MenuSelectables.Retry, MenuSelectables.MoveList,
 			MenuSelectables.ButtonConfig, MenuSelectables.GeneralSettings, MenuSelectables.CharacterChange, MenuSelectables.StageChange,
 			MenuSelectables.Menu };
@@ -153,7 +152,6 @@ public static class LastResortScene
 		moveList.scrollView = Add<UIScrollView>(moveList.movesContainer.transform, "ScrollView");
 		moveList.scrollView.verticalScrollBar = Add<UIProgressBar>(moveList.movesContainer.transform, "ScrollBar");
 		moveList.grid = Add<UIGrid>(moveList.scrollView.transform, "Grid");
-		moveList.grid.arrangement = UIGrid.Arrangement.Vertical;
 		moveList.slider = moveList.scrollView.verticalScrollBar.gameObject.AddComponent<UISlider>();
 		UI_PauseMovesetlist moveListView = moveList.gameObject.AddComponent<UI_PauseMovesetlist>();
 		moveListView.pauseanim = panel.GetComponent<Animator>();
