@@ -116,13 +116,54 @@ public static class MainMenuScene
 		return howToPlay;
 	}
 
-	// The online manager stays active (it watches for a cancelled search); GeneralManager toggles its onlineGO.
+	// The online menu (up/down): quick play, ranked, a friend's match, the profile, back to the main menu. The manager stays
+	// active (it watches for a cancelled search); GeneralManager toggles its onlineGO. The screen keeps the looking-for-a-match
+	// popup, the connection-loss popups and both players' info (shown in character select) beside it. Needs the matchmaking.
 	static OnlineMenuManager Online(Transform sections)
 	{
+		Matchmaking();
 		GameObject go = Obj("Online", sections);
 		OnlineMenuManager online = go.AddComponent<OnlineMenuManager>();
 		online.onlineGO = Obj("OnlineMenu", go.transform, false);
+		online.onlineSelectables = (OnlineMenuManager.OnlineMenuSelectables[])System.Enum.GetValues(typeof(OnlineMenuManager.OnlineMenuSelectables));
+
+		UI_OnlineMenuScreen screen = Add<UI_OnlineMenuScreen>("Screen", go.transform);
+		screen.onlineMenuItems = new UI_OnlineMenuItem[online.onlineSelectables.Length];
+		for (int i = 0; i < online.onlineSelectables.Length; i++)
+		{
+			GameObject item = Obj(online.onlineSelectables[i].ToString(), online.onlineGO.transform);
+			item.AddComponent<Animator>();
+			screen.onlineMenuItems[i] = item.AddComponent<UI_OnlineMenuItem>();
+			Text("Name", item.transform, "menuonline" + (i + 3));
+		}
+		screen.popupLookingfor = Anim("LookingForMatch", screen.transform);
+		screen.popupLookingForLabel = Label("Text", screen.popupLookingfor.transform);
+		screen.profilerGO = Obj("Profile", online.onlineGO.transform, false);
+		screen.profilerGO.AddComponent<Animator>();
+		screen.chatacterMainLabel = Label("MainCharacter", screen.profilerGO.transform);
+		screen.charactersImages = Objs("Character", screen.profilerGO.transform, 9, false);
+
+		GameObject popups = Obj("OnlinePopups", go.transform);
+		popups.AddComponent<Animator>();
+		OnlinePopupsManager popupsManager = popups.AddComponent<OnlinePopupsManager>();
+		popupsManager.labelTitle = Label("Title", popups.transform);
+		popupsManager.labelSubTitle = Label("SubTitle", popups.transform);
+
+		OnlinePlayerInfoManager info = Add<OnlinePlayerInfoManager>("PlayerInfo", go.transform);
+		info.usernames = new[] { Label("P1Name", info.transform), Label("P2Name", info.transform) };
+		info.winRatio = new[] { Label("P1WinRatio", info.transform), Label("P2WinRatio", info.transform) };
+		info.quitRatio = new[] { Label("P1QuitRatio", info.transform), Label("P2QuitRatio", info.transform) };
+		info.levelDescription = new[] { Label("P1Level", info.transform), Label("P2Level", info.transform) };
 		return online;
+	}
+
+	// A label that shows the UI sheet's row in the saved language.
+	static void Text(string name, Transform parent, string row)
+	{
+		GameObject go = Obj(name, parent, false);
+		go.AddComponent<UILabel>();
+		go.AddComponent<ChangeLabelLanguage>().SheetID = row;
+		go.SetActive(true);
 	}
 
 	static WarmupManager Warmup(Transform sections)
@@ -157,11 +198,16 @@ public static class MainMenuScene
 		chrome.introObjs = new[] { chrome.intronAnim.gameObject };
 	}
 
-	// Online matchmaking: the controller drives the game's network manager on the same object.
+	// Online matchmaking: the controller drives the game's network manager on the same object, with the PlayFab player and
+	// the messages of the match. Kept across scenes (the online fight talks through it), so it is made on the first visit.
 	static void Matchmaking()
 	{
+		if (Object.FindObjectOfType<MatchmakingController>() != null) return;
 		GameObject go = Obj("Matchmaking");
+		Object.DontDestroyOnLoad(go);
 		go.AddComponent<UnityEngine.Networking.GutsNetworkManager>();
+		go.AddComponent<PlayFabCommunicationController>();
 		go.AddComponent<MatchmakingController>();
+		go.AddComponent<NetworkingClientMessageController>();
 	}
 }

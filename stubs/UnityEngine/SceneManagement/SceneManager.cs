@@ -140,6 +140,8 @@ namespace UnityEngine.SceneManagement
 				loadingHandle = 0;
 			}
 			var scene = new Scene(handle);
+			// Objects the builder kept (DontDestroyOnLoad: the singletons the scene's scripts look up) wake first.
+			foreach (var root in new Scene(DontDestroyHandle).GetRootGameObjects()) Lifecycle.AwakenTree(root);
 			foreach (var root in scene.GetRootGameObjects()) Lifecycle.AwakenTree(root);
 			if (r.mode == LoadSceneMode.Single && activeSceneChanged != null) activeSceneChanged(old, scene);
 			if (sceneLoaded != null) sceneLoaded(scene, r.mode);
