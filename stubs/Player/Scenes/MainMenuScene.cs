@@ -116,6 +116,15 @@ public static class MainMenuScene
 		return howToPlay;
 	}
 
+	// A label that shows the UI sheet's row in the saved language.
+	static void Text(string name, Transform parent, string row)
+	{
+		GameObject go = Obj(name, parent, false);
+		go.AddComponent<UILabel>();
+		go.AddComponent<ChangeLabelLanguage>().SheetID = row;
+		go.SetActive(true);
+	}
+
 	// The online menu (up/down): quick play, ranked, a friend's match, the profile, back to the main menu. The manager stays
 	// active (it watches for a cancelled search); GeneralManager toggles its onlineGO. The screen keeps the looking-for-a-match
 	// popup, the connection-loss popups and both players' info (shown in character select) beside it. Needs the matchmaking.
@@ -157,15 +166,6 @@ public static class MainMenuScene
 		return online;
 	}
 
-	// A label that shows the UI sheet's row in the saved language.
-	static void Text(string name, Transform parent, string row)
-	{
-		GameObject go = Obj(name, parent, false);
-		go.AddComponent<UILabel>();
-		go.AddComponent<ChangeLabelLanguage>().SheetID = row;
-		go.SetActive(true);
-	}
-
 	static WarmupManager Warmup(Transform sections)
 	{
 		GameObject go = Obj("Warmup", sections, false);
@@ -198,8 +198,8 @@ public static class MainMenuScene
 		chrome.introObjs = new[] { chrome.intronAnim.gameObject };
 	}
 
-	// Online matchmaking: the controller drives the game's network manager on the same object, with the PlayFab player and
-	// the messages of the match. Kept across scenes (the online fight talks through it), so it is made on the first visit.
+	// Online matchmaking: the controller drives the game's network manager on the same object.
+	// With the PlayFab player and the match's messages; kept across scenes (the online fight talks through it), made once.
 	static void Matchmaking()
 	{
 		if (Object.FindObjectOfType<MatchmakingController>() != null) return;
