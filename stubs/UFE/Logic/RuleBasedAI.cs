@@ -1,7 +1,8 @@
 // Stand-in for UFE's RuleBasedAI: a CPU player driven by its AIInfo. Every timeBetweenDecisions seconds it looks at
 // the fight (distance, the opponent attacking, blocking or down, its own stun) and, by its aggressiveness, the reaction
-// parameters and the distance behaviours of UFE.config, chooses to block, attack with one button or move (forward,
-// back, jump, crouch) for movementDuration seconds. Choices use UnityEngine.Random only, so a seed repeats them.
+// parameters and the distance behaviours (its AIInfo's, else UFE.config's), chooses to block, attack with one button or move (forward,
+// back, jump, crouch) for movementDuration seconds. Choices use UnityEngine.Random only, so a seed repeats them. The
+// training and tutorial switch its AIInfo through UFE.OnTrainingSwitchInfo (the dummy's behaviour).
 using InControl;
 using UnityEngine;
 
@@ -16,6 +17,16 @@ public class RuleBasedAI : AbstractInputController
 	float decisionTimer, movementTimer;
 	float horizontal, vertical;
 	InputReferences button;
+
+	void Awake()
+	{
+		ufe.OnTrainingSwitchInfo += SetAIInformation;
+	}
+
+	void OnDestroy()
+	{
+		if (ufe != null) ufe.OnTrainingSwitchInfo -= SetAIInformation;
+	}
 
 	// Takes a ScriptableObject so that UFE finds it by reflection as well; anything but an AIInfo leaves the AI without one.
 	public void SetAIInformation(ScriptableObject info)
@@ -61,7 +72,8 @@ public class RuleBasedAI : AbstractInputController
 			|| (me.isBlocking && !reactions.inputWhenBlocking)) return;
 
 		float toward = Mathf.Sign(op.transform.position.x - me.transform.position.x);
-		AIDistanceBehaviour behaviour = Behaviour(Mathf.RoundToInt(100 * Mathf.Clamp01(me.normalizedDistance)));
+		AIDistanceBehaviour[] behaviours = aiInfo != null && aiInfo.distanceBehaviour.Length > 0 ? aiInfo.distanceBehaviour : UFE.config.aiOptions.distanceBehaviour;
+		AIDistanceBehaviour behaviour = Behaviour(behaviours, Mathf.RoundToInt(100 * Mathf.Clamp01(me.normalizedDistance)));
 		bool opDown = op.currentState == PossibleStates.Down;
 
 		if (op.currentMove != null && !opDown && Random.value >= options.aggressiveness)
@@ -91,10 +103,10 @@ public class RuleBasedAI : AbstractInputController
 	}
 
 	// The first distance behaviour whose range holds the distance, else the one reaching farthest.
-	static AIDistanceBehaviour Behaviour(int distance)
+	static AIDistanceBehaviour Behaviour(AIDistanceBehaviour[] behaviours, int distance)
 	{
 		AIDistanceBehaviour farthest = null;
-		foreach (AIDistanceBehaviour b in UFE.config.aiOptions.distanceBehaviour)
+		foreach (AIDistanceBehaviour b in behaviours)
 		{
 			if (b == null) continue;
 			if (distance >= b.proximityRangeBegins && distance <= b.proximityRangeEnds) return b;
