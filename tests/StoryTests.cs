@@ -68,4 +68,57 @@ public class StoryTests : EngineTest
 		Assert.True(Shown("SubTutorial_8_2"));
 		Assert.True(exceptions.Count == 0, string.Join("\n", exceptions));
 	}
+
+	// A practice fight on the training stage, started as character select starts it.
+	static UFE StartTraining()
+	{
+		Join();
+		Flow.gameMode = GameModeType.SinglePlayer_Pratice;
+		Flow.selectedCharP1 = Characters.Jack;
+		Flow.selectedCharP2 = Characters.Jack;
+		Flow.ChangeGameplayScene(Stages.TroningStage);
+		Flow.StartGame();
+		EngineLoop.Run(200);
+		Assert.Equal("TroningStage", SceneManager.GetActiveScene().name);
+		EngineLoop.Run(600);
+		UFE ufe = Object.FindObjectOfType<UFE>();
+		Assert.True(ufe.hasFightStarted);
+		return ufe;
+	}
+
+	static string DummyInfo { get { return Object.FindObjectOfType<RuleBasedAI>().GetAIInformation().name; } }
+
+	[Fact]
+	public void TheDummyBehaviourPickedInThePracticeMenuTakesOverWhenTheFightResumes()
+	{
+		UFE ufe = StartTraining();
+		Assert.Equal("Dummy_Stand", DummyInfo);
+		Assert.True(Shown("TrainingDebug") && !Shown("DebugActions"));
+
+		// Start pauses, A opens the practice options; down to the dummy's row, right twice: stand, defend, jump.
+		Press(KeyCode.Return, 30);
+		Assert.True(ufe.isPaused());
+		Press(KeyCode.G, 30);
+		Press(KeyCode.S, 10);
+		Press(KeyCode.D, 10);
+		Press(KeyCode.D, 10);
+		Assert.Equal("JUMP", GameObject.Find("DummySettings/Value").GetComponent<UILabel>().text);
+		Assert.Equal("Dummy_Stand", DummyInfo);
+
+		// B leaves the options and hands the setting on; Start resumes and the dummy jumps in place.
+		Press(KeyCode.H, 30);
+		Assert.Equal("Dummy_Jump", DummyInfo);
+		Press(KeyCode.Return, 30);
+		Assert.False(ufe.isPaused());
+		ControlsScript dummy = ufe.GetPlayer2ControlsScript();
+		float x = dummy.transform.position.x, top = 0;
+		for (int i = 0; i < 60; i++)
+		{
+			EngineLoop.Step();
+			top = Mathf.Max(top, dummy.transform.position.y);
+		}
+		Assert.True(top > 1);
+		Assert.Equal(x, dummy.transform.position.x, 1);
+		Assert.True(exceptions.Count == 0, string.Join("\n", exceptions));
+	}
 }
