@@ -9,6 +9,7 @@ using UnityEngine;
 /// (ach_awr_...) completes that achievement the first time: it is queued for the popup
 /// (GetAchievementList) and announced through OnAchievementCompleted. Amounts come from the
 /// G2U_Achievements sheet; gold is fans / 100 rounded up, at least 50, as the extras screen shows.
+/// Winning a story season's last fight earns its ending (regular, or special for the alternate outro).
 /// </summary>
 public class AchievementManager : MonoBehaviour
 {
@@ -19,6 +20,23 @@ public class AchievementManager : MonoBehaviour
     private Queue<AwardObject> awardListP1 = new Queue<AwardObject>();
     private Queue<AwardObject> awardListP2 = new Queue<AwardObject>();
     private LanguageManager lang;
+    private UFE ufe;
+
+    void Awake()
+    {
+        ufe = FindObjectOfType<UFE>();
+        ufe.OnStoryModeCompleted += StoryModeCompleted;
+    }
+
+    void OnDestroy()
+    {
+        ufe.OnStoryModeCompleted -= StoryModeCompleted;
+    }
+
+    private void StoryModeCompleted(Characters _char, CutsceneType _outro)
+    {
+        GiveAward((_outro == CutsceneType.Outro2 ? DataKeys.ach_awr_StorySpecialEnding : DataKeys.ach_awr_StoryRegularEnding) + _char, 1);
+    }
 
     public Queue<AchievementObject> GetAchievementList()
     {

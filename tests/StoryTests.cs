@@ -7,11 +7,12 @@ using Xunit;
 // Story mode, the tutorial and training, each started as the game starts it and played through its manager.
 public class StoryTests : EngineTest
 {
+	readonly List<string> log = new List<string>();
 	readonly List<string> exceptions = new List<string>();
 
 	public StoryTests()
 	{
-		Application.logMessageReceived += (text, stack, type) => { if (type == LogType.Exception) exceptions.Add(text + "\n" + stack); };
+		Application.logMessageReceived += (text, stack, type) => { log.Add(text); if (type == LogType.Exception) exceptions.Add(text + "\n" + stack); };
 	}
 
 	static FlowControl Flow { get { return Singleton<FlowControl>.instance; } }
@@ -120,5 +121,162 @@ public class StoryTests : EngineTest
 		Assert.True(top > 1);
 		Assert.Equal(x, dummy.transform.position.x, 1);
 		Assert.True(exceptions.Count == 0, string.Join("\n", exceptions));
+	}
+
+	static string Text(string path)
+	{
+		return GameObject.Find(path).GetComponent<UILabel>().text;
+	}
+
+	static bool Posted(string eventName)
+	{
+		return AkSoundEngine.postedEvents.Any(e => e.name == eventName);
+	}
+
+	static int RunUntil(System.Func<bool> condition, int maxFrames)
+	{
+		for (int frame = 1; frame <= maxFrames; frame++)
+		{
+			EngineLoop.Step();
+			if (condition()) return frame;
+		}
+		return -1;
+	}
+
+	// A story season for player 1's fighter, begun as character select begins it.
+	static void BeginStory(Characters fighter)
+	{
+		Join();
+		AkSoundEngine.postedEvents.Clear();
+		Flow.selectedCharP1 = fighter;
+		Flow.ResetStoryModeProgress();
+		Flow.SetupStoryMode();
+		Flow.StartGameStoryMode();
+	}
+
+	// The end of a story fight won by player 1, as the fight's scene holds it: the engine (idle), the end-of-match
+	// manager with the story's options and the awards, which are paid as the end screens open.
+	static void WinStoryFight()
+	{
+		UFE ufe = new GameObject("UFE").AddComponent<UFE>();
+		ufe.enabled = false;
+		UFE.config = ScriptableObject.CreateInstance<GlobalInfo>();
+		UFE.config.player1Character = Fighter(Flow.selectedCharP1, 1);
+		UFE.config.player2Character = Fighter(Flow.selectedCharP2, 2);
+		GameObject end = new GameObject("EndGame");
+		end.SetActive(false);
+		EndGameManager endGame = end.AddComponent<EndGameManager>();
+		endGame.normalModeSelectables = new[] { EndGameSelectables.Rematch, EndGameSelectables.Exit };
+		endGame.storyModeSelectablesWin = new[] { EndGameSelectables.Continue, EndGameSelectables.Rematch, EndGameSelectables.Exit };
+		endGame.storyModeSelectablesLose = new[] { EndGameSelectables.Rematch, EndGameSelectables.Exit };
+		AchievementManager achievements = end.AddComponent<AchievementManager>();
+		end.SetActive(true);
+		ufe.FireGameEnds(UFE.config.player1Character, UFE.config.player2Character);
+		achievements.EndGameAwards();
+	}
+
+	static GutsCharacterInfo Fighter(Characters character, int playerNum)
+	{
+		GutsCharacterInfo info = ScriptableObject.CreateInstance<GutsCharacterInfo>();
+		info.characterID = character;
+		info.playerNum = playerNum;
+		info.currentLifePoints = info.lifePoints / 2;
+		return info;
+	}
+
+	// What the end screen's Continue does after a won story fight.
+	static void Continue()
+	{
+		if (Flow.storyModeSection == 10)
+			Flow.SetStoryModeEnding();
+		else
+			Flow.AdvanceStoryMode();
+		Flow.StartGameStoryMode();
+		Flow.ReadyNavigation();
+	}
+
+	[Fact]
+	public void TheSeasonOpensWithItsSkippableIntroCutsceneThenTheJudgeNarratesAndTheFirstFightLoads()
+	{
+		BeginStory(Characters.Jack);
+		Assert.Equal(Characters.Maromba, Flow.selectedCharP2);
+		Assert.Equal("LastResort", Flow.gameplayScene);
+		EngineLoop.Run(200);
+		Assert.Equal("StoryModeFlow", SceneManager.GetActiveScene().name);
+		CriMana.Player movie = Object.FindObjectOfType<CutsceneManager>().movieController.player;
+		Assert.Contains("[CriMana] playing Videos/Cutscenes/Jack/Video_Cutscene_Jack_Intro.usm", log);
+		Assert.True(Posted("Play_cs_char_jack_01"));
+
+		// A first button shows the skip prompt, Y skips: the first opponent comes up and the judge narrates.
+		Press(KeyCode.G, 10);
+		Assert.True(Shown("Skip"));
+		Press(KeyCode.Y, 90);
+		Assert.Equal(CriMana.Player.Status.Stop, movie.status);
+		Assert.Equal("Jack Slumber", Text("P1Name"));
+		Assert.Equal("Father Maromba", Text("P2Name"));
+		Assert.Equal("Maromba", Text("Star1/Name"));
+		Assert.True(Posted("Play_judge_vo_narration_story_jack"));
+		Assert.StartsWith("Jack Slumber and Father Maromba", GameObject.Find("Subtitle").GetComponent<UnityEngine.UI.Text>().text);
+
+		// When the narration ends the fight is loaded.
+		Assert.True(RunUntil(() => SceneManager.GetActiveScene().name == "Loading", 600) > 0);
+		Assert.Equal(Scenes.GamePlay, Flow.currentScene);
+		Assert.True(exceptions.Count == 0, string.Join("\n", exceptions));
+	}
+
+	[Fact]
+	public void AWonFightSavesItsAwardsAndContinueAdvancesTheSeasonToTheNextOpponentAndStage()
+	{
+		BeginStory(Characters.Jack);
+		EngineLoop.Run(200);
+		WinStoryFight();
+		Continue();
+		Assert.Equal(2, Flow.storyModeSection);
+		Assert.Equal(Characters.Svet, Flow.selectedCharP2);
+		Assert.Equal("VIPGig", Flow.gameplayScene);
+		Assert.Equal(HazardLevel.Medium, Flow.hazardLevel);
+
+		// No cutscene between fights: the next opponent, the cleared star with the last one, the judge's narration for this section.
+		EngineLoop.Run(200);
+		Assert.Equal("StoryModeFlow", SceneManager.GetActiveScene().name);
+		Assert.NotEqual(CriMana.Player.Status.Playing, Object.FindObjectOfType<CutsceneManager>().movieController.player.status);
+		Assert.Equal("Svet Kanyvel", Text("P2Name"));
+		Assert.Equal("Maromba", Text("Star1/Name"));
+		GameObject narrator = AkSoundEngine.postedEvents.Last(e => e.name == "Play_judge_vo_narration_story_jack").gameObject;
+		Assert.Equal("judge_vo_narration_story_02_01", AkSoundEngine.switches[narrator]["judge_vo_narration_story_jack"]);
+		Assert.True(RunUntil(() => SceneManager.GetActiveScene().name == "Loading", 600) > 0);
+		Assert.True(exceptions.Count == 0, string.Join("\n", exceptions));
+
+		// The fight's awards are in the save.
+		EngineLoop.Reset();
+		Assert.True(Flow.GetAwardtData("awr_PlayGameMode_Story"));
+		Assert.True(Flow.GetAwardtData("awr_WinStage_LastResort"));
+	}
+
+	[Fact]
+	public void WinningTheLastFightSavesTheEndingThenItsCutsceneRollsIntoTheCredits()
+	{
+		BeginStory(Characters.Jack);
+		EngineLoop.Run(200);
+		Flow.storyModeSection = 10;
+		Flow.SetupStoryMode();
+		Assert.Equal(Characters.DBJudge, Flow.selectedCharP2);
+		WinStoryFight();
+		Continue();
+		EngineLoop.Run(200);
+		Assert.Equal("StoryModeFlow", SceneManager.GetActiveScene().name);
+
+		// The ending cannot be skipped; when it has played the credits roll.
+		CriMana.Player movie = Object.FindObjectOfType<CutsceneManager>().movieController.player;
+		Assert.Contains("[CriMana] playing Videos/Cutscenes/Jack/Video_Cutscene_Jack_Outro1.usm", log);
+		Press(KeyCode.G, 10);
+		Assert.False(Shown("Skip"));
+		Assert.True(RunUntil(() => Flow.currentScene == Scenes.Credits, 1200) > 0);
+		Assert.True(Posted("Stop_cs_char_jack_02"));
+		Assert.True(RunUntil(() => SceneManager.GetActiveScene().name == "Credits", 300) > 0);
+		Assert.True(exceptions.Count == 0, string.Join("\n", exceptions));
+
+		EngineLoop.Reset();
+		Assert.True(Flow.GetAchievementData("ach_awr_StoryRegularEnding_Jack"));
 	}
 }

@@ -15,6 +15,7 @@ public static class SceneTable
 		{ "LastResort", LastResortScene.Build },
 		{ "Loading", LoadingScene.Build },
 		{ "MainMenu", MainMenuScene.Build },
+		{ "StoryModeFlow", StoryModeFlowScene.Build },
 		{ "TroningStage", TroningStageScene.Build },
 		{ "TutorialStage", TutorialStageScene.Build },
 	};
