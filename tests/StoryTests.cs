@@ -70,6 +70,44 @@ public class StoryTests : EngineTest
 		Assert.True(exceptions.Count == 0, string.Join("\n", exceptions));
 	}
 
+	[Fact]
+	public void TheWarmUpMenuStartsTheAdvancedTutorialWhoseFirstLessonTakesOnlyItsUPointMove()
+	{
+		Join();
+		GameObject section = new GameObject("Warmup");
+		section.SetActive(false);
+		WarmupManager warmup = section.AddComponent<WarmupManager>();
+		warmup.warmupGO = new GameObject("WarmupMenu");
+		warmup.warmupoptions = new[] { WarmupManager.WarmupOptions.free, WarmupManager.WarmupOptions.tutorial, WarmupManager.WarmupOptions.advancedTutorial };
+		section.SetActive(true);
+		EngineLoop.Run(20);
+
+		// Down twice to the advanced tutorial and confirm: tutorial 7 starts at its first lesson.
+		Press(KeyCode.S, 15);
+		Press(KeyCode.S, 15);
+		Press(KeyCode.G, 100);
+		Assert.Equal(GameModeType.SinglePlayer_Tutorial, Flow.gameMode);
+		Assert.Equal(7, Flow.tutorialSection);
+		EngineLoop.Run(200);
+		Assert.Equal("TutorialStage", SceneManager.GetActiveScene().name);
+		EngineLoop.Run(330);
+		Assert.True(Shown("AdvancedPrompts") && !Shown("BasicPrompts"));
+		Assert.True(Shown("SubTutorial_7_1"));
+
+		// A plain punch is refused; the move that fills the GUTS bar with U-points ends the lesson.
+		UFE ufe = Object.FindObjectOfType<UFE>();
+		ControlsScript player = ufe.GetPlayer1ControlsScript();
+		Press(KeyCode.T, 60);
+		Assert.Null(player.currentMove);
+		Assert.Equal(1, Flow.subTutorialSection);
+		MoveInfo fillGuts = ScriptableObject.CreateInstance<MoveInfo>();
+		fillGuts.upointAction = Upoints.fillguts;
+		ufe.FireMove(fillGuts, player.myInfo);
+		EngineLoop.Run(130);
+		Assert.Equal(2, Flow.subTutorialSection);
+		Assert.True(exceptions.Count == 0, string.Join("\n", exceptions));
+	}
+
 	// A practice fight on the training stage, started as character select starts it.
 	static UFE StartTraining()
 	{
@@ -154,9 +192,9 @@ public class StoryTests : EngineTest
 		Flow.StartGameStoryMode();
 	}
 
-	// The end of a story fight won by player 1, as the fight's scene holds it: the engine (idle), the end-of-match
-	// manager with the story's options and the awards, which are paid as the end screens open.
-	static void WinStoryFight()
+	// A story fight's scene as it holds the end of the match: the engine (idle) with the two fighters' infos, the
+	// end-of-match manager with the story's options, the awards, and the season's special conditions.
+	static UFE StoryFight()
 	{
 		UFE ufe = new GameObject("UFE").AddComponent<UFE>();
 		ufe.enabled = false;
@@ -169,10 +207,18 @@ public class StoryTests : EngineTest
 		endGame.normalModeSelectables = new[] { EndGameSelectables.Rematch, EndGameSelectables.Exit };
 		endGame.storyModeSelectablesWin = new[] { EndGameSelectables.Continue, EndGameSelectables.Rematch, EndGameSelectables.Exit };
 		endGame.storyModeSelectablesLose = new[] { EndGameSelectables.Rematch, EndGameSelectables.Exit };
-		AchievementManager achievements = end.AddComponent<AchievementManager>();
+		end.AddComponent<AchievementManager>();
 		end.SetActive(true);
+		new GameObject("SpecialEnding").AddComponent<SpecialEndingManager>();
+		EngineLoop.Step();
+		return ufe;
+	}
+
+	// Player 1 wins; the awards are paid as the end screens open.
+	static void Win(UFE ufe)
+	{
 		ufe.FireGameEnds(UFE.config.player1Character, UFE.config.player2Character);
-		achievements.EndGameAwards();
+		Object.FindObjectOfType<AchievementManager>().EndGameAwards();
 	}
 
 	static GutsCharacterInfo Fighter(Characters character, int playerNum)
@@ -229,7 +275,7 @@ public class StoryTests : EngineTest
 	{
 		BeginStory(Characters.Jack);
 		EngineLoop.Run(200);
-		WinStoryFight();
+		Win(StoryFight());
 		Continue();
 		Assert.Equal(2, Flow.storyModeSection);
 		Assert.Equal(Characters.Svet, Flow.selectedCharP2);
@@ -261,7 +307,7 @@ public class StoryTests : EngineTest
 		Flow.storyModeSection = 10;
 		Flow.SetupStoryMode();
 		Assert.Equal(Characters.DBJudge, Flow.selectedCharP2);
-		WinStoryFight();
+		Win(StoryFight());
 		Continue();
 		EngineLoop.Run(200);
 		Assert.Equal("StoryModeFlow", SceneManager.GetActiveScene().name);
@@ -278,5 +324,56 @@ public class StoryTests : EngineTest
 
 		EngineLoop.Reset();
 		Assert.True(Flow.GetAchievementData("ach_awr_StoryRegularEnding_Jack"));
+	}
+
+	// A stage hazard (its group not switched on: the hazard itself plays no part here).
+	static HazardScript Hazard()
+	{
+		GameObject hazard = new GameObject("Hazard");
+		hazard.SetActive(false);
+		return hazard.AddComponent<HazardScript>();
+	}
+
+	[Fact]
+	public void MeetingBothSpecialConditionsOfTheSeasonGivesTheAlternateEnding()
+	{
+		BeginStory(Characters.Jack);
+		EngineLoop.Run(200);
+
+		// Jack's first condition: beat Shao (section 5) with all four limbs.
+		Flow.storyModeSection = 5;
+		Flow.SetupStoryMode();
+		Assert.Equal(Characters.Shao, Flow.selectedCharP2);
+		UFE ufe = StoryFight();
+		Win(ufe);
+		Assert.True(Flow.specialConditions[0]);
+		Assert.False(Flow.storyModeAltOutro);
+		Object.Destroy(ufe.gameObject);
+		Object.Destroy(GameObject.Find("EndGame"));
+		Object.Destroy(GameObject.Find("SpecialEnding"));
+		EngineLoop.Step();
+
+		// The second: against the judge (section 10), win a round after four different hazards struck.
+		Flow.storyModeSection = 10;
+		Flow.SetupStoryMode();
+		ufe = StoryFight();
+		for (int i = 0; i < 3; i++)
+			ufe.FireHazardConfirm(HazardIDS.None, UFE.config.player2Character, Hazard());
+		ufe.FireRoundEnds(UFE.config.player1Character, UFE.config.player2Character);
+		Assert.False(Flow.storyModeAltOutro);
+		ufe.FireHazardConfirm(HazardIDS.None, UFE.config.player2Character, Hazard());
+		ufe.FireRoundEnds(UFE.config.player1Character, UFE.config.player2Character);
+		Assert.True(Flow.storyModeAltOutro);
+
+		// The win plays the second outro, which earns the special ending.
+		Win(ufe);
+		Continue();
+		EngineLoop.Run(200);
+		Assert.Contains("[CriMana] playing Videos/Cutscenes/Jack/Video_Cutscene_Jack_Outro2.usm", log);
+		Assert.True(RunUntil(() => SceneManager.GetActiveScene().name == "Credits", 1500) > 0);
+		Assert.True(exceptions.Count == 0, string.Join("\n", exceptions));
+		EngineLoop.Reset();
+		Assert.True(Flow.GetAchievementData("ach_awr_StorySpecialEnding_Jack"));
+		Assert.False(Flow.GetAchievementData("ach_awr_StoryRegularEnding_Jack"));
 	}
 }
