@@ -499,6 +499,8 @@ public class MainMenuManager : NavegationManager
 	
 	public void GoToTutorial()
 	{
+		Singleton<FlowControl>.instance.tutorialSection = 8;
+		Singleton<FlowControl>.instance.subTutorialSection = 1;
 		Singleton<FlowControl>.instance.StartGameTutorial();
 	}
 	

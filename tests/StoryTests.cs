@@ -37,13 +37,28 @@ public class StoryTests : EngineTest
 		return go != null && go.activeInHierarchy;
 	}
 
-	[Fact]
-	public void TutorialLessonWaitsForThePlayersHitWithOnlyItsTriggerFreeThenTheNextLessonStarts()
+	// A returning player starts the game: a key joins player 1 during the intro, another passes the title screen.
+	static void ToMainMenu()
 	{
-		Join();
-		Flow.tutorialSection = 8;
-		Flow.subTutorialSection = 1;
-		Flow.StartGameTutorial();
+		Flow.SetUnlockableData("ulk_FirstTimePlayed", true);
+		EngineLoop.Reset();
+		SceneTable.Register();
+		SceneManager.LoadScene(0);
+		EngineLoop.Run(30);
+		Press(KeyCode.G, 1200);
+		Press(KeyCode.G, 150);
+		Assert.NotNull(Object.FindObjectOfType<MainMenuManager>());
+	}
+
+	[Fact]
+	public void TheMainMenusTutorialWaitsForThePlayersHitWithOnlyItsTriggerFreeThenStartsTheNextLesson()
+	{
+		// The main menu's sixth entry: the basic tutorial, from its first lesson.
+		ToMainMenu();
+		for (int i = 0; i < 5; i++) Press(KeyCode.S, 15);
+		Press(KeyCode.G, 10);
+		Assert.Equal(8, Flow.tutorialSection);
+		Assert.Equal(1, Flow.subTutorialSection);
 		EngineLoop.Run(200);
 		Assert.Equal("TutorialStage", SceneManager.GetActiveScene().name);
 
