@@ -143,6 +143,27 @@ public class StoryTests : EngineTest
 	static string DummyInfo { get { return Object.FindObjectOfType<RuleBasedAI>().GetAIInformation().name; } }
 
 	[Fact]
+	public void TrainingDebugKeysFillPlayerOnesGutsBarAndSwitchTheDummy()
+	{
+		UFE ufe = StartTraining();
+		ControlsScript player = ufe.GetPlayer1ControlsScript();
+		Assert.False(player.myInfo.hasMaxGauge);
+
+		// C held with 1: player 1's GUTS bar fills; 0 held with B: the dummy blocks, with P: it fights.
+		Input.SetKey(KeyCode.C, true);
+		Press(KeyCode.Alpha1, 1);
+		Input.SetKey(KeyCode.C, false);
+		Assert.True(player.myInfo.hasMaxGauge);
+		Input.SetKey(KeyCode.Alpha0, true);
+		Press(KeyCode.B, 1);
+		Assert.Equal("Dummy_Defend", DummyInfo);
+		Press(KeyCode.P, 1);
+		Input.SetKey(KeyCode.Alpha0, false);
+		Assert.Equal("Dummy_CPU", DummyInfo);
+		Assert.True(exceptions.Count == 0, string.Join("\n", exceptions));
+	}
+
+	[Fact]
 	public void TheDummyBehaviourPickedInThePracticeMenuTakesOverWhenTheFightResumes()
 	{
 		UFE ufe = StartTraining();
