@@ -17,6 +17,9 @@ public static class SceneTable
 		{ "LastResort", LastResortScene.Build },
 		{ "Loading", LoadingScene.Build },
 		{ "MainMenu", MainMenuScene.Build },
+		{ "StoryModeFlow", StoryModeFlowScene.Build },
+		{ "TroningStage", TroningStageScene.Build },
+		{ "TutorialStage", TutorialStageScene.Build },
 	};
 
 	public static void Register()
