@@ -140,6 +140,63 @@ public class FightTests : EngineTest, IDisposable
 		Assert.False(p2.isDead);
 	}
 
+	// The pad's control held (1) or let go (0) from the next frame on.
+	void Pad(InputControlType control, float value)
+	{
+		pad.GetControl(control).UpdateWithValue(value);
+	}
+
+	[Fact]
+	public void AGutsMoveTakesALimbThatTheFighterPicksUpToHealIt()
+	{
+		StartFight(GameModeType.Multiplayer_LocalVersus);
+		Members lost = Members.None, healed = Members.None;
+		ufe.OnDismember += (player, member, debug) => { if (player.playerNum == 1) lost = member; };
+		ufe.OnHeal += (player, member, debug) => healed = member;
+		Pad(InputControlType.LeftStickLeft, 1);
+		for (int i = 0; i < 60 && p2.myInfo.currentGaugePoints < p2.myInfo.maxGaugePoints; i++)
+		{
+			Pad(InputControlType.ActionX, 1);
+			Frames(1);
+			Pad(InputControlType.ActionX, 0);
+			Frames(30);
+		}
+		Assert.Equal(p2.myInfo.maxGaugePoints, p2.myInfo.currentGaugePoints);
+		for (int i = 0; i < 10 && lost == Members.None; i++)
+		{
+			Pad(InputControlType.LeftTrigger, 1);
+			Frames(1);
+			Pad(InputControlType.LeftTrigger, 0);
+			Frames(80);
+		}
+		Pad(InputControlType.LeftStickLeft, 0);
+		Assert.NotEqual(Members.None, lost);
+		Assert.False(p1.HasLimb(lost));
+		Assert.NotEqual(CombatStances.Stance1, p1.currentStance);
+		Assert.Equal(0, p2.myInfo.currentGaugePoints);
+
+		// The limb lands on the ground; player 1 walks to it and heals (J) for three U points.
+		Frames(60);
+		MemberObject limb = ufe.activateLimbs[0];
+		Assert.Equal(lost, limb.memberType);
+		Assert.True(limb.targetPosition.y >= 0 && limb.targetPosition.y < 1);
+		KeyCode toward = limb.targetPosition.x > p1.transform.position.x ? KeyCode.D : KeyCode.A;
+		Input.SetKey(toward, true);
+		Run(() => Mathf.Abs(limb.targetPosition.x - p1.transform.position.x) < 0.5f, 600);
+		Input.SetKey(toward, false);
+		float life = p1.myInfo.currentLifePoints, uPoints = p1.myInfo.currentUPoint;
+		Frames(10);
+		Input.PressKey(KeyCode.J);
+		Run(() => healed != Members.None, 120);
+
+		Assert.Equal(lost, healed);
+		Assert.True(p1.HasAllLimbs());
+		Assert.Equal(CombatStances.Stance1, p1.currentStance);
+		Assert.Equal(life + 100, p1.myInfo.currentLifePoints);
+		Assert.Equal(uPoints - 3, p1.myInfo.currentUPoint);
+		Assert.Empty(ufe.activateLimbs);
+	}
+
 	[Fact]
 	public void TheCpuFightsBackAndWins()
 	{
