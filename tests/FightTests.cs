@@ -251,6 +251,37 @@ public class FightTests : EngineTest, IDisposable
 	}
 
 	[Fact]
+	public void ThePauseMenuLeavesForTheMainMenuOnlyOnceConfirmed()
+	{
+		StartFight(GameModeType.SinglePlayer_IA);
+		PauseManager pause = UnityEngine.Object.FindObjectOfType<PauseManager>();
+		Input.PressKey(KeyCode.Return);
+		Frames(20);
+		// Down from Resume to the last item, Menu (Button Config is hidden in this mode).
+		for (int i = 0; i < 6; i++)
+		{
+			Input.PressKey(KeyCode.S);
+			Frames(2);
+		}
+		Input.PressKey(KeyCode.G);
+		Frames(2);
+		Assert.Equal(PauseState.Confirmation, pause.pauseState);
+		Input.PressKey(KeyCode.H);
+		Frames(20);
+		Assert.Equal(PauseState.Menu, pause.pauseState);
+		Assert.True(ufe.isPaused());
+
+		Input.PressKey(KeyCode.G);
+		Frames(2);
+		Input.PressKey(KeyCode.G);
+		Frames(2);
+		Assert.False(ufe);
+		Assert.Equal(Scenes.MainMenu, flow.currentScene);
+		Assert.Equal(MainNavigation.Home, flow.mainNavigationState);
+		Assert.Equal(1, Time.timeScale);
+	}
+
+	[Fact]
 	public void TheEndOfTheMatchPaysTheAwardsIntoTheSaveAndRematchReloadsTheStage()
 	{
 		StartFight(GameModeType.Multiplayer_LocalVersus);

@@ -30,6 +30,12 @@ public static class LastResortScene
 		camera.AddComponent<EZCameraShake.CameraShaker>();
 		CameraControl cameraControl = camera.AddComponent<CameraControl>();
 		cameraControl.lensAberrations = camera.AddComponent<UnityStandardAssets.CinematicEffects.LensAberrations>();
+		cameraControl.tonemapping = camera.AddComponent<UnityStandardAssets.CinematicEffects.TonemappingColorGrading>();
+		// The older gameplay camera the guts-move animations switch layers on (CullingMaskCamera_IO); it waits for StartGameplay.
+		CameraScriptNew cameraScript = camera.AddComponent<CameraScriptNew>();
+		cameraScript.lensAberrations = cameraControl.lensAberrations;
+		cameraScript.tonemapping = cameraControl.tonemapping;
+		cameraScript.currentFOV = 40;
 
 		StartGameManager startGame = new GameObject("StartGameManager").AddComponent<StartGameManager>();
 		startGame.vignetteTime = 1;
