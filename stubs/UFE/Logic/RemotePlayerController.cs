@@ -45,10 +45,11 @@ public class RemotePlayerController : NetworkController
 		CompareHashes();
 	}
 
-	// A hash waits until this side has reached its frame; one older than the kept states can no longer be checked.
+	// A hash waits until this side has reached its frame; one older than the kept states can no longer be checked, nor any
+	// once the connection is gone (frames run unconnected keep no state).
 	void CompareHashes()
 	{
-		if (ufe == null || peerHashes.Count == 0) return;
+		if (ufe == null || peerHashes.Count == 0 || !ufe.isConnected) return;
 		foreach (long frame in new List<long>(peerHashes.Keys))
 		{
 			if (frame > ufe.currentNetworkFrame) continue;

@@ -12,5 +12,8 @@ namespace UnityEngine
 			int hash = Animator.StringToHash(name);
 			return hash == fullHash || hash == shortHash;
 		}
+
+		// From the state alone, so two Players hash the same state alike (the fight's frame hashes include it).
+		public override int GetHashCode() { return fullHash * 31 + shortHash; }
 	}
 }
