@@ -90,6 +90,40 @@ public class OnlineTests : EngineTest
 		Assert.Equal(2, matchmaking.photonMatchmaker.client.CurrentRoom.PlayerCount);
 	}
 
+	// From the main menu by keys: the title (G joins, G goes on), Online (down three, G), then quick play (G). The search
+	// joins the match the other Player hosts; after the found-match popup's 5 s the game accepts, the host answers with the
+	// start of character selection, and the game opens its online character select.
+	[Fact]
+	public void QuickPlayFromTheOnlineMenuJoinsAMatchAndReachesCharacterSelection()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("MainMenu");
+		EngineLoop.Run(180);
+		foreach (KeyCode key in new[] { KeyCode.G, KeyCode.G, KeyCode.S, KeyCode.S, KeyCode.S, KeyCode.G })
+		{
+			Input.PressKey(key);
+			EngineLoop.Run(key == KeyCode.G ? 300 : 20);
+		}
+		GeneralManager gm = UnityEngine.Object.FindObjectOfType<GeneralManager>();
+		Assert.True(gm.onlineMenuManager.onlineGO.activeSelf);
+
+		PhotonMatchmaker otherMatchmaker = new GameObject("other Player").AddComponent<PhotonMatchmaker>();
+		MatchInfo hosted = null;
+		otherMatchmaker.CreateMatch("", 2, true, "", "", "", 0, 0, (ok, info, match) => hosted = match);
+		RunUntil(() => hosted != null);
+		Assert.True(NetworkServer.Listen(hosted.port));
+		NetworkServer.RegisterHandler(GutsMessageType.MATCH_ACCEPTED, msg => msg.conn.Send(GutsMessageType.START_CHAR_SELECTION, new StartCharSelectionMessage()));
+
+		Input.PressKey(KeyCode.G);
+		EngineLoop.Run(2);
+		Assert.Equal("LOOKING FOR MATCH", GameObject.Find("LookingForMatch/Text").GetComponent<UILabel>().text);
+		RunUntil(() => gm.charSelectMgr.gameObject.activeSelf, 1200);
+		MatchmakingController matchmaking = MatchmakingController.Instance;
+		Assert.True(matchmaking.isClient && matchmaking.isConnected);
+		Assert.Equal(hosted.networkId, matchmaking.currentMatchInfo.networkId);
+		Assert.Equal(GameModeType.Multiplayer_OnlineNormal, Singleton<FlowControl>.instance.gameMode);
+		Assert.False(gm.onlineMenuManager.onlineGO.activeSelf);
+	}
+
 	// A Player who cancels the search takes its match off the machine's list, so nobody tries to join it.
 	[Fact]
 	public void CancellingTheSearchTakesTheMatchOffTheList()
