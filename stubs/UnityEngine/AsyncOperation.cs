@@ -1,4 +1,4 @@
-// Stand-in for Unity's AsyncOperation: progress/isDone of a background load; a coroutine waits until isDone.
+// Stand-in for Unity's AsyncOperation: isDone of a background load; a coroutine waits until isDone.
 using System;
 
 namespace UnityEngine
@@ -6,13 +6,10 @@ namespace UnityEngine
 	public class AsyncOperation : YieldInstruction
 	{
 		internal bool done;
-		internal float progressValue;
 		bool allow = true;
 		internal Action onAllow;
 
 		public bool isDone { get { return done; } }
-		public float progress { get { return progressValue; } }
-		public int priority { get; set; }
 		public bool allowSceneActivation
 		{
 			get { return allow; }
@@ -24,7 +21,6 @@ namespace UnityEngine
 		{
 			if (done) return;
 			done = true;
-			progressValue = 1f;
 			if (completed != null) completed(this);
 		}
 	}

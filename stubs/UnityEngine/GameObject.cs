@@ -17,10 +17,6 @@ namespace UnityEngine
 
 		public GameObject() : this("New Game Object") { }
 		public GameObject(string name) : this(name, false) { }
-		public GameObject(string name, params Type[] components) : this(name, false)
-		{
-			foreach (var t in components) AddComponent(t);
-		}
 		internal GameObject(string name, bool asset)
 		{
 			objName = name;
@@ -82,21 +78,10 @@ namespace UnityEngine
 			foreach (var c in components) if (type.IsInstanceOfType(c)) return c;
 			return null;
 		}
-		public Component GetComponent(string type)
-		{
-			foreach (var c in components) if (c.GetType().Name == type || c.GetType().FullName == type) return c;
-			return null;
-		}
 		public T[] GetComponents<T>()
 		{
 			var list = new List<T>();
 			foreach (var c in components) if (c is T) list.Add((T)(object)c);
-			return list.ToArray();
-		}
-		public Component[] GetComponents(Type type)
-		{
-			var list = new List<Component>();
-			foreach (var c in components) if (type.IsInstanceOfType(c)) list.Add(c);
 			return list.ToArray();
 		}
 
@@ -106,12 +91,6 @@ namespace UnityEngine
 			var all = GetComponentsInChildren<T>(includeInactive);
 			return all.Length > 0 ? all[0] : default(T);
 		}
-		public Component GetComponentInChildren(Type type)
-		{
-			var list = new List<Component>();
-			Collect(this, type, false, list);
-			return list.Count > 0 ? list[0] : null;
-		}
 		public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive)
 		{
@@ -120,12 +99,6 @@ namespace UnityEngine
 			var result = new T[list.Count];
 			for (int i = 0; i < list.Count; i++) result[i] = (T)(object)list[i];
 			return result;
-		}
-		public Component[] GetComponentsInChildren(Type type, bool includeInactive = false)
-		{
-			var list = new List<Component>();
-			Collect(this, type, includeInactive, list);
-			return list.ToArray();
 		}
 		static void Collect(GameObject g, Type type, bool includeInactive, List<Component> list)
 		{
@@ -139,13 +112,6 @@ namespace UnityEngine
 			var all = GetComponentsInParent<T>(false);
 			return all.Length > 0 ? all[0] : default(T);
 		}
-		public Component GetComponentInParent(Type type)
-		{
-			for (var t = tr; t != null; t = t.parent)
-				if (t.gameObject.activeInHierarchy) { var c = t.gameObject.GetComponent(type); if (c != null) return c; }
-			return null;
-		}
-		public T[] GetComponentsInParent<T>() { return GetComponentsInParent<T>(false); }
 		public T[] GetComponentsInParent<T>(bool includeInactive)
 		{
 			var list = new List<T>();
@@ -154,22 +120,9 @@ namespace UnityEngine
 			return list.ToArray();
 		}
 
-		public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
-		public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
-		public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
-		public void SendMessage(string methodName, object value, SendMessageOptions options)
+		public void SendMessage(string methodName)
 		{
-			if (!Lifecycle.Send(this, methodName, value) && options == SendMessageOptions.RequireReceiver)
-				Debug.LogError("SendMessage " + methodName + " has no receiver!");
-		}
-		public void BroadcastMessage(string methodName) { BroadcastMessage(methodName, null, SendMessageOptions.RequireReceiver); }
-		public void BroadcastMessage(string methodName, object parameter) { BroadcastMessage(methodName, parameter, SendMessageOptions.RequireReceiver); }
-		public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options)
-		{
-			bool found = false;
-			foreach (var g in Lifecycle.Subtree(this)) if (g.activeInHierarchy) found |= Lifecycle.Send(g, methodName, parameter);
-			if (!found && options == SendMessageOptions.RequireReceiver)
-				Debug.LogError("BroadcastMessage " + methodName + " has no receiver!");
+			if (!Lifecycle.Send(this, methodName, null)) Debug.LogError("SendMessage " + methodName + " has no receiver!");
 		}
 
 		public static GameObject Find(string name)
@@ -182,7 +135,6 @@ namespace UnityEngine
 			}
 			return null;
 		}
-		public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
 		public static GameObject FindGameObjectWithTag(string tag)
 		{
 			foreach (var g in EngineLoop.SceneObjects()) if (g.activeInHierarchy && g.tagName == tag) return g;

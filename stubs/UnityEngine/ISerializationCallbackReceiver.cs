@@ -3,7 +3,6 @@ namespace UnityEngine
 {
 	public interface ISerializationCallbackReceiver
 	{
-		void OnBeforeSerialize();
 		void OnAfterDeserialize();
 	}
 }

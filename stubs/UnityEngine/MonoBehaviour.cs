@@ -13,15 +13,11 @@ namespace UnityEngine
 		public void InvokeRepeating(string methodName, float time, float repeatRate) { Scheduler.AddInvoke(this, methodName, time, repeatRate); }
 		public void CancelInvoke() { Scheduler.CancelInvoke(this, null); }
 		public void CancelInvoke(string methodName) { Scheduler.CancelInvoke(this, methodName); }
-		public bool IsInvoking() { return Scheduler.IsInvoking(this, null); }
 		public bool IsInvoking(string methodName) { return Scheduler.IsInvoking(this, methodName); }
 
-		public Coroutine StartCoroutine(IEnumerator routine) { return Scheduler.Start(this, routine, null); }
-		public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
-		public Coroutine StartCoroutine(string methodName, object value) { return Scheduler.StartByName(this, methodName, value); }
-		public void StopCoroutine(IEnumerator routine) { Scheduler.Stop(this, routine); }
-		public void StopCoroutine(Coroutine routine) { Scheduler.Stop(this, routine); }
-		public void StopCoroutine(string methodName) { Scheduler.Stop(this, methodName); }
+		public Coroutine StartCoroutine(IEnumerator routine) { return Scheduler.Start(this, routine); }
+		public Coroutine StartCoroutine(string methodName) { return Scheduler.StartByName(this, methodName); }
+		public void StopCoroutine(Coroutine routine) { Scheduler.Stop(routine); }
 		public void StopAllCoroutines() { Scheduler.StopAll(this); }
 	}
 }

@@ -50,7 +50,7 @@ namespace UnityEngine
 
 		internal static bool IsInvoking(MonoBehaviour owner, string name)
 		{
-			return timers.Exists(t => t.owner == (object)owner && (name == null || t.name == name));
+			return timers.Exists(t => t.owner == (object)owner && t.name == name);
 		}
 
 		internal static void InvokePhase()
@@ -66,7 +66,7 @@ namespace UnityEngine
 			}
 		}
 
-		internal static Coroutine Start(MonoBehaviour owner, IEnumerator routine, string name)
+		internal static Coroutine Start(MonoBehaviour owner, IEnumerator routine)
 		{
 			if (routine == null) return null;
 			if (owner.destroyed || owner.go == null || !owner.go.activeInHierarchy)
@@ -74,30 +74,28 @@ namespace UnityEngine
 				Debug.LogError("Coroutine couldn't be started because the the game object '" + owner.name + "' is inactive!");
 				return null;
 			}
-			var co = new Coroutine { owner = owner, routine = routine, methodName = name };
+			var co = new Coroutine { owner = owner, routine = routine };
 			running.Add(co);
 			Advance(co);
 			return co;
 		}
 
-		internal static Coroutine StartByName(MonoBehaviour owner, string name, object value)
+		internal static Coroutine StartByName(MonoBehaviour owner, string name)
 		{
 			MethodInfo m = null;
 			for (var t = owner.GetType(); m == null && t != null && t != typeof(MonoBehaviour); t = t.BaseType)
 				foreach (var candidate in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-					if (candidate.Name == name && typeof(IEnumerator).IsAssignableFrom(candidate.ReturnType) && candidate.GetParameters().Length <= 1) { m = candidate; break; }
+					if (candidate.Name == name && typeof(IEnumerator).IsAssignableFrom(candidate.ReturnType) && candidate.GetParameters().Length == 0) { m = candidate; break; }
 			if (m == null)
 			{
 				Debug.LogError("Coroutine '" + name + "' couldn't be started!");
 				return null;
 			}
-			var routine = Lifecycle.Invoke(m, owner, m.GetParameters().Length == 0 ? null : new[] { value }) as IEnumerator;
-			return Start(owner, routine, name);
+			var routine = Lifecycle.Invoke(m, owner, null) as IEnumerator;
+			return Start(owner, routine);
 		}
 
-		internal static void Stop(MonoBehaviour owner, IEnumerator routine) { StopWhere(co => co.owner == (object)owner && co.routine == routine); }
-		internal static void Stop(MonoBehaviour owner, Coroutine routine) { StopWhere(co => co == routine); }
-		internal static void Stop(MonoBehaviour owner, string name) { StopWhere(co => co.owner == (object)owner && co.methodName == name); }
+		internal static void Stop(Coroutine routine) { StopWhere(co => co == routine); }
 		internal static void StopAll(MonoBehaviour owner) { StopWhere(co => co.owner == (object)owner); }
 
 		static void StopWhere(Predicate<Coroutine> match)

@@ -5,10 +5,7 @@ namespace UnityEngine
 {
 	public class ScriptableObject : Object
 	{
-		public ScriptableObject() { }
-
 		public static T CreateInstance<T>() where T : ScriptableObject { return (T)CreateInstance(typeof(T)); }
-		public static ScriptableObject CreateInstance(string className) { return CreateInstance(AssetReader.FindType(className)); }
 		public static ScriptableObject CreateInstance(Type type)
 		{
 			var so = NewUnawakened(type);

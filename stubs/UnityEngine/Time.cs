@@ -17,8 +17,6 @@ namespace UnityEngine
 		public static float unscaledDeltaTime { get { return frameUnscaledDelta; } }
 		public static float fixedDeltaTime { get { return fixedDelta; } set { fixedDelta = value; } }
 		public static float time { get { return inFixedStep ? (float)fixedTimeD : (float)timeD; } }
-		public static float fixedTime { get { return (float)fixedTimeD; } }
-		public static float unscaledTime { get { return (float)unscaledTimeD; } }
 		public static float realtimeSinceStartup { get { return (float)unscaledTimeD; } }
 		public static float timeSinceLevelLoad { get { return (float)(timeD - levelLoadTime); } }
 		public static int frameCount { get { return frames; } }

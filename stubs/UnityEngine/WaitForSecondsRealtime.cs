@@ -3,9 +3,8 @@ namespace UnityEngine
 {
 	public class WaitForSecondsRealtime : CustomYieldInstruction
 	{
-		float waitUntil;
-		public float waitTime { get; set; }
-		public WaitForSecondsRealtime(float time) { waitTime = time; waitUntil = Time.realtimeSinceStartup + time; }
+		readonly float waitUntil;
+		public WaitForSecondsRealtime(float time) { waitUntil = Time.realtimeSinceStartup + time; }
 		public override bool keepWaiting { get { return Time.realtimeSinceStartup < waitUntil; } }
 	}
 }

@@ -101,7 +101,7 @@ namespace UnityEngine.SceneManagement
 			var requests = pending.ToArray();
 			foreach (var r in requests)
 			{
-				if (r.op != null && !r.op.allowSceneActivation) { r.op.progressValue = 0.9f; return; }
+				if (r.op != null && !r.op.allowSceneActivation) return;
 				pending.Remove(r);
 				Load(r);
 			}

@@ -1,9 +1,0 @@
-// Stand-in for Unity's SendMessageOptions: whether SendMessage must find a receiver.
-namespace UnityEngine
-{
-	public enum SendMessageOptions
-	{
-		RequireReceiver = 0,
-		DontRequireReceiver = 1
-	}
-}
