@@ -122,7 +122,7 @@ namespace UnityEngine
 
 		public void SendMessage(string methodName)
 		{
-			if (!Lifecycle.Send(this, methodName, null)) Debug.LogError("SendMessage " + methodName + " has no receiver!");
+			if (!Lifecycle.Send(this, methodName)) Debug.LogError("SendMessage " + methodName + " has no receiver!");
 		}
 
 		public static GameObject Find(string name)

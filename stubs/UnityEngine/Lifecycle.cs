@@ -200,8 +200,8 @@ namespace UnityEngine
 			foreach (var x in Subtree(g)) x.sceneHandle = handle;
 		}
 
-		// Calls every method of this name taking no argument or one (given value) on g's scripts.
-		internal static bool Send(GameObject g, string name, object value)
+		// Calls every method of this name taking no argument or one (given null) on g's scripts.
+		internal static bool Send(GameObject g, string name)
 		{
 			bool found = false;
 			foreach (var c in g.components.ToArray())
@@ -218,7 +218,7 @@ namespace UnityEngine
 					}
 					if (hit == null) continue;
 					found = true;
-					Invoke(hit, c, hit.GetParameters().Length == 0 ? null : new[] { value });
+					Invoke(hit, c, hit.GetParameters().Length == 0 ? null : new object[] { null });
 					break;
 				}
 			}

@@ -5,15 +5,13 @@ namespace UnityEngine.AI
 	{
 		public float speed = 3.5f;
 		public Vector3 destination { get; private set; }
-		public bool hasPath { get; private set; }
 
 		public bool SetDestination(Vector3 target)
 		{
 			destination = target;
-			hasPath = true;
 			return true;
 		}
 
-		public void ResetPath() { hasPath = false; }
+		public void ResetPath() { }
 	}
 }

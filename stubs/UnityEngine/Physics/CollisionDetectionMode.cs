@@ -1,10 +1,7 @@
-// Stand-in for Unity's CollisionDetectionMode enum.
+// Stand-in for Unity's CollisionDetectionMode enum (the game only keeps the Rigidbody's setting).
 namespace UnityEngine
 {
 	public enum CollisionDetectionMode
 	{
-		Discrete = 0,
-		Continuous = 1,
-		ContinuousDynamic = 2
 	}
 }

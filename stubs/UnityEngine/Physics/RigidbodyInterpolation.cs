@@ -1,10 +1,7 @@
-// Stand-in for Unity's RigidbodyInterpolation enum.
+// Stand-in for Unity's RigidbodyInterpolation enum (the game only keeps the Rigidbody's setting).
 namespace UnityEngine
 {
 	public enum RigidbodyInterpolation
 	{
-		None = 0,
-		Interpolate = 1,
-		Extrapolate = 2
 	}
 }

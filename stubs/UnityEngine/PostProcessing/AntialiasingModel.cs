@@ -8,11 +8,7 @@ namespace UnityEngine.PostProcessing
 	{
 		public enum FxaaPreset
 		{
-			ExtremePerformance,
-			Performance,
-			Default,
-			Quality,
-			ExtremeQuality
+			Default = 2
 		}
 
 		[Serializable]

@@ -1,15 +1,8 @@
-// Stand-in for Unity's GUILayoutOption: a layout hint passed to GUILayout calls.
+// Stand-in for Unity's GUILayoutOption: a layout hint passed to GUILayout calls (nothing is laid out here).
 namespace UnityEngine
 {
 	public sealed class GUILayoutOption
 	{
-		internal readonly string kind;
-		internal readonly object value;
-
-		internal GUILayoutOption(string kind, object value)
-		{
-			this.kind = kind;
-			this.value = value;
-		}
+		internal GUILayoutOption() { }
 	}
 }

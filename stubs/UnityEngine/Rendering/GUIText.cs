@@ -1,9 +1,7 @@
-// Stand-in for Unity's legacy GUIText: keeps its text and colour.
+// Stand-in for Unity's legacy GUIText: the game only holds references to it.
 namespace UnityEngine
 {
 	public class GUIText : Behaviour
 	{
-		public string text = "";
-		public Color color = Color.white;
 	}
 }

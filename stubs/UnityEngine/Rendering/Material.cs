@@ -33,26 +33,18 @@ namespace UnityEngine
 		{
 			return floats.ContainsKey(name) || colors.ContainsKey(name) || vectors.ContainsKey(name) || textures.ContainsKey(name);
 		}
-		public bool HasProperty(int nameID) { return HasProperty(Shader.PropertyName(nameID)); }
 
 		public void SetFloat(string name, float value) { floats[name] = value; }
 		public void SetFloat(int nameID, float value) { SetFloat(Shader.PropertyName(nameID), value); }
-		public float GetFloat(string name) { float v; return floats.TryGetValue(name, out v) ? v : 0f; }
-		public float GetFloat(int nameID) { return GetFloat(Shader.PropertyName(nameID)); }
 
 		public void SetColor(string name, Color value) { colors[name] = value; }
 		public void SetColor(int nameID, Color value) { SetColor(Shader.PropertyName(nameID), value); }
 		public Color GetColor(string name) { Color v; return colors.TryGetValue(name, out v) ? v : default(Color); }
-		public Color GetColor(int nameID) { return GetColor(Shader.PropertyName(nameID)); }
 
 		public void SetVector(string name, Vector4 value) { vectors[name] = value; }
-		public void SetVector(int nameID, Vector4 value) { SetVector(Shader.PropertyName(nameID), value); }
-		public Vector4 GetVector(string name) { Vector4 v; return vectors.TryGetValue(name, out v) ? v : default(Vector4); }
-		public Vector4 GetVector(int nameID) { return GetVector(Shader.PropertyName(nameID)); }
 
 		public void SetTexture(string name, Texture value) { textures[name] = value; }
 		public void SetTexture(int nameID, Texture value) { SetTexture(Shader.PropertyName(nameID), value); }
 		public Texture GetTexture(string name) { Texture v; return textures.TryGetValue(name, out v) ? v : null; }
-		public Texture GetTexture(int nameID) { return GetTexture(Shader.PropertyName(nameID)); }
 	}
 }

@@ -25,7 +25,6 @@ namespace UnityEngine
 		public void SetProceduralFloat(string inputName, float value) { proceduralFloats[inputName] = value; }
 		public float GetProceduralFloat(string inputName) { float v; return proceduralFloats.TryGetValue(inputName, out v) ? v : 0f; }
 		public void SetProceduralColor(string inputName, Color value) { proceduralColors[inputName] = value; }
-		public Color GetProceduralColor(string inputName) { Color v; return proceduralColors.TryGetValue(inputName, out v) ? v : default(Color); }
 
 		// Textures are not generated here; the inputs set above are what the material keeps.
 		public void RebuildTextures() { }

@@ -8,7 +8,7 @@ namespace UnityEngine
 	{
 		Material[] m_Materials = new Material[0];
 		readonly List<Material> ownCopies = new List<Material>();
-		readonly MaterialPropertyBlock propertyBlock = new MaterialPropertyBlock();
+		MaterialPropertyBlock propertyBlock;
 
 		public bool enabled = true;
 		public int sortingOrder;
@@ -41,8 +41,7 @@ namespace UnityEngine
 			set { sharedMaterials = value; }
 		}
 
-		public void SetPropertyBlock(MaterialPropertyBlock properties) { properties.CopyTo(propertyBlock); }
-		public void GetPropertyBlock(MaterialPropertyBlock dest) { propertyBlock.CopyTo(dest); }
+		public void SetPropertyBlock(MaterialPropertyBlock properties) { propertyBlock = properties; }
 
 		void SetSlot0(Material value)
 		{

@@ -9,8 +9,6 @@ namespace UnityEngine
 		static readonly Dictionary<string, int> propertyIds = new Dictionary<string, int>();
 		static readonly List<string> propertyNames = new List<string>();
 
-		public Shader() { }
-
 		public bool isSupported { get { return true; } }
 
 		public static Shader Find(string name)

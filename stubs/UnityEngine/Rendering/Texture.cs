@@ -6,8 +6,6 @@ namespace UnityEngine
 		internal int m_Width;
 		internal int m_Height;
 
-		public Texture() { }
-
 		public int width { get { return m_Width; } }
 		public int height { get { return m_Height; } }
 	}

@@ -6,16 +6,12 @@ namespace UnityEngine
 		Color[] pixels = new Color[0];
 
 		public Texture2D() { }
-		public Texture2D(int width, int height) : this(width, height, TextureFormat.RGBA32, true) { }
 		public Texture2D(int width, int height, TextureFormat textureFormat, bool mipChain)
 		{
 			m_Width = width;
 			m_Height = height;
-			format = textureFormat;
 			pixels = new Color[width * height];
 		}
-
-		public TextureFormat format { get; private set; }
 
 		public Color GetPixel(int x, int y)
 		{

@@ -1,9 +1,8 @@
-// Stand-in for Unity's LoadSceneMode: replace the loaded scenes (Single) or add one (Additive).
+// Stand-in for Unity's LoadSceneMode: the game only replaces the loaded scenes (Single).
 namespace UnityEngine.SceneManagement
 {
 	public enum LoadSceneMode
 	{
-		Single = 0,
-		Additive = 1
+		Single = 0
 	}
 }

@@ -1,4 +1,4 @@
-// Stand-in for Unity's Scene: a handle to a loaded scene (name, build index, root objects).
+// Stand-in for Unity's Scene: a handle to a loaded scene (name, root objects).
 using System.Collections.Generic;
 
 namespace UnityEngine.SceneManagement
@@ -8,13 +8,7 @@ namespace UnityEngine.SceneManagement
 		readonly int handleValue;
 		internal Scene(int handle) { handleValue = handle; }
 
-		public int handle { get { return handleValue; } }
 		public string name { get { var s = SceneManager.Info(handleValue); return s != null ? s.name : null; } }
-		public string path { get { var s = SceneManager.Info(handleValue); return s != null ? "Assets/Scenes/" + s.name + ".unity" : ""; } }
-		public int buildIndex { get { var s = SceneManager.Info(handleValue); return s != null ? s.buildIndex : -1; } }
-		public bool isLoaded { get { var s = SceneManager.Info(handleValue); return s != null && s.loaded; } }
-		public int rootCount { get { return GetRootGameObjects().Length; } }
-		public bool IsValid() { return SceneManager.Info(handleValue) != null; }
 
 		public GameObject[] GetRootGameObjects()
 		{

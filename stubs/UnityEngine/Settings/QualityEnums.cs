@@ -5,9 +5,9 @@ namespace UnityEngine
 
 	public enum ShadowResolution { Low = 0, Medium = 1, High = 2, VeryHigh = 3 }
 
-	public enum ShadowProjection { CloseFit = 0, StableFit = 1 }
+	public enum ShadowProjection { StableFit = 1 }
 
-	public enum AnisotropicFiltering { Disable = 0, Enable = 1, ForceEnable = 2 }
+	public enum AnisotropicFiltering { Disable = 0, Enable = 1 }
 
-	public enum BlendWeights { OneBone = 1, TwoBones = 2, FourBones = 4 }
+	public enum BlendWeights { OneBone = 1, FourBones = 4 }
 }
