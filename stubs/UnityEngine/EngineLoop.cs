@@ -152,17 +152,6 @@ namespace UnityEngine
 				foreach (var a in assets) if (!a.destroyed && type.IsInstanceOfType(a)) yield return a;
 		}
 
-		internal static int RootIndex(GameObject go)
-		{
-			int i = 0;
-			foreach (var g in gameObjects)
-			{
-				if (g == go) return i;
-				if (!g.destroyed && g.sceneHandle == go.sceneHandle && g.transform.parent == null) i++;
-			}
-			return i;
-		}
-
 		internal static void ScheduleDestroy(Object o, float delay) { pendingDestroy.Add(new KeyValuePair<Object, double>(o, Time.timeD + delay)); }
 		internal static void DestroyNow(Object o) { Lifecycle.Destroy(o); }
 

@@ -4,7 +4,7 @@ namespace UnityEngine
 	public static class Time
 	{
 		internal const float defaultStep = 1f / 60f;
-		internal static double timeD, unscaledTimeD, fixedTimeD, levelLoadTime;
+		internal static double timeD, unscaledTimeD, fixedTimeD;
 		internal static float frameDelta, frameUnscaledDelta;
 		internal static bool inFixedStep;
 		internal static int frames;
@@ -18,12 +18,11 @@ namespace UnityEngine
 		public static float fixedDeltaTime { get { return fixedDelta; } set { fixedDelta = value; } }
 		public static float time { get { return inFixedStep ? (float)fixedTimeD : (float)timeD; } }
 		public static float realtimeSinceStartup { get { return (float)unscaledTimeD; } }
-		public static float timeSinceLevelLoad { get { return (float)(timeD - levelLoadTime); } }
 		public static int frameCount { get { return frames; } }
 
 		internal static void Reset()
 		{
-			timeD = unscaledTimeD = fixedTimeD = levelLoadTime = 0;
+			timeD = unscaledTimeD = fixedTimeD = 0;
 			frameDelta = frameUnscaledDelta = 0f;
 			inFixedStep = false;
 			frames = 0;

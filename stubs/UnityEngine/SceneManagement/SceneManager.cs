@@ -18,7 +18,6 @@ namespace UnityEngine.SceneManagement
 		internal class SceneInfo
 		{
 			public string name;
-			public int buildIndex;
 			public bool loaded;
 		}
 		class Request
@@ -39,8 +38,8 @@ namespace UnityEngine.SceneManagement
 		{
 			scenes.Clear();
 			pending.Clear();
-			scenes[DontDestroyHandle] = new SceneInfo { name = "DontDestroyOnLoad", buildIndex = -1, loaded = true };
-			scenes[1] = new SceneInfo { name = "", buildIndex = -1, loaded = true };
+			scenes[DontDestroyHandle] = new SceneInfo { name = "DontDestroyOnLoad", loaded = true };
+			scenes[1] = new SceneInfo { name = "", loaded = true };
 			activeHandle = 1;
 			nextHandle = 2;
 			loadingHandle = 0;
@@ -53,44 +52,20 @@ namespace UnityEngine.SceneManagement
 		}
 		internal static int creationHandle { get { return loadingHandle != 0 ? loadingHandle : activeHandle; } }
 
-		public static int sceneCount
-		{
-			get { int n = 0; foreach (var kv in scenes) if (kv.Key != DontDestroyHandle && kv.Value.loaded) n++; return n; }
-		}
-		public static int sceneCountInBuildSettings { get { return buildScenes.Count; } }
 		public static Scene GetActiveScene() { return new Scene(activeHandle); }
-		public static Scene GetSceneAt(int index)
-		{
-			foreach (var kv in scenes)
-				if (kv.Key != DontDestroyHandle && kv.Value.loaded && index-- == 0) return new Scene(kv.Key);
-			throw new ArgumentException("Invalid scene index");
-		}
-		public static Scene GetSceneByName(string name)
-		{
-			foreach (var kv in scenes)
-				if (kv.Key != DontDestroyHandle && kv.Value.loaded && kv.Value.name == name) return new Scene(kv.Key);
-			return new Scene(0);
-		}
 
-		public static void LoadScene(string sceneName) { LoadScene(sceneName, LoadSceneMode.Single); }
-		public static void LoadScene(int sceneBuildIndex) { LoadScene(sceneBuildIndex, LoadSceneMode.Single); }
-		public static void LoadScene(string sceneName, LoadSceneMode mode) { Enqueue(sceneName, mode, false); }
-		public static void LoadScene(int sceneBuildIndex, LoadSceneMode mode) { Enqueue(NameOf(sceneBuildIndex), mode, false); }
-		public static AsyncOperation LoadSceneAsync(string sceneName) { return LoadSceneAsync(sceneName, LoadSceneMode.Single); }
-		public static AsyncOperation LoadSceneAsync(int sceneBuildIndex) { return LoadSceneAsync(sceneBuildIndex, LoadSceneMode.Single); }
-		public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneMode mode) { return Enqueue(sceneName, mode, true); }
-		public static AsyncOperation LoadSceneAsync(int sceneBuildIndex, LoadSceneMode mode) { return Enqueue(NameOf(sceneBuildIndex), mode, true); }
+		public static void LoadScene(string sceneName) { Enqueue(sceneName, false); }
+		public static void LoadScene(int sceneBuildIndex) { Enqueue(sceneBuildIndex >= 0 && sceneBuildIndex < buildScenes.Count ? buildScenes[sceneBuildIndex] : "#" + sceneBuildIndex, false); }
+		public static AsyncOperation LoadSceneAsync(string sceneName) { return Enqueue(sceneName, true); }
 
-		static string NameOf(int index) { return index >= 0 && index < buildScenes.Count ? buildScenes[index] : "#" + index; }
-
-		static AsyncOperation Enqueue(string name, LoadSceneMode mode, bool async)
+		static AsyncOperation Enqueue(string name, bool async)
 		{
 			if (!buildScenes.Contains(name))
 			{
 				Debug.LogError("Scene '" + name + "' couldn't be loaded because it has not been added to the build settings or the AssetBundle has not been loaded.");
 				return null;
 			}
-			var r = new Request { name = name, mode = mode, op = async ? new AsyncOperation() : null };
+			var r = new Request { name = name, mode = LoadSceneMode.Single, op = async ? new AsyncOperation() : null };
 			pending.Add(r);
 			return r.op;
 		}
@@ -121,12 +96,8 @@ namespace UnityEngine.SceneManagement
 				}
 			}
 			int handle = nextHandle++;
-			scenes[handle] = new SceneInfo { name = r.name, buildIndex = buildScenes.IndexOf(r.name), loaded = true };
-			if (r.mode == LoadSceneMode.Single)
-			{
-				activeHandle = handle;
-				Time.levelLoadTime = Time.timeD;
-			}
+			scenes[handle] = new SceneInfo { name = r.name, loaded = true };
+			if (r.mode == LoadSceneMode.Single) activeHandle = handle;
 			loadingHandle = handle;
 			Lifecycle.suspended++;
 			try
