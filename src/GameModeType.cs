@@ -18,9 +18,9 @@ public enum GameModeType
     SinglePlayer_GutsWarmUp,
     SinglePlayer_VSHost,
     Unknown,
+    StoryMode,
     BaseTraining = SinglePlayer_Pratice,
     LocalTraining = SinglePlayer_Pratice,
     SinglePlayer_TrainingMode = SinglePlayer_Pratice,
-    StoryMode = SinglePlayer_StoryMode,
     TrainingRoomMirror = SinglePlayer_Pratice
 }

@@ -4075,9 +4075,8 @@ public class UFEBaseControlsScript : MonoBehaviour, IPrivateSerliazedClass<Seria
     }
 
     /// <summary>
-    /// Applies damage and returns whether this fighter counts as dead. Story mode takes no life
-    /// here. At 0 life outside the tutorial it starts the KO, or in a double fight spawns the next
-    /// opponent.
+    /// Applies damage and returns whether this fighter counts as dead. At 0 life outside the
+    /// tutorial it starts the KO, or in a double fight spawns the next opponent.
     /// </summary>
     bool DamageMe(float damage) {
 
