@@ -123,10 +123,11 @@ public class StoryTests : EngineTest
 		Assert.True(exceptions.Count == 0, string.Join("\n", exceptions));
 	}
 
-	// A practice fight on the training stage, started as character select starts it.
+	// A practice fight on the training stage, started as character select starts it (from the main menu, whose matchmaking
+	// the HUD asks for the names: practice counts as online there).
 	static UFE StartTraining()
 	{
-		Join();
+		ToMainMenu();
 		Flow.gameMode = GameModeType.SinglePlayer_Pratice;
 		Flow.selectedCharP1 = Characters.Jack;
 		Flow.selectedCharP2 = Characters.Jack;

@@ -12,9 +12,11 @@ public static class SceneTable
 	static readonly Dictionary<string, Action> builders = new Dictionary<string, Action>
 	{
 		{ "Credits", CreditsScene.Build },
+		{ "CrimsonStreet", () => StageScene.Build("CrimsonStreet") },
 		{ "Extras", ExtrasScene.Build },
+		{ "Goryland", () => StageScene.Build("Goryland") },
 		{ "Intro", IntroScene.Build },
-		{ "LastResort", LastResortScene.Build },
+		{ "LastResort", () => StageScene.Build("LastResort") },
 		{ "Loading", LoadingScene.Build },
 		{ "MainMenu", MainMenuScene.Build },
 		{ "StoryModeFlow", StoryModeFlowScene.Build },

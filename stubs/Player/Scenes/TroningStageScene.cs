@@ -1,5 +1,6 @@
 // The TroningStage scene (training): the fight engine on the training stage with its intro flow, TrainingManager and
-// its dummy behaviours, the pause menu with the practice options (PraticeManager and its rows), and the debug tools.
+// its dummy behaviours, the fight HUD, the pause menu with the practice options (PraticeManager and its rows), and the
+// debug tools.
 using UnityEngine;
 using static SceneParts;
 
@@ -54,6 +55,7 @@ public static class TroningStageScene
 		trainingDebug.trainingInfoIA = training.trainingInfoIA;
 		debugRoot.SetActive(true);
 
+		StageScene.BuildHud();
 		BuildPause();
 	}
 

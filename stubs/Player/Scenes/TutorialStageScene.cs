@@ -34,7 +34,7 @@ public static class TutorialStageScene
 		tutorial.tutorialEndTime = 3;
 		Inspector(tutorial, "cameraControl", cameraControl);
 		// The fight HUD, which the lessons hide.
-		Inspector(tutorial, "battleNGUI", Obj("BattleNGUI", null, false).AddComponent<BattleNGUI>());
+		Inspector(tutorial, "battleNGUI", StageScene.BuildHud());
 		Inspector(tutorial, "aiInfoIdle", Resources.Load<AIInfo>("Training/Dummy_Stand"));
 		// The prompts of tutorial 8 and of tutorial 7, shown by the manager for its tutorial.
 		Inspector(tutorial, "tutorialAnimator", Add<Animator>("BasicPrompts", root.transform, false));

@@ -1,17 +1,20 @@
-// The LastResort stage scene: the fight engine (UFE with its GlobalInfo and the stage), the stage's pool and hazard
-// groups, the intro flow, the camera, the HUD, the pause menu and the end-of-match screens, with the references the
-// inspector would have set. No layout, no art.
+// A fight stage's scene (LastResort, Goryland, CrimsonStreet: the scene table calls Build with the stage's name): the fight
+// engine (UFE with its GlobalInfo and the stage), the stage's pool and hazard groups, the intro flow, the camera, the HUD,
+// the pause menu, the end-of-match screens and the story's special endings, with the references the inspector would have
+// set. No layout, no art.
 using UnityEngine;
 
-public static class LastResortScene
+public static class StageScene
 {
-	public static void Build()
+	// The stage named as its scene; its intro camera path is "<scene>_Intro". The stages' pools hold the same placeholder
+	// effect, so they share LastResort's.
+	public static void Build(string sceneName, string poolName = "Pool_LastResort", float boundary = 14)
 	{
 		UFE ufe = new GameObject("UFE").AddComponent<UFE>();
 		ufe.UFE_Config = Resources.Load<GlobalInfo>("UFE/GlobalInfo");
-		ufe.currentStage = new StageInfo { SceneName = "LastResort", groundFriction = 100, leftBoundary = -14, rightBoundary = 14 };
+		ufe.currentStage = new StageInfo { SceneName = sceneName, groundFriction = 100, leftBoundary = -boundary, rightBoundary = boundary };
 
-		new GameObject("StageManager").AddComponent<StageManager>().poolPrefabName = "Pool_LastResort";
+		new GameObject("StageManager").AddComponent<StageManager>().poolPrefabName = poolName;
 		GameObject ground = new GameObject("Ground");
 		ground.layer = LayerMask.NameToLayer("Ground");
 		BoxCollider floor = ground.AddComponent<BoxCollider>();
@@ -42,7 +45,7 @@ public static class LastResortScene
 		startGame.introP1Time = 1;
 		startGame.introP2Time = 1;
 		startGame.stageIntroTimeBetweenCameras = 1;
-		startGame.stageIntroCameraPathIds = new[] { "LastResort_Intro" };
+		startGame.stageIntroCameraPathIds = new[] { sceneName + "_Intro" };
 		startGame.hostCameraTarget = new GameObject("HostCameraTarget").transform;
 
 		TwitterManager twitter = new GameObject("TwitterManager").AddComponent<TwitterManager>();
@@ -53,10 +56,12 @@ public static class LastResortScene
 		BuildHud();
 		BuildPause();
 		BuildEndGame();
+		// Switches itself off outside story mode.
+		new GameObject("SpecialEnding").AddComponent<SpecialEndingManager>();
 	}
 
 	// BattleNGUI: names, guts gauges, U points, combo counters, the guts panel, the limb puppets and the tweet bar.
-	static void BuildHud()
+	public static BattleNGUI BuildHud()
 	{
 		GameObject root = new GameObject("BattleNGUI");
 		BattleNGUI hud = root.AddComponent<BattleNGUI>();
@@ -114,6 +119,7 @@ public static class LastResortScene
 			};
 			hud.faces[i - 1] = new BattleNGUI.FaceObject { characterID = characters[i], faceSprite = Sprite(root.transform, "Face_" + characters[i], "face_" + characters[i].ToString().ToLower()) };
 		}
+		return hud;
 	}
 
 	// The pause menu: PauseManager with its items in MenuSelectables order, the pause screen, the move list and the settings.
