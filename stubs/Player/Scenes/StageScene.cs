@@ -254,8 +254,8 @@ public static class StageScene
 		studio.endGameItemsGrid = new[] { p1Options.AddComponent<UIGrid>(), p2Options.AddComponent<UIGrid>() };
 		studio.p1EndGameItems = EndGameItems(p1Options.transform, endGame.normalModeSelectables);
 		studio.p2EndGameItems = EndGameItems(p2Options.transform, endGame.normalModeSelectables);
-		studio.p1StoryModeWinItems = EndGameItems(Hidden(st, "P1StoryWinOptions").transform, endGame.storyModeSelectablesWin);
-		studio.p1StoryModeLoseItems = EndGameItems(Hidden(st, "P1StoryLoseOptions").transform, endGame.storyModeSelectablesLose);
+		studio.p1StoryModeWinItems = EndGameItems(Child(st, "P1StoryWinOptions").transform, endGame.storyModeSelectablesWin);
+		studio.p1StoryModeLoseItems = EndGameItems(Child(st, "P1StoryLoseOptions").transform, endGame.storyModeSelectablesLose);
 		studio.p1EndOnlineGameItems = EndGameItems(Hidden(st, "P1OnlineOptions").transform, endGame.onlineModeSelectablesWin);
 		studio.p2EndOnlineGameItems = EndGameItems(Hidden(st, "P2OnlineOptions").transform, endGame.onlineModeSelectablesWin);
 		screen.p1EndGameItems = studio.p1EndGameItems;
@@ -297,6 +297,7 @@ public static class StageScene
 		studio.popupExit.SetActive(false);
 	}
 
+	// Hidden until the studio shows the ones of the mode and the result.
 	static UI_EndGameItem[] EndGameItems(Transform parent, EndGameSelectables[] options)
 	{
 		UI_EndGameItem[] items = new UI_EndGameItem[options.Length];
@@ -306,6 +307,7 @@ public static class StageScene
 			items[i].buttonAnimator = items[i].gameObject.AddComponent<Animator>();
 			items[i].label = Label(items[i].transform, "Label");
 			items[i].label.text = options[i].ToString();
+			items[i].gameObject.SetActive(false);
 		}
 		return items;
 	}
