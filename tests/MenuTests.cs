@@ -93,6 +93,9 @@ public class MenuTests : EngineTest
 		Assert.NotEqual("", GameObject.Find("LoadingManager/Tip").GetComponent<UILabel>().text);
 		EngineLoop.Run(110);
 		Assert.Equal("Goryland", SceneManager.GetActiveScene().name);
+		// The stage's intro, then the fight.
+		EngineLoop.Run(600);
+		Assert.True(Object.FindObjectOfType<UFE>().hasFightStarted);
 		Assert.Equal(before + 1, Reloaded().GetDifficulty());
 	}
 

@@ -337,6 +337,38 @@ public class StoryTests : EngineTest
 	}
 
 	[Fact]
+	public void TheFirstStoryFightIsWonOnItsStageAndTheEndScreensContinueLoadsTheNextSection()
+	{
+		BeginStory(Characters.Jack);
+		EngineLoop.Run(200);
+		Press(KeyCode.G, 10);
+		Press(KeyCode.Y, 10);
+		Assert.True(RunUntil(() => SceneManager.GetActiveScene().name == "LastResort", 900) > 0);
+		UFE ufe = Object.FindObjectOfType<UFE>();
+		Assert.True(RunUntil(() => ufe.hasFightStarted, 900) > 0);
+		Assert.True(Shown("SpecialEnding"));
+
+		// Player 1 walks at Maromba punching until the knock-out: in story mode the hits take life as in any fight.
+		GutsCharacterInfo winner = null;
+		ufe.OnGameEnds += (w, l) => winner = w;
+		Input.SetKey(KeyCode.D, true);
+		for (int i = 0; i < 200 && winner == null; i++) Press(KeyCode.T, 20);
+		Input.SetKey(KeyCode.D, false);
+		Assert.Equal(1, winner?.playerNum);
+
+		// The studio pays the awards and offers the story's options, Continue first: it advances the season to Svet at VIPGig.
+		Assert.True(RunUntil(() => Text("P1Info/FansMatch") != "", 900) > 0);
+		Assert.True(Shown("P1StoryWinOptions/Continue"));
+		Assert.False(Shown("P1Options/Rematch"));
+		Press(KeyCode.G, 90);
+		Assert.Equal(2, Flow.storyModeSection);
+		Assert.Equal(Characters.Svet, Flow.selectedCharP2);
+		Assert.Equal("VIPGig", Flow.gameplayScene);
+		Assert.True(RunUntil(() => SceneManager.GetActiveScene().name == "StoryModeFlow", 300) > 0);
+		Assert.True(exceptions.Count == 0, string.Join("\n", exceptions));
+	}
+
+	[Fact]
 	public void WinningTheLastFightSavesTheEndingThenItsCutsceneRollsIntoTheCredits()
 	{
 		BeginStory(Characters.Jack);
