@@ -123,10 +123,11 @@ public class StoryTests : EngineTest
 		Assert.True(exceptions.Count == 0, string.Join("\n", exceptions));
 	}
 
-	// A practice fight on the training stage, started as character select starts it.
+	// A practice fight on the training stage, started as character select starts it (from the main menu, whose matchmaking
+	// the HUD asks for the names: practice counts as online there).
 	static UFE StartTraining()
 	{
-		Join();
+		ToMainMenu();
 		Flow.gameMode = GameModeType.SinglePlayer_Pratice;
 		Flow.selectedCharP1 = Characters.Jack;
 		Flow.selectedCharP2 = Characters.Jack;
@@ -333,6 +334,38 @@ public class StoryTests : EngineTest
 		EngineLoop.Reset();
 		Assert.True(Flow.GetAwardtData("awr_PlayGameMode_Story"));
 		Assert.True(Flow.GetAwardtData("awr_WinStage_LastResort"));
+	}
+
+	[Fact]
+	public void TheFirstStoryFightIsWonOnItsStageAndTheEndScreensContinueLoadsTheNextSection()
+	{
+		BeginStory(Characters.Jack);
+		EngineLoop.Run(200);
+		Press(KeyCode.G, 10);
+		Press(KeyCode.Y, 10);
+		Assert.True(RunUntil(() => SceneManager.GetActiveScene().name == "LastResort", 900) > 0);
+		UFE ufe = Object.FindObjectOfType<UFE>();
+		Assert.True(RunUntil(() => ufe.hasFightStarted, 900) > 0);
+		Assert.True(Shown("SpecialEnding"));
+
+		// Player 1 walks at Maromba punching until the knock-out: in story mode the hits take life as in any fight.
+		GutsCharacterInfo winner = null;
+		ufe.OnGameEnds += (w, l) => winner = w;
+		Input.SetKey(KeyCode.D, true);
+		for (int i = 0; i < 200 && winner == null; i++) Press(KeyCode.T, 20);
+		Input.SetKey(KeyCode.D, false);
+		Assert.Equal(1, winner?.playerNum);
+
+		// The studio pays the awards and offers the story's options, Continue first: it advances the season to Svet at VIPGig.
+		Assert.True(RunUntil(() => Text("P1Info/FansMatch") != "", 900) > 0);
+		Assert.True(Shown("P1StoryWinOptions/Continue"));
+		Assert.False(Shown("P1Options/Rematch"));
+		Press(KeyCode.G, 90);
+		Assert.Equal(2, Flow.storyModeSection);
+		Assert.Equal(Characters.Svet, Flow.selectedCharP2);
+		Assert.Equal("VIPGig", Flow.gameplayScene);
+		Assert.True(RunUntil(() => SceneManager.GetActiveScene().name == "StoryModeFlow", 300) > 0);
+		Assert.True(exceptions.Count == 0, string.Join("\n", exceptions));
 	}
 
 	[Fact]
