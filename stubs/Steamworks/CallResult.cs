@@ -11,17 +11,16 @@ namespace Steamworks
 		APIDispatchDelegate func;
 		SteamAPICall_t call;
 
-		public static CallResult<T> Create(APIDispatchDelegate func = null)
+		public static CallResult<T> Create(APIDispatchDelegate func)
 		{
 			var result = new CallResult<T> { func = func };
 			live.Add(result);
 			return result;
 		}
 
-		public void Set(SteamAPICall_t hAPICall, APIDispatchDelegate func = null)
+		public void Set(SteamAPICall_t hAPICall, APIDispatchDelegate func)
 		{
-			if (func != null)
-				this.func = func;
+			this.func = func;
 			call = hAPICall;
 		}
 
@@ -29,11 +28,10 @@ namespace Steamworks
 		{
 			foreach (var result in live.ToArray())
 			{
-				if (result.call.m_SteamAPICall != hAPICall.m_SteamAPICall || hAPICall.m_SteamAPICall == 0)
+				if (result.call.m_SteamAPICall != hAPICall.m_SteamAPICall)
 					continue;
 				result.call = SteamAPICall_t.Invalid;
-				if (result.func != null)
-					result.func(data, false);
+				result.func(data, false);
 			}
 		}
 	}

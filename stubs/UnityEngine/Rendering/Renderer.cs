@@ -1,4 +1,4 @@
-// Stand-in for Unity's Renderer: keeps enabled, sorting order, property block and its materials; reading material(s) first
+// Stand-in for Unity's Renderer: keeps enabled, sorting order and its materials; reading material(s) first
 // gives the renderer its own copies, as Unity does, while sharedMaterial(s) are the assets themselves.
 using System.Collections.Generic;
 
@@ -8,7 +8,6 @@ namespace UnityEngine
 	{
 		Material[] m_Materials = new Material[0];
 		readonly List<Material> ownCopies = new List<Material>();
-		MaterialPropertyBlock propertyBlock;
 
 		public bool enabled = true;
 		public int sortingOrder;
@@ -41,7 +40,8 @@ namespace UnityEngine
 			set { sharedMaterials = value; }
 		}
 
-		public void SetPropertyBlock(MaterialPropertyBlock properties) { propertyBlock = properties; }
+		// Nothing is drawn, so a property block changes nothing here.
+		public void SetPropertyBlock(MaterialPropertyBlock properties) { }
 
 		void SetSlot0(Material value)
 		{
