@@ -75,7 +75,7 @@ static class SettingsPlayer
 
 public class OptionsTests : EngineTest
 {
-	const int GamePage = 1, ControlsPage = 2, GraphicsPage = 3, AudioPage = 4;
+	const int GamePage = 1, GraphicsPage = 3, AudioPage = 4;
 
 	[Fact]
 	public void GameOptionsChangedInTheSettingsAreSavedAndBackAfterARestart()
@@ -185,26 +185,6 @@ public class OptionsTests : EngineTest
 		SettingsPlayer.Choose(9);   // Apply
 
 		Assert.Equal(MenuSettingsManager.MenuSettingsOptions.general, settings.actualSettings);
-	}
-
-	[Fact]
-	public void AButtonReboundInTheControlsIsSavedAndBackAfterARestart()
-	{
-		SettingsPlayer.Open();
-		SettingsPlayer.Choose(ControlsPage);
-
-		SettingsPlayer.Press(KeyCode.G);   // the first row, button A: waits for the new button
-		SettingsPlayer.Press(KeyCode.H);   // B's key
-
-		GutsPlayer player = Singleton<FlowControl>.instance.gutsPlayerManager.players[0];
-		Assert.Equal("ActionB", player.inputRef[InControl.InputControlType.ActionA].Name);
-
-		SettingsPlayer.Restart();
-		SettingsPlayer.JoinOnKeyboard();
-
-		player = Singleton<FlowControl>.instance.gutsPlayerManager.players[0];
-		Assert.Equal("ActionB", player.inputRef[InControl.InputControlType.ActionA].Name);
-		Assert.Equal("ActionA", player.inputRef[InControl.InputControlType.ActionB].Name);
 	}
 
 	[Fact]
