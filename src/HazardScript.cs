@@ -1630,10 +1630,8 @@ public class HazardScript : MonoBehaviour
     /// </summary>
     void CalculateRhythmTime(int _beatsInterval, int _initialBeat)
     {
-        // 60 is an integer, so if rhythmBPM is an int the division truncates: 90 BPM gives 0 and
-        // not 0.667, and a BPM above 60 makes every interval 0.
-        rhythmTimeToActivate = ((60 / hazardInfo.rhythmBPM) * _beatsInterval);
-        additionalInitialBeatTime = (60 / hazardInfo.rhythmBPM) * (_initialBeat - 1);
+        rhythmTimeToActivate = ((60f / hazardInfo.rhythmBPM) * _beatsInterval);
+        additionalInitialBeatTime = (60f / hazardInfo.rhythmBPM) * (_initialBeat - 1);
 
         timeToActivate = rhythmTimeToActivate + additionalInitialBeatTime;
     }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// Loads the UI and Twitter sheets for the saved language when constructed; a new instance is
+/// Loads the UI, Twitter and news sheets for the saved language when constructed; a new instance is
 /// needed to see a language change.
 /// </summary>
 public class LanguageManager
@@ -14,9 +14,6 @@ public class LanguageManager
     List<LanguageRow> Twitterrows = null;
     string[] TwitterRowNames = null;
 
-    /// <summary>
-    /// The news fields are never assigned in the constructor, so they stay null for every language.
-    /// </summary>
     List<LanguageRow> Newsrows = null;
     string[] NewsRowNames = null;
 
@@ -118,6 +115,19 @@ public class LanguageManager
                     Twitterrows.Add(new LanguageRow(Google2u.Twitter_enUS.Instance.Rows[i]));
                 }
                 break;
+        }
+
+        // The news sheets are Portuguese and English only; the other languages read the English one.
+        Newsrows = new List<LanguageRow>();
+        if (SaveLoadLanguage.load() == Languages.Portuguese)
+        {
+            NewsRowNames = Google2u.News_ptBR.Instance.rowNames;
+            foreach (Google2u.News_ptBRRow row in Google2u.News_ptBR.Instance.Rows) Newsrows.Add(new LanguageRow(row));
+        }
+        else
+        {
+            NewsRowNames = Google2u.News_enUS.Instance.rowNames;
+            foreach (Google2u.News_enUSRow row in Google2u.News_enUS.Instance.Rows) Newsrows.Add(new LanguageRow(row));
         }
     }
     #region UILanguages
@@ -224,10 +234,6 @@ public class LanguageManager
         }
     }
 
-    /// <summary>
-    /// NewsrowNames is always null as constructed, so this loop throws a NullReferenceException,
-    /// which the ArgumentException handler does not catch.
-    /// </summary>
     public LanguageRow NewsGetRow(string rowString)
     {
         LanguageRow returnRow = null;

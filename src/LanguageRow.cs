@@ -49,4 +49,12 @@ public class LanguageRow {
     public LanguageRow(Google2u.Twitter_ruRURow row) {
         _TEXT = row._TEXT;
     }
+
+    public LanguageRow(Google2u.News_enUSRow row) {
+        _TEXT = row._News;
+    }
+
+    public LanguageRow(Google2u.News_ptBRRow row) {
+        _TEXT = row._News;
+    }
 }

@@ -221,7 +221,9 @@ public class UsableObject : MonoBehaviour, Assets.Scripts.GameState.IPrivateSerl
     private void ActivateObject()
     {
         isActive = true;
-        ufe.usableObjects.Add(this);
+        // Listed once: the first round's start comes right after Initialize has already activated the prop.
+        if (!ufe.usableObjects.Contains(this))
+            ufe.usableObjects.Add(this);
 
         // The pose is restored only when the object was hidden, so a prop still shown keeps where
         // it is.

@@ -15,6 +15,7 @@ public static class SceneTable
 		{ "LastResort", LastResortScene.Build },
 		{ "Loading", LoadingScene.Build },
 		{ "MainMenu", MainMenuScene.Build },
+		{ "VIPGig", VIPGigScene.Build },
 	};
 
 	public static void Register()

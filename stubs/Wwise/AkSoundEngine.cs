@@ -1,4 +1,4 @@
-// Stand-in for Wwise's AkSoundEngine: there is no audio device. It logs and keeps the events posted, the actions on events, and the states, switches and RTPC values set. No sound data is loaded, so a posted event is silent and ends at the next callback pass (AkCallbackManager).
+// Stand-in for Wwise's AkSoundEngine: there is no audio device. It logs and keeps the events posted, the actions on events, and the states, switches and RTPC values set. No sound data is loaded, so a posted event is silent and ends at the next callback pass, but music that asked for sync entries plays on (AkCallbackManager).
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -36,7 +36,7 @@ public static class AkSoundEngine
 		postedEvents.Add(posted);
 		Debug.Log("[Wwise] PostEvent " + in_pszEventName + " on " + (in_gameObjectID != null ? in_gameObjectID.name : "(global)"));
 		if (in_pfnCallback != null)
-			AkCallbackManager.Schedule(in_uFlags, in_pfnCallback, in_pCookie);
+			AkCallbackManager.Schedule(in_uFlags, in_pfnCallback, in_pCookie, in_gameObjectID);
 		return posted.playingID;
 	}
 
@@ -60,12 +60,17 @@ public static class AkSoundEngine
 
 	public static void SetState(string in_pszStateGroup, string in_pszState)
 	{
+		if (Unnamed(in_pszStateGroup, in_pszState)) return;
+		string old;
+		bool changed = !states.TryGetValue(in_pszStateGroup, out old) || old != in_pszState;
 		states[in_pszStateGroup] = in_pszState;
 		Debug.Log("[Wwise] SetState " + in_pszStateGroup + " = " + in_pszState);
+		if (changed) AkCallbackManager.StateChanged();
 	}
 
 	public static void SetSwitch(string in_pszSwitchGroup, string in_pszSwitchState, GameObject in_gameObjectID)
 	{
+		if (Unnamed(in_pszSwitchGroup, in_pszSwitchState)) return;
 		if (in_gameObjectID == null)
 		{
 			Debug.LogWarning("[Wwise] SetSwitch " + in_pszSwitchGroup + " without a game object");
@@ -80,6 +85,7 @@ public static class AkSoundEngine
 	// Without a game object the value is global.
 	public static void SetRTPCValue(string in_pszRtpcName, float in_value, GameObject in_gameObjectID = null, int in_uValueChangeDuration = 0)
 	{
+		if (Unnamed(in_pszRtpcName, "")) return;
 		if (in_gameObjectID == null)
 		{
 			rtpcValues[in_pszRtpcName] = in_value;
@@ -89,5 +95,11 @@ public static class AkSoundEngine
 		if (!gameObjectRtpcValues.TryGetValue(in_gameObjectID, out values))
 			gameObjectRtpcValues[in_gameObjectID] = values = new Dictionary<string, float>();
 		values[in_pszRtpcName] = in_value;
+	}
+
+	// Wwise refuses a call without a name (an invalid-parameter result, for its own log) and sets nothing.
+	static bool Unnamed(string group, string value)
+	{
+		return group == null || value == null;
 	}
 }
