@@ -173,7 +173,7 @@ public class ShowTests : EngineTest, IDisposable
 
 		Input.PressKey(KeyCode.K);
 		Run(() => shown.Count >= 2, 10);
-		Assert.Equal(new[] { "grab CivilianBoat", "launch CivilianBoat" }, shown);
+		Assert.Equal(new[] { "grab people", "launch people" }, shown);
 		Assert.Equal(p1.GetCharacterVisual().handRight, fan.usableObject.transform.parent);
 		Assert.Empty(ufe.usableObjects);
 		Assert.Equal(uPoints - 1, p1.myInfo.currentUPoint);
