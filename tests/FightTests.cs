@@ -238,7 +238,7 @@ public class FightTests : EngineTest, IDisposable
 		string[] names = new string[list.childCount];
 		for (int i = 0; i < names.Length; i++) names[i] = list.GetChild(i).Find("Name").GetComponent<UILabel>().text;
 		Array.Sort(names);
-		Assert.Equal(new[] { "Heal", "Kick", "Punch", "Strong Punch", "Sweep" }, names);
+		Assert.Equal(new[] { "Heal", "Kick", "Punch", "Strong Punch", "Sweep", "Throw Object" }, names);
 
 		Input.PressKey(KeyCode.H);
 		Frames(20);

@@ -22,6 +22,7 @@ public static class SceneTable
 		{ "StoryModeFlow", StoryModeFlowScene.Build },
 		{ "TroningStage", TroningStageScene.Build },
 		{ "TutorialStage", TutorialStageScene.Build },
+		{ "VIPGig", VIPGigScene.Build },
 	};
 
 	public static void Register()
