@@ -77,7 +77,7 @@ namespace UnityEngine.Networking.Match
 
 		// Creating the lock file is atomic between processes; a lock left by a Player that died holding it is broken
 		// after two seconds.
-		static FileStream Lock(string lockPath)
+		internal static FileStream Lock(string lockPath)
 		{
 			Stopwatch waited = Stopwatch.StartNew();
 			while (true)
@@ -95,7 +95,7 @@ namespace UnityEngine.Networking.Match
 			}
 		}
 
-		static bool Alive(int id)
+		internal static bool Alive(int id)
 		{
 			if (id == process) return true;
 			try
