@@ -20,6 +20,21 @@ public abstract class EngineTest : IDisposable
 		SceneTable.Register();
 	}
 
+	// A key pressed for one frame, then the frames to run.
+	protected static void Press(KeyCode key, int frames)
+	{
+		Input.PressKey(key);
+		EngineLoop.Run(frames);
+	}
+
+	// Runs frames until the condition holds; whether it held within maxFrames.
+	protected static bool RunUntil(Func<bool> condition, int maxFrames)
+	{
+		for (int i = 0; i < maxFrames && !condition(); i++)
+			EngineLoop.Step();
+		return condition();
+	}
+
 	public void Dispose()
 	{
 		EngineLoop.Reset();

@@ -37,24 +37,9 @@ public class FightTests : EngineTest, IDisposable
 		SceneManager.LoadScene(flow.gameplayScene);
 		EngineLoop.Step();
 		ufe = UnityEngine.Object.FindObjectOfType<UFE>();
-		Run(() => ufe.hasFightStarted, 600);
+		RunUntil(() => ufe.hasFightStarted, 600);
 		p1 = ufe.GetPlayer1ControlsScript();
 		p2 = ufe.GetPlayer2ControlsScript();
-	}
-
-	static bool Run(Func<bool> until, int maxFrames)
-	{
-		for (int i = 0; i < maxFrames; i++)
-		{
-			if (until()) return true;
-			EngineLoop.Step();
-		}
-		return until();
-	}
-
-	static void Frames(int count)
-	{
-		for (int i = 0; i < count; i++) EngineLoop.Step();
 	}
 
 	// Player 1 walks to player 2 (D) and punches (T) until the condition holds.
@@ -64,7 +49,7 @@ public class FightTests : EngineTest, IDisposable
 		for (int i = 0; i < maxPunches && !until(); i++)
 		{
 			Input.PressKey(KeyCode.T);
-			Run(until, 30);
+			RunUntil(until, 30);
 		}
 		Input.SetKey(KeyCode.D, false);
 		return until();
@@ -98,12 +83,12 @@ public class FightTests : EngineTest, IDisposable
 		ufe.OnBlock += (box, move, player) => blocks++;
 		ufe.OnHit += (box, move, player) => hits++;
 		Input.SetKey(KeyCode.D, true);
-		Run(() => Mathf.Abs(p2.transform.position.x - p1.transform.position.x) < 1.5f, 300);
+		RunUntil(() => Mathf.Abs(p2.transform.position.x - p1.transform.position.x) < 1.5f, 300);
 		Input.SetKey(KeyCode.D, false);
 
 		pad.GetControl(InputControlType.LeftStickRight).UpdateWithValue(1);
 		Input.PressKey(KeyCode.T);
-		Run(() => blocks > 0 || hits > 0, 30);
+		RunUntil(() => blocks > 0 || hits > 0, 30);
 
 		Assert.Equal(1, blocks);
 		Assert.Equal(0, hits);
@@ -111,12 +96,12 @@ public class FightTests : EngineTest, IDisposable
 		Assert.Equal(1000 - 5, p2.myInfo.currentLifePoints);
 
 		pad.GetControl(InputControlType.LeftStickRight).UpdateWithValue(0);
-		Frames(30);
+		EngineLoop.Run(30);
 		Input.SetKey(KeyCode.D, true);
-		Run(() => Mathf.Abs(p2.transform.position.x - p1.transform.position.x) < 1.4f, 300);
+		RunUntil(() => Mathf.Abs(p2.transform.position.x - p1.transform.position.x) < 1.4f, 300);
 		Input.SetKey(KeyCode.D, false);
 		Input.PressKey(KeyCode.T);
-		Run(() => hits > 0, 30);
+		RunUntil(() => hits > 0, 30);
 		Assert.Equal(1, hits);
 		Assert.Equal(1000 - 5 - 60, p2.myInfo.currentLifePoints);
 	}
@@ -131,7 +116,7 @@ public class FightTests : EngineTest, IDisposable
 		ufe.OnGameEnds += (w, l) => winner = w;
 		Assert.True(Attack(() => p2.myInfo.currentLifePoints < p2.myInfo.lifePoints, 60));
 
-		Assert.True(Run(() => winner != null, 60 * 70));
+		Assert.True(RunUntil(() => winner != null, 60 * 70));
 
 		Assert.True(timeOver);
 		Assert.Equal(0, ufe.GetIntTimer());
@@ -157,17 +142,17 @@ public class FightTests : EngineTest, IDisposable
 		for (int i = 0; i < 60 && p2.myInfo.currentGaugePoints < p2.myInfo.maxGaugePoints; i++)
 		{
 			Pad(InputControlType.ActionX, 1);
-			Frames(1);
+			EngineLoop.Run(1);
 			Pad(InputControlType.ActionX, 0);
-			Frames(30);
+			EngineLoop.Run(30);
 		}
 		Assert.Equal(p2.myInfo.maxGaugePoints, p2.myInfo.currentGaugePoints);
 		for (int i = 0; i < 10 && lost == Members.None; i++)
 		{
 			Pad(InputControlType.LeftTrigger, 1);
-			Frames(1);
+			EngineLoop.Run(1);
 			Pad(InputControlType.LeftTrigger, 0);
-			Frames(80);
+			EngineLoop.Run(80);
 		}
 		Pad(InputControlType.LeftStickLeft, 0);
 		Assert.NotEqual(Members.None, lost);
@@ -176,18 +161,18 @@ public class FightTests : EngineTest, IDisposable
 		Assert.Equal(0, p2.myInfo.currentGaugePoints);
 
 		// The limb lands on the ground; player 1 walks to it and heals (J) for three U points.
-		Frames(60);
+		EngineLoop.Run(60);
 		MemberObject limb = ufe.activateLimbs[0];
 		Assert.Equal(lost, limb.memberType);
 		Assert.True(limb.targetPosition.y >= 0 && limb.targetPosition.y < 1);
 		KeyCode toward = limb.targetPosition.x > p1.transform.position.x ? KeyCode.D : KeyCode.A;
 		Input.SetKey(toward, true);
-		Run(() => Mathf.Abs(limb.targetPosition.x - p1.transform.position.x) < 0.5f, 600);
+		RunUntil(() => Mathf.Abs(limb.targetPosition.x - p1.transform.position.x) < 0.5f, 600);
 		Input.SetKey(toward, false);
 		float life = p1.myInfo.currentLifePoints, uPoints = p1.myInfo.currentUPoint;
-		Frames(10);
+		EngineLoop.Run(10);
 		Input.PressKey(KeyCode.J);
-		Run(() => healed != Members.None, 120);
+		RunUntil(() => healed != Members.None, 120);
 
 		Assert.Equal(lost, healed);
 		Assert.True(p1.HasAllLimbs());
@@ -206,7 +191,7 @@ public class FightTests : EngineTest, IDisposable
 		Assert.True(ufe.GetCPU(2));
 		Assert.False(ufe.GetCPU(1));
 
-		Assert.True(Run(() => winner != null, 60 * 75));
+		Assert.True(RunUntil(() => winner != null, 60 * 75));
 
 		Assert.Equal(2, winner.playerNum);
 		Assert.True(p1.myInfo.currentLifePoints < p1.myInfo.lifePoints);
@@ -220,19 +205,19 @@ public class FightTests : EngineTest, IDisposable
 		PauseManager pause = UnityEngine.Object.FindObjectOfType<PauseManager>();
 
 		Input.PressKey(KeyCode.Return);
-		Frames(2);
+		EngineLoop.Run(2);
 		Assert.True(ufe.isPaused());
 		Assert.Equal(0, Time.timeScale);
 		float timer = ufe.GetTimer();
-		Frames(30);
+		EngineLoop.Run(30);
 		Assert.Equal(timer, ufe.GetTimer());
 
 		Input.PressKey(KeyCode.S);
-		Frames(2);
+		EngineLoop.Run(2);
 		Input.PressKey(KeyCode.S);
-		Frames(2);
+		EngineLoop.Run(2);
 		Input.PressKey(KeyCode.G);
-		Frames(150);
+		EngineLoop.Run(150);
 		Assert.Equal(PauseState.MoveList, pause.pauseState);
 		Transform list = GameObject.Find("Grid").transform;
 		string[] names = new string[list.childCount];
@@ -241,12 +226,12 @@ public class FightTests : EngineTest, IDisposable
 		Assert.Equal(new[] { "Heal", "Kick", "Punch", "Strong Punch", "Sweep", "Throw Object" }, names);
 
 		Input.PressKey(KeyCode.H);
-		Frames(20);
+		EngineLoop.Run(20);
 		Assert.Equal(PauseState.Menu, pause.pauseState);
 		Input.PressKey(KeyCode.Return);
-		Frames(2);
+		EngineLoop.Run(2);
 		Assert.False(ufe.isPaused());
-		Frames(30);
+		EngineLoop.Run(30);
 		Assert.True(ufe.GetTimer() < timer);
 	}
 
@@ -256,25 +241,25 @@ public class FightTests : EngineTest, IDisposable
 		StartFight(GameModeType.SinglePlayer_IA);
 		PauseManager pause = UnityEngine.Object.FindObjectOfType<PauseManager>();
 		Input.PressKey(KeyCode.Return);
-		Frames(20);
+		EngineLoop.Run(20);
 		// Down from Resume to the last item, Menu (Button Config is hidden in this mode).
 		for (int i = 0; i < 6; i++)
 		{
 			Input.PressKey(KeyCode.S);
-			Frames(2);
+			EngineLoop.Run(2);
 		}
 		Input.PressKey(KeyCode.G);
-		Frames(2);
+		EngineLoop.Run(2);
 		Assert.Equal(PauseState.Confirmation, pause.pauseState);
 		Input.PressKey(KeyCode.H);
-		Frames(20);
+		EngineLoop.Run(20);
 		Assert.Equal(PauseState.Menu, pause.pauseState);
 		Assert.True(ufe.isPaused());
 
 		Input.PressKey(KeyCode.G);
-		Frames(2);
+		EngineLoop.Run(2);
 		Input.PressKey(KeyCode.G);
-		Frames(2);
+		EngineLoop.Run(2);
 		Assert.False(ufe);
 		Assert.Equal(Scenes.MainMenu, flow.currentScene);
 		Assert.Equal(MainNavigation.Home, flow.mainNavigationState);
@@ -293,7 +278,7 @@ public class FightTests : EngineTest, IDisposable
 		ufe.OnGameEnds += (w, l) => ended = true;
 		Assert.True(Attack(() => ended, 200));
 
-		Assert.True(Run(() => GameObject.Find("FansMatch").GetComponent<UILabel>().text != "", 60 * 10));
+		Assert.True(RunUntil(() => GameObject.Find("FansMatch").GetComponent<UILabel>().text != "", 60 * 10));
 
 		Assert.Equal("ach_awr_FlawlessVictoryMatch", completed);
 		Assert.True(flow.GetAwardtData("awr_Win"));
@@ -309,9 +294,9 @@ public class FightTests : EngineTest, IDisposable
 		Assert.True(saved.awards["awr_WinStage_LastResort"]);
 
 		Input.PressKey(KeyCode.G);
-		Frames(2);
+		EngineLoop.Run(2);
 		pad.GetControl(InputControlType.ActionA).UpdateWithValue(1);
-		Frames(90);
+		EngineLoop.Run(90);
 		Assert.False(ufe);
 		Assert.Equal(Scenes.GamePlay, flow.currentScene);
 		Assert.Equal("LastResort", flow.gameplayScene);

@@ -104,16 +104,6 @@ public class MediaTests : EngineTest
 		subtitlesObject.SetActive(true);
 	}
 
-	static int RunUntil(System.Func<bool> condition, int maxFrames)
-	{
-		for (int frame = 1; frame <= maxFrames; frame++)
-		{
-			EngineLoop.Step();
-			if (condition()) return frame;
-		}
-		return -1;
-	}
-
 	[Fact]
 	public void TheStoryIntroMovieEndsThenTheJudgeNarratesAndTheFightLoads()
 	{
@@ -127,20 +117,20 @@ public class MediaTests : EngineTest
 		BuildStoryScene(out cutscenes, out subtitle);
 		var movie = cutscenes.movieController.player;
 
-		Assert.True(RunUntil(() => movie.status == CriMana.Player.Status.Playing, 120) > 0);
+		Assert.True(RunUntil(() => movie.status == CriMana.Player.Status.Playing, 120));
 		Assert.True(Posted("Play_cs_char_jack_01") && AkBankManager.loadedBanks.ContainsKey("cs_char_jack_01"));
-		Assert.True(RunUntil(() => movie.status == CriMana.Player.Status.PlayEnd, 4 * 60) > 0);
+		Assert.True(RunUntil(() => movie.status == CriMana.Player.Status.PlayEnd, 4 * 60));
 		Assert.False(Posted("Stop_cs_char_jack_01"));
 
-		Assert.True(RunUntil(() => Posted("Stop_cs_char_jack_01"), 3 * 60) > 0);
+		Assert.True(RunUntil(() => Posted("Stop_cs_char_jack_01"), 3 * 60));
 		Assert.Equal(CriMana.Player.Status.Stop, movie.status);
 		Assert.False(subtitle.gameObject.activeSelf);
-		Assert.True(RunUntil(() => Posted("Play_judge_vo_narration_story_jack"), 70) > 0);
+		Assert.True(RunUntil(() => Posted("Play_judge_vo_narration_story_jack"), 70));
 		var narrator = AkSoundEngine.postedEvents.First(e => e.name == "Play_judge_vo_narration_story_jack").gameObject;
 		Assert.Equal("judge_vo_narration_story_01_01", AkSoundEngine.switches[narrator]["judge_vo_narration_story_jack"]);
 		Assert.True(AkBankManager.loadedBanks.ContainsKey("sm_vo_narration_story_jack"));
 
-		Assert.True(RunUntil(() => SceneManager.GetActiveScene().name == "Loading", 3 * 60) > 0);
+		Assert.True(RunUntil(() => SceneManager.GetActiveScene().name == "Loading", 3 * 60));
 		Assert.Equal(Scenes.GamePlay, flow.currentScene);
 		Assert.True(exceptions.Count == 0, string.Join("\n", exceptions));
 	}

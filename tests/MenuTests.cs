@@ -9,12 +9,6 @@ public class MenuTests : EngineTest
 {
 	static FlowControl Flow { get { return Singleton<FlowControl>.instance; } }
 
-	static void Press(KeyCode key, int frames)
-	{
-		Input.PressKey(key);
-		EngineLoop.Run(frames);
-	}
-
 	// A returning player with this much money starts the game: a key joins player 1 during the intro, another passes
 	// the title screen.
 	static void ToMainMenu(int money)

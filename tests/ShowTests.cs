@@ -47,24 +47,9 @@ public class ShowTests : EngineTest, IDisposable
 
 	void Fight()
 	{
-		Run(() => ufe.hasFightStarted, 600);
+		RunUntil(() => ufe.hasFightStarted, 600);
 		p1 = ufe.GetPlayer1ControlsScript();
 		p2 = ufe.GetPlayer2ControlsScript();
-	}
-
-	static bool Run(Func<bool> until, int maxFrames)
-	{
-		for (int i = 0; i < maxFrames; i++)
-		{
-			if (until()) return true;
-			EngineLoop.Step();
-		}
-		return until();
-	}
-
-	static void Frames(int count)
-	{
-		for (int i = 0; i < count; i++) EngineLoop.Step();
 	}
 
 	// Player 1 walks (D or A held) until it stands at x.
@@ -72,7 +57,7 @@ public class ShowTests : EngineTest, IDisposable
 	{
 		KeyCode key = x > p1.transform.position.x ? KeyCode.D : KeyCode.A;
 		Input.SetKey(key, true);
-		Run(() => Mathf.Abs(p1.transform.position.x - x) < 0.2f, 600);
+		RunUntil(() => Mathf.Abs(p1.transform.position.x - x) < 0.2f, 600);
 		Input.SetKey(key, false);
 	}
 
@@ -106,13 +91,13 @@ public class ShowTests : EngineTest, IDisposable
 		Assert.True(laser.hazardInfo.isRhythmic);
 
 		WalkTo(laser.transform.position.x - 2);
-		Assert.True(Run(() => events.Contains("prepare LaserLeft"), 60 * 8), "prepare");
+		Assert.True(RunUntil(() => events.Contains("prepare LaserLeft"), 60 * 8), "prepare");
 		Assert.Contains("hazardPulse1", Find<UI_HazardIndicatorController>().GetComponent<Animator>().hostState);
 		Assert.InRange(Find<HazardsManager>().GetNeariestHazardPlayer(1), 0.05f, 0.15f);
 		Assert.Equal(Members.None, lost);
 
 		WalkTo(laser.transform.position.x);
-		Assert.True(Run(() => lost != Members.None, 60 * 3), "strike");
+		Assert.True(RunUntil(() => lost != Members.None, 60 * 3), "strike");
 		Assert.True(events.IndexOf("music part_01") < events.IndexOf("prepare LaserLeft"));
 		Assert.True(events.IndexOf("prepare LaserLeft") < events.IndexOf("strike Laser p1"));
 		Assert.False(p1.HasLimb(lost));
@@ -124,7 +109,7 @@ public class ShowTests : EngineTest, IDisposable
 		Assert.Equal(HazardIDS.Laser, record.HazardID);
 		Assert.Equal(lost, record.Member);
 		Assert.Equal(2, record.TimelineAction.PlayerNum);
-		Assert.True(Run(() => !p1.myPhysicsScript.freeze, 60), "released");
+		Assert.True(RunUntil(() => !p1.myPhysicsScript.freeze, 60), "released");
 	}
 
 	// Host level Medium: the host warns that blocking goes; after the warning time it goes, and later the host spawns
@@ -141,15 +126,15 @@ public class ShowTests : EngineTest, IDisposable
 		GameObject fire = GameObject.Find("FireCenter");
 		Assert.Null(fire);
 
-		Assert.True(Run(() => warnings.Count > 0, 60 * 8), "line 134");
+		Assert.True(RunUntil(() => warnings.Count > 0, 60 * 8), "line 134");
 		Assert.Equal(HostInterventionType.DeactivateBlock, warnings[0]);
 		Assert.Equal(new[] { 1, 2 }, cheers);
-		Frames(70);
+		EngineLoop.Run(70);
 		Assert.Equal("No Blocking", Text("Host/Text"));
 		Assert.False(ufe.deactivateBlock);
-		Assert.True(Run(() => ufe.deactivateBlock, 60 * 9), "line 140");
+		Assert.True(RunUntil(() => ufe.deactivateBlock, 60 * 9), "line 140");
 
-		Assert.True(Run(() => GameObject.Find("FireCenter") != null, 60 * 20), "line 142");
+		Assert.True(RunUntil(() => GameObject.Find("FireCenter") != null, 60 * 20), "line 142");
 		Assert.Equal(HostInterventionType.SpawnHazards, warnings[1]);
 		Assert.Equal(new[] { HostInterventionType.DeactivateBlock, HostInterventionType.SpawnHazards },
 			Find<TimelineManager>().GetHostInterQueue().Select(h => h.HostInterventionType).ToArray());
@@ -168,20 +153,20 @@ public class ShowTests : EngineTest, IDisposable
 		Fight();
 		UsableObject fan = ufe.usableObjects[0];
 		WalkTo(fan.transform.position.x - 0.6f);
-		Frames(10);
+		EngineLoop.Run(10);
 		float uPoints = p1.myInfo.currentUPoint, life = p2.myInfo.currentLifePoints;
 
 		Input.PressKey(KeyCode.K);
-		Run(() => shown.Count >= 2, 10);
+		RunUntil(() => shown.Count >= 2, 10);
 		Assert.Equal(new[] { "grab people", "launch people" }, shown);
 		Assert.Equal(p1.GetCharacterVisual().handRight, fan.usableObject.transform.parent);
 		Assert.Empty(ufe.usableObjects);
 		Assert.Equal(uPoints - 1, p1.myInfo.currentUPoint);
-		Assert.True(Run(() => shown.Contains("hit by Jack_ThrowObject"), 60), "line 172");
+		Assert.True(RunUntil(() => shown.Contains("hit by Jack_ThrowObject"), 60), "line 172");
 		Assert.Equal(life - 80, p2.myInfo.currentLifePoints);
 		Assert.False(fan.usableObject.activeSelf);
 
-		Assert.True(Run(() => ufe.usableObjects.Contains(fan), 60 * 13), "line 176");
+		Assert.True(RunUntil(() => ufe.usableObjects.Contains(fan), 60 * 13), "line 176");
 		Assert.True(fan.usableObject.activeSelf);
 		Assert.Equal(2, fan.usageLimit);
 	}
@@ -196,15 +181,15 @@ public class ShowTests : EngineTest, IDisposable
 		ufe.OnDismember += (player, member, debug) => { if (lost == Members.None) lost = member; };
 		ufe.OnHeal += (player, member, debug) => healed = member;
 		Fight();
-		Assert.True(Run(() => lost != Members.None, 60 * 10), "line 191");
+		Assert.True(RunUntil(() => lost != Members.None, 60 * 10), "line 191");
 		Assert.Contains("CheerGood", GameObject.Find("P2Fans").GetComponent<Animator>().hostState);
-		Frames(90);
+		EngineLoop.Run(90);
 		MemberObject limb = ufe.activateLimbs[0];
 		Assert.Equal(lost, limb.memberType);
 		WalkTo(limb.targetPosition.x);
-		Frames(10);
+		EngineLoop.Run(10);
 		Input.PressKey(KeyCode.J);
-		Assert.True(Run(() => healed != Members.None, 120), "line 202");
+		Assert.True(RunUntil(() => healed != Members.None, 120), "line 202");
 
 		Assert.Equal(lost, healed);
 		Assert.True(p1.HasLimb(lost));
@@ -231,7 +216,7 @@ public class ShowTests : EngineTest, IDisposable
 		};
 		Fight();
 		Assert.True(GameObject.Find("StartFeedback") != null);
-		Assert.True(Run(() => tweets.Count > 0, 60 * 21), "line 229");
+		Assert.True(RunUntil(() => tweets.Count > 0, 60 * 21), "line 229");
 		Assert.InRange(tweeted - roundStart, 60 * 20, 60 * 20 + 2);
 		Assert.Contains(Google2u.Twitter_enUS.Instance.Rows, r => r._TEXT == tweets[0].ContentText);
 		Assert.Equal(tweets[0].authorText, Text("Twitter/Author"));
@@ -239,9 +224,9 @@ public class ShowTests : EngineTest, IDisposable
 
 		WalkTo(p2.transform.position.x - 1.2f);
 		Input.PressKey(KeyCode.T);
-		Assert.True(Run(() => p2.myInfo.currentLifePoints < p2.myInfo.lifePoints, 30), "punch");
-		Assert.True(Run(() => ufe.GetIntTimer() == 0, 60 * 45), "time over");
-		Assert.True(Run(() => GameObject.Find("News") != null && Text("News/Mask/Content").Length > 0, 60 * 6), "line 236");
+		Assert.True(RunUntil(() => p2.myInfo.currentLifePoints < p2.myInfo.lifePoints, 30), "punch");
+		Assert.True(RunUntil(() => ufe.GetIntTimer() == 0, 60 * 45), "time over");
+		Assert.True(RunUntil(() => GameObject.Find("News") != null && Text("News/Mask/Content").Length > 0, 60 * 6), "line 236");
 		string crawl = Text("News/Mask/Content");
 		Assert.StartsWith("     [GUTS NEWS]     ", crawl);
 		foreach (string headline in crawl.Split(new[] { "     [GUTS NEWS]     " }, StringSplitOptions.RemoveEmptyEntries))
@@ -261,25 +246,25 @@ public class ShowTests : EngineTest, IDisposable
 		Material floor = GameObject.Find("Lights/Floor").GetComponent<MeshRenderer>().sharedMaterial;
 		VipGigSyncFX fx = Find<VipGigSyncFX>();
 		AudioReadMIDI midi = Find<AudioReadMIDI>();
-		Assert.True(Run(() => states.Contains(MusicStates.calm), 60 * 5), "calm");
+		Assert.True(RunUntil(() => states.Contains(MusicStates.calm), 60 * 5), "calm");
 		Assert.Equal(new[] { MusicStates.intro, MusicStates.part_01, MusicStates.part_01, MusicStates.calm }, states.ToArray());
-		Assert.True(Run(() => states.Last() == MusicStates.part_01, 60 * 10), "first part again");
+		Assert.True(RunUntil(() => states.Last() == MusicStates.part_01, 60 * 10), "first part again");
 		Assert.Equal("part_01", AkSoundEngine.states["music_gameplay_system"]);
 		Assert.Contains("normal", GameObject.Find("Tower").GetComponent<Animator>().hostState);
 		Assert.Equal(fx.color01, floor.GetColor("_ColorEmission_Base"));
 		int beat = midi.GetList(MusicStates.part_01).First(n => n.note == "n=12").velocityStart;
-		Frames(8);
+		EngineLoop.Run(8);
 		Assert.Equal(beat, Emission(floor));
-		Frames(16);
+		EngineLoop.Run(16);
 		Assert.Equal(0, Emission(floor));
-		Frames(14);
+		EngineLoop.Run(14);
 		Assert.Equal(beat, Emission(floor));
 
-		Assert.True(Run(() => states.Contains(MusicStates.part_02), 60 * 10), "second part");
+		Assert.True(RunUntil(() => states.Contains(MusicStates.part_02), 60 * 10), "second part");
 		Assert.Equal(new[] { MusicStates.transition01, MusicStates.part_02 }, states.Skip(states.Count - 2).ToArray());
 		Assert.Contains("accelerated", GameObject.Find("Tower").GetComponent<Animator>().hostState);
 		Assert.Equal(fx.color02, floor.GetColor("_ColorEmission_Base"));
-		Frames(8);
+		EngineLoop.Run(8);
 		Assert.Equal(midi.GetList(MusicStates.part_02).First(n => n.note == "n=12").velocityStart, Emission(floor));
 	}
 
@@ -300,7 +285,7 @@ public class ShowTests : EngineTest, IDisposable
 		Fight();
 		Assert.False(Find<HostInterventionManager>() != null);
 		Assert.True(ufe.oneHitDismember);
-		Frames(2);
+		EngineLoop.Run(2);
 		Assert.Equal(p1.myInfo.uPointSlots, p1.myInfo.currentUPoint);
 
 		EngineLoop.Reset();
@@ -310,7 +295,7 @@ public class ShowTests : EngineTest, IDisposable
 		Fight();
 		Assert.False(ufe.oneHitDismember);
 		float uPoints = p2.myInfo.currentUPoint;
-		Assert.True(Run(() => p2.myInfo.currentGaugePoints == p2.myInfo.maxGaugePoints, 60 * 11), "line 295");
+		Assert.True(RunUntil(() => p2.myInfo.currentGaugePoints == p2.myInfo.maxGaugePoints, 60 * 11), "line 295");
 		Assert.True(p2.myInfo.currentUPoint > uPoints);
 	}
 
@@ -321,11 +306,11 @@ public class ShowTests : EngineTest, IDisposable
 		Singleton<FlowControl>.instance.stageVisualTime = StageVisualTime.Night;
 		Singleton<FlowControl>.instance.stageVisualWeather = StageVisualWeather.Storm;
 		StartFight(HazardLevel.None, HostInterventionLevel.None);
-		Frames(2);
+		EngineLoop.Run(2);
 		RealTimeCycleManager sky = Find<RealTimeCycleManager>();
 		Assert.Equal(sky.timeInfoSteps[0].time, sky.time, 1);
 		Assert.True(GameObject.Find("Sky/Dust/Wind") != null);
-		Frames(60 * 4);
+		EngineLoop.Run(60 * 4);
 		Assert.InRange(GameObject.Find("Sky/Dust/Wind").GetComponent<ParticleSystem>().emission.rate, 3 * 30, 3 * 31);
 	}
 }

@@ -6,12 +6,6 @@ using Xunit;
 // The start: scene 0 (Intro) through FlowControl, the Loading scene and the title screen to the main menu.
 public class StartTests : EngineTest
 {
-	static void Press(KeyCode key, int frames)
-	{
-		Input.PressKey(key);
-		EngineLoop.Run(frames);
-	}
-
 	static Animator Settings { get { return Object.FindObjectOfType<UI_IntroWarnings>().settingsanim; } }
 
 	// From Loading to the title screen, a key, then the main menu.

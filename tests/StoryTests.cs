@@ -17,12 +17,6 @@ public class StoryTests : EngineTest
 
 	static FlowControl Flow { get { return Singleton<FlowControl>.instance; } }
 
-	static void Press(KeyCode key, int frames)
-	{
-		Input.PressKey(key);
-		EngineLoop.Run(frames);
-	}
-
 	// Player 1 joins with a key, as at the title screen.
 	static void Join()
 	{
@@ -208,16 +202,6 @@ public class StoryTests : EngineTest
 		return AkSoundEngine.postedEvents.Any(e => e.name == eventName);
 	}
 
-	static int RunUntil(System.Func<bool> condition, int maxFrames)
-	{
-		for (int frame = 1; frame <= maxFrames; frame++)
-		{
-			EngineLoop.Step();
-			if (condition()) return frame;
-		}
-		return -1;
-	}
-
 	// A story season for player 1's fighter, begun as character select begins it.
 	static void BeginStory(Characters fighter)
 	{
@@ -302,7 +286,7 @@ public class StoryTests : EngineTest
 		Assert.StartsWith("Jack Slumber and Father Maromba", GameObject.Find("Subtitle").GetComponent<UnityEngine.UI.Text>().text);
 
 		// When the narration ends the fight is loaded.
-		Assert.True(RunUntil(() => SceneManager.GetActiveScene().name == "Loading", 600) > 0);
+		Assert.True(RunUntil(() => SceneManager.GetActiveScene().name == "Loading", 600));
 		Assert.Equal(Scenes.GamePlay, Flow.currentScene);
 		Assert.True(exceptions.Count == 0, string.Join("\n", exceptions));
 	}
@@ -327,7 +311,7 @@ public class StoryTests : EngineTest
 		Assert.Equal("Maromba", Text("Star1/Name"));
 		GameObject narrator = AkSoundEngine.postedEvents.Last(e => e.name == "Play_judge_vo_narration_story_jack").gameObject;
 		Assert.Equal("judge_vo_narration_story_02_01", AkSoundEngine.switches[narrator]["judge_vo_narration_story_jack"]);
-		Assert.True(RunUntil(() => SceneManager.GetActiveScene().name == "Loading", 600) > 0);
+		Assert.True(RunUntil(() => SceneManager.GetActiveScene().name == "Loading", 600));
 		Assert.True(exceptions.Count == 0, string.Join("\n", exceptions));
 
 		// The fight's awards are in the save.
@@ -343,9 +327,9 @@ public class StoryTests : EngineTest
 		EngineLoop.Run(200);
 		Press(KeyCode.G, 10);
 		Press(KeyCode.Y, 10);
-		Assert.True(RunUntil(() => SceneManager.GetActiveScene().name == "LastResort", 900) > 0);
+		Assert.True(RunUntil(() => SceneManager.GetActiveScene().name == "LastResort", 900));
 		UFE ufe = Object.FindObjectOfType<UFE>();
-		Assert.True(RunUntil(() => ufe.hasFightStarted, 900) > 0);
+		Assert.True(RunUntil(() => ufe.hasFightStarted, 900));
 		Assert.True(Shown("SpecialEnding"));
 
 		// Player 1 walks at Maromba punching until the knock-out: in story mode the hits take life as in any fight.
@@ -357,14 +341,14 @@ public class StoryTests : EngineTest
 		Assert.Equal(1, winner?.playerNum);
 
 		// The studio pays the awards and offers the story's options, Continue first: it advances the season to Svet at VIPGig.
-		Assert.True(RunUntil(() => Text("P1Info/FansMatch") != "", 900) > 0);
+		Assert.True(RunUntil(() => Text("P1Info/FansMatch") != "", 900));
 		Assert.True(Shown("P1StoryWinOptions/Continue"));
 		Assert.False(Shown("P1Options/Rematch"));
 		Press(KeyCode.G, 90);
 		Assert.Equal(2, Flow.storyModeSection);
 		Assert.Equal(Characters.Svet, Flow.selectedCharP2);
 		Assert.Equal("VIPGig", Flow.gameplayScene);
-		Assert.True(RunUntil(() => SceneManager.GetActiveScene().name == "StoryModeFlow", 300) > 0);
+		Assert.True(RunUntil(() => SceneManager.GetActiveScene().name == "StoryModeFlow", 300));
 		Assert.True(exceptions.Count == 0, string.Join("\n", exceptions));
 	}
 
@@ -386,9 +370,9 @@ public class StoryTests : EngineTest
 		Assert.Contains("[CriMana] playing Videos/Cutscenes/Jack/Video_Cutscene_Jack_Outro1.usm", log);
 		Press(KeyCode.G, 10);
 		Assert.False(Shown("Skip"));
-		Assert.True(RunUntil(() => Flow.currentScene == Scenes.Credits, 1200) > 0);
+		Assert.True(RunUntil(() => Flow.currentScene == Scenes.Credits, 1200));
 		Assert.True(Posted("Stop_cs_char_jack_02"));
-		Assert.True(RunUntil(() => SceneManager.GetActiveScene().name == "Credits", 300) > 0);
+		Assert.True(RunUntil(() => SceneManager.GetActiveScene().name == "Credits", 300));
 		Assert.True(exceptions.Count == 0, string.Join("\n", exceptions));
 
 		EngineLoop.Reset();
@@ -439,7 +423,7 @@ public class StoryTests : EngineTest
 		Continue();
 		EngineLoop.Run(200);
 		Assert.Contains("[CriMana] playing Videos/Cutscenes/Jack/Video_Cutscene_Jack_Outro2.usm", log);
-		Assert.True(RunUntil(() => SceneManager.GetActiveScene().name == "Credits", 1500) > 0);
+		Assert.True(RunUntil(() => SceneManager.GetActiveScene().name == "Credits", 1500));
 		Assert.True(exceptions.Count == 0, string.Join("\n", exceptions));
 		EngineLoop.Reset();
 		Assert.True(Flow.GetAchievementData("ach_awr_StorySpecialEnding_Jack"));
