@@ -1,30 +1,34 @@
-// A fight stage's scene (LastResort, Goryland, CrimsonStreet: the scene table calls Build with the stage's name): the fight
-// engine (UFE with its GlobalInfo and the stage), the stage's pool and hazard groups, the intro flow, the camera, the HUD,
-// the pause menu, the end-of-match screens and the story's special endings, with the references the inspector would have
-// set. No layout, no art.
+// A fight stage's scene (LastResort, Goryland, CrimsonStreet: the scene table calls Build with the stage's name; VIPGig's
+// scene calls it under its show): the fight engine (UFE with its GlobalInfo and the stage), the stage's pool and hazard
+// groups, the intro flow, the camera, the HUD, the pause menu, the end-of-match screens and the story's special endings,
+// with the references the inspector would have set. No layout, no art.
 using UnityEngine;
 
 public static class StageScene
 {
 	// The stage named as its scene; its intro camera path is "<scene>_Intro". The stages' pools hold the same placeholder
-	// effect, so they share LastResort's.
-	public static void Build(string sceneName, string poolName = "Pool_LastResort", float boundary = 14)
+	// effect, so they share LastResort's. A stage prefab (VIPGig's show) brings its own ground and hazards.
+	public static BattleNGUI Build(string sceneName, string poolName = "Pool_LastResort", float boundary = 14, string stagePrefab = null)
 	{
 		UFE ufe = new GameObject("UFE").AddComponent<UFE>();
 		ufe.UFE_Config = Resources.Load<GlobalInfo>("UFE/GlobalInfo");
 		ufe.currentStage = new StageInfo { SceneName = sceneName, groundFriction = 100, leftBoundary = -boundary, rightBoundary = boundary };
 
 		new GameObject("StageManager").AddComponent<StageManager>().poolPrefabName = poolName;
-		GameObject ground = new GameObject("Ground");
-		ground.layer = LayerMask.NameToLayer("Ground");
-		BoxCollider floor = ground.AddComponent<BoxCollider>();
-		floor.center = new Vector3(0, -0.5f, 0);
-		floor.size = new Vector3(40, 1, 20);
+		if (stagePrefab != null) Object.Instantiate(Resources.Load<GameObject>(stagePrefab)).name = sceneName;
+		else
+		{
+			GameObject ground = new GameObject("Ground");
+			ground.layer = LayerMask.NameToLayer("Ground");
+			BoxCollider floor = ground.AddComponent<BoxCollider>();
+			floor.center = new Vector3(0, -0.5f, 0);
+			floor.size = new Vector3(40, 1, 20);
 
-		HazardsManager hazards = new GameObject("HazardsManager").AddComponent<HazardsManager>();
-		hazards.easyHazards = Hidden(hazards.transform, "EasyHazards");
-		hazards.mediumHazards = Hidden(hazards.transform, "MediumHazards");
-		hazards.hardHazards = Hidden(hazards.transform, "HardHazards");
+			HazardsManager hazards = new GameObject("HazardsManager").AddComponent<HazardsManager>();
+			hazards.easyHazards = Hidden(hazards.transform, "EasyHazards");
+			hazards.mediumHazards = Hidden(hazards.transform, "MediumHazards");
+			hazards.hardHazards = Hidden(hazards.transform, "HardHazards");
+		}
 
 		new GameObject("CameraPathManager").AddComponent<CameraPathManager>().cameraPaths = new GameObject[0];
 		GameObject camera = new GameObject("Main Camera");
@@ -53,11 +57,12 @@ public static class StageScene
 		twitter.twitterScrollSpeed = 20;
 		twitter.twitterMinimumDuration = 5;
 
-		BuildHud();
+		BattleNGUI hud = BuildHud();
 		BuildPause();
 		BuildEndGame();
 		// Switches itself off outside story mode.
 		new GameObject("SpecialEnding").AddComponent<SpecialEndingManager>();
+		return hud;
 	}
 
 	// BattleNGUI: names, guts gauges, U points, combo counters, the guts panel, the limb puppets and the tweet bar.
