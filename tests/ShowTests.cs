@@ -328,4 +328,32 @@ public class ShowTests : EngineTest, IDisposable
 		Frames(60 * 4);
 		Assert.InRange(GameObject.Find("Sky/Dust/Wind").GetComponent<ParticleSystem>().emission.rate, 3 * 30, 3 * 31);
 	}
+
+	// The VIPGig fight is a stage like the others under its show: Return pauses and resumes it, and a knock-out ends the
+	// match on the studio, which pays the stage's award.
+	[Fact]
+	public void TheShowPausesAndEndsOnTheStudioWithTheStagesAward()
+	{
+		StartFight(HazardLevel.None, HostInterventionLevel.None);
+		Fight();
+		Input.PressKey(KeyCode.Return);
+		Frames(30);
+		Assert.True(ufe.isPaused());
+		Input.PressKey(KeyCode.Return);
+		Frames(30);
+		Assert.False(ufe.isPaused());
+
+		GutsCharacterInfo winner = null;
+		ufe.OnGameEnds += (w, l) => winner = w;
+		Input.SetKey(KeyCode.D, true);
+		for (int i = 0; i < 200 && winner == null; i++)
+		{
+			Input.PressKey(KeyCode.T);
+			Frames(20);
+		}
+		Input.SetKey(KeyCode.D, false);
+		Assert.Equal(1, winner?.playerNum);
+		Assert.True(Run(() => Text("P1Info/FansMatch") != "", 900));
+		Assert.Contains(UnityEngine.Object.FindObjectsOfType<UI_AwardItem>(), a => a.titleLabel.text == "Win at VIP Gig");
+	}
 }
