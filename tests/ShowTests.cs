@@ -322,10 +322,10 @@ public class ShowTests : EngineTest, IDisposable
 		StartFight(HazardLevel.None, HostInterventionLevel.None);
 		Fight();
 		Input.PressKey(KeyCode.Return);
-		Frames(30);
+		EngineLoop.Run(30);
 		Assert.True(ufe.isPaused());
 		Input.PressKey(KeyCode.Return);
-		Frames(30);
+		EngineLoop.Run(30);
 		Assert.False(ufe.isPaused());
 
 		GutsCharacterInfo winner = null;
@@ -334,11 +334,11 @@ public class ShowTests : EngineTest, IDisposable
 		for (int i = 0; i < 200 && winner == null; i++)
 		{
 			Input.PressKey(KeyCode.T);
-			Frames(20);
+			EngineLoop.Run(20);
 		}
 		Input.SetKey(KeyCode.D, false);
 		Assert.Equal(1, winner?.playerNum);
-		Assert.True(Run(() => Text("P1Info/FansMatch") != "", 900));
+		Assert.True(RunUntil(() => Text("P1Info/FansMatch") != "", 900));
 		Assert.Contains(UnityEngine.Object.FindObjectsOfType<UI_AwardItem>(), a => a.titleLabel.text == "Win at VIP Gig");
 	}
 }
