@@ -69,10 +69,11 @@ public class StoryTests : EngineTest
 		Assert.Null(player.currentMove);
 		Assert.Equal(1, Flow.subTutorialSection);
 
-		// Player 1's GUTS move lands and ends the lesson; after its end and the loading the second lesson starts.
-		ufe.FireHit(null, Resources.Load<MoveInfo>("Characters/Jack/Moves/Jack_GutsMove"), player.myInfo);
-		EngineLoop.Run(130);
-		Assert.Equal(2, Flow.subTutorialSection);
+		// The right trigger (I): player 1's GUTS move lands and ends the lesson; after its end and the loading the
+		// second lesson starts.
+		Press(KeyCode.I, 5);
+		Assert.Equal("Jack_GutsMove", player.currentMove.moveName);
+		Assert.True(RunUntil(() => Flow.subTutorialSection == 2, 600));
 		EngineLoop.Run(200);
 		Assert.False(Shown("SubTutorial_8_1"));
 		Assert.True(Shown("SubTutorial_8_2"));

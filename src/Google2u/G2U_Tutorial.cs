@@ -62,7 +62,8 @@ namespace Google2u
 		// (type | checkpoints | seconds held | count | seconds between the opponent's attacks | dodge distance |
 		// reaction rate | early | late stand-up seconds | P1 x | P2 x): tutorial 1 teaches movement (reach the
 		// checkpoints, hold crouch, crouch under attacks, jump, dash, stand up in time), 7 the U-point moves and
-		// the member choice, 8 the GUTS moves and hazards. Both fighters are Jack, the one character with data.
+		// the member choice, 8 the GUTS moves and hazards. Both fighters are Jack, the one character with data. In the
+		// lessons that lock walking (7_6, 8_x) they start 1.5 apart, within reach of the GUTS move (1.95 from the body).
 		static readonly string[] lessons = {
 			"SubTutorial_1_1|Checkpoint|1|0|0|0|0|0|0|0|-4|10", "SubTutorial_1_2|Checkpoint|1|0|0|0|0|0|0|0|4|10",
 			"SubTutorial_1_3|Action|0|2|0|0|0|0|0|0|-3|10", "SubTutorial_1_4|Opponent|0|0|3|2|4|0.5|0|0|-2|2",
@@ -72,10 +73,10 @@ namespace Google2u
 			"SubTutorial_1_11|Checkpoint|1|0|0|0|0|0|0|0|4|10", "SubTutorial_1_12|Opponent|0|0|3|3|4|0|0.5|1.5|-2|2",
 			"SubTutorial_7_1|Opponent|0|0|0|0|0|0|0|0|-2|2", "SubTutorial_7_2|Opponent|0|0|0|0|0|0|0|0|-2|2",
 			"SubTutorial_7_3|Opponent|0|0|0|0|0|0|0|0|-2|2", "SubTutorial_7_4|Opponent|0|0|0|0|0|0|0|0|-2|2",
-			"SubTutorial_7_5|Opponent|0|0|0|0|0|0|0|0|-2|2", "SubTutorial_7_6|Opponent|0|0|0|0|0|0|0|0|-2|2",
-			"SubTutorial_8_1|Opponent|0|0|0|0|0|0|0|0|-1|1", "SubTutorial_8_2|Opponent|0|0|0|0|0|0|0|0|-1|1",
-			"SubTutorial_8_3|Opponent|0|0|0|0|0|0|0|0|-1|1", "SubTutorial_8_4|Opponent|0|0|0|0|0|0|0|0|-1|1",
-			"SubTutorial_8_5|Opponent|0|0|0|0|0|0|0|0|-1|1" };
+			"SubTutorial_7_5|Opponent|0|0|0|0|0|0|0|0|-2|2", "SubTutorial_7_6|Opponent|0|0|0|0|0|0|0|0|-0.75|0.75",
+			"SubTutorial_8_1|Opponent|0|0|0|0|0|0|0|0|-0.75|0.75", "SubTutorial_8_2|Opponent|0|0|0|0|0|0|0|0|-0.75|0.75",
+			"SubTutorial_8_3|Opponent|0|0|0|0|0|0|0|0|-0.75|0.75", "SubTutorial_8_4|Opponent|0|0|0|0|0|0|0|0|-0.75|0.75",
+			"SubTutorial_8_5|Opponent|0|0|0|0|0|0|0|0|-0.75|0.75" };
 
 		private G2U_Tutorial()
 		{
