@@ -149,9 +149,9 @@ public class FightTests : EngineTest, IDisposable
 		Assert.Equal(p2.myInfo.maxGaugePoints, p2.myInfo.currentGaugePoints);
 		for (int i = 0; i < 10 && lost == Members.None; i++)
 		{
-			Pad(InputControlType.LeftTrigger, 1);
+			Pad(InputControlType.RightTrigger, 1);
 			EngineLoop.Run(1);
-			Pad(InputControlType.LeftTrigger, 0);
+			Pad(InputControlType.RightTrigger, 0);
 			EngineLoop.Run(80);
 		}
 		Pad(InputControlType.LeftStickLeft, 0);
