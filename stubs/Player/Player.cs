@@ -10,6 +10,7 @@ public static class Player
 {
 	static readonly BlockingCollection<string> lines = new BlockingCollection<string>();
 	static InputDevice pad;
+	static bool realtime;
 
 	public static int Main(string[] args)
 	{
@@ -18,7 +19,7 @@ public static class Player
 			if (args[i] == "--frames") maxFrames = int.Parse(args[i + 1]);
 		bool piped = Console.IsInputRedirected;
 		// Typed input, or --realtime, runs at 60 frames a second (two Players playing each other need it).
-		bool realtime = !piped || Array.IndexOf(args, "--realtime") >= 0;
+		realtime = !piped || Array.IndexOf(args, "--realtime") >= 0;
 		new Thread(ReadInput) { IsBackground = true }.Start();
 
 		SceneTable.Register();
@@ -37,8 +38,7 @@ public static class Player
 			if (line == null)
 			{
 				if (!inputOpen && maxFrames < 0) break;
-				if (realtime) Thread.Sleep(16);
-				EngineLoop.Step();
+				Frame();
 				frames++;
 				continue;
 			}
@@ -63,12 +63,17 @@ public static class Player
 			}
 			for (int n = 0; n < count && !EngineLoop.quitRequested && (maxFrames < 0 || frames < maxFrames); n++, frames++)
 			{
-				if (realtime) Thread.Sleep(16);
-				EngineLoop.Step();
+				Frame();
 				if (padControl != null) padControl.UpdateWithState(false);
 			}
 		}
 		return 0;
+	}
+
+	static void Frame()
+	{
+		if (realtime) Thread.Sleep(16);
+		EngineLoop.Step();
 	}
 
 	// `pad <InputControlType>`: a gamepad (plugged in on first use) presses that control for one frame; `pad detach` unplugs it.
