@@ -77,6 +77,23 @@ public class StoryTests : EngineTest
 		EngineLoop.Run(200);
 		Assert.False(Shown("SubTutorial_8_1"));
 		Assert.True(Shown("SubTutorial_8_2"));
+
+		// Lesson 8_2 ends once the gauge is full; 8_3 wants a landed GUTS move on the left trigger (U), the right
+		// bumper (K) and the left bumper (J), one after the other (walking in with D between them).
+		player.AddGauge(999);
+		Assert.True(RunUntil(() => Flow.subTutorialSection == 3, 600));
+		EngineLoop.Run(330);
+		Assert.True(Shown("SubTutorial_8_3"));
+		foreach (KeyValuePair<KeyCode, string> guts in new Dictionary<KeyCode, string> { { KeyCode.U, "Jack_GutsMoveLeftTrigger" },
+			{ KeyCode.K, "Jack_GutsMoveRightBumper" }, { KeyCode.J, "Jack_GutsMoveLeftBumper" } })
+		{
+			Assert.True(RunUntil(() => player.currentMove == null && !ufe.isInGutsMove && !ufe.isPaused(), 600));
+			ControlsScript opponent = player.opControlsScript;
+			for (int i = 0; i < 200 && Mathf.Abs(opponent.transform.position.x - player.transform.position.x) > 1.5f; i++) Press(KeyCode.D, 1);
+			Press(guts.Key, 5);
+			Assert.Equal(guts.Value, player.currentMove.moveName);
+		}
+		Assert.Equal(3, Flow.subTutorialSection);
 		Assert.True(exceptions.Count == 0, string.Join("\n", exceptions));
 	}
 
