@@ -79,7 +79,7 @@ public class StoryTests : EngineTest
 		Assert.True(Shown("SubTutorial_8_2"));
 
 		// Lesson 8_2 ends once the gauge is full; 8_3 wants a landed GUTS move on the left trigger (U), the right
-		// bumper (K) and the left bumper (J), one after the other (walking in with D between them).
+		// bumper (K) and the left bumper (J), one after the other, each once the opponent is back on its feet, walking in with D; then lesson 8_4 starts.
 		player.AddGauge(999);
 		Assert.True(RunUntil(() => Flow.subTutorialSection == 3, 600));
 		EngineLoop.Run(330);
@@ -87,13 +87,13 @@ public class StoryTests : EngineTest
 		foreach (KeyValuePair<KeyCode, string> guts in new Dictionary<KeyCode, string> { { KeyCode.U, "Jack_GutsMoveLeftTrigger" },
 			{ KeyCode.K, "Jack_GutsMoveRightBumper" }, { KeyCode.J, "Jack_GutsMoveLeftBumper" } })
 		{
-			Assert.True(RunUntil(() => player.currentMove == null && !ufe.isInGutsMove && !ufe.isPaused(), 600));
 			ControlsScript opponent = player.opControlsScript;
+			Assert.True(RunUntil(() => player.currentMove == null && !ufe.isInGutsMove && !ufe.isPaused() && opponent.currentSubState == SubStates.Resting, 900));
 			for (int i = 0; i < 200 && Mathf.Abs(opponent.transform.position.x - player.transform.position.x) > 1.5f; i++) Press(KeyCode.D, 1);
 			Press(guts.Key, 5);
 			Assert.Equal(guts.Value, player.currentMove.moveName);
 		}
-		Assert.Equal(3, Flow.subTutorialSection);
+		Assert.True(RunUntil(() => Flow.subTutorialSection == 4, 900));
 		Assert.True(exceptions.Count == 0, string.Join("\n", exceptions));
 	}
 
