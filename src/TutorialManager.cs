@@ -2200,7 +2200,7 @@ public class TutorialManager : MonoBehaviour
             {
                 RestrictAllInputs(true);
                 gutsPlayerManager.players[0].inputRef[InputControlType.LeftTrigger].Enabled = true;
-                gutsPlayerManager.players[0].inputRef[InputControlType.RightTrigger].Enabled = true;
+                gutsPlayerManager.players[0].inputRef[InputControlType.RightBumper].Enabled = true;
                 gutsPlayerManager.players[0].inputRef[InputControlType.LeftBumper].Enabled = true;
                 gutsPlayerManager.players[0].inputRef[InputControlType.DPadUp].Enabled = true;
                 gutsPlayerManager.players[0].inputRef[InputControlType.DPadDown].Enabled = true;

@@ -160,7 +160,7 @@ public class FightTests : EngineTest, IDisposable
 		Assert.NotEqual(CombatStances.Stance1, p1.currentStance);
 		Assert.Equal(0, p2.myInfo.currentGaugePoints);
 
-		// The limb lands on the ground; player 1 walks to it and heals (J) for three U points.
+		// The limb lands on the ground; player 1 walks to it and heals (T with H) for three U points.
 		EngineLoop.Run(60);
 		MemberObject limb = ufe.activateLimbs[0];
 		Assert.Equal(lost, limb.memberType);
@@ -171,7 +171,8 @@ public class FightTests : EngineTest, IDisposable
 		Input.SetKey(toward, false);
 		float life = p1.myInfo.currentLifePoints, uPoints = p1.myInfo.currentUPoint;
 		EngineLoop.Run(10);
-		Input.PressKey(KeyCode.J);
+		Input.PressKey(KeyCode.T);
+		Input.PressKey(KeyCode.H);
 		RunUntil(() => healed != Members.None, 120);
 
 		Assert.Equal(lost, healed);
@@ -223,7 +224,7 @@ public class FightTests : EngineTest, IDisposable
 		string[] names = new string[list.childCount];
 		for (int i = 0; i < names.Length; i++) names[i] = list.GetChild(i).Find("Name").GetComponent<UILabel>().text;
 		Array.Sort(names);
-		Assert.Equal(new[] { "Heal", "Kick", "Punch", "Strong Punch", "Sweep", "Throw Object" }, names);
+		Assert.Equal(new[] { "Dodge", "Fill GUTS", "Heal", "Kick", "Punch", "Strong Punch", "Sweep", "Throw Limb", "Throw Object" }, names);
 
 		Input.PressKey(KeyCode.H);
 		EngineLoop.Run(20);

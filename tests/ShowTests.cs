@@ -140,8 +140,8 @@ public class ShowTests : EngineTest, IDisposable
 			Find<TimelineManager>().GetHostInterQueue().Select(h => h.HostInterventionType).ToArray());
 	}
 
-	// The fan by player 1's corner, out of the laser's reach, is grabbed (RightBumper, K) for a U point, follows the hand,
-	// is thrown at player 2 and hits; it is gone from the usable objects until its respawn time brings it back.
+	// The fan by player 1's corner, out of the laser's reach, is grabbed (Y with H: the Y and B buttons) for a U point,
+	// follows the hand, is thrown at player 2 and hits; it is gone from the usable objects until its respawn time brings it back.
 	[Fact]
 	public void AFanWithinReachIsGrabbedThrownAndHitsTheOpponent()
 	{
@@ -156,7 +156,8 @@ public class ShowTests : EngineTest, IDisposable
 		EngineLoop.Run(10);
 		float uPoints = p1.myInfo.currentUPoint, life = p2.myInfo.currentLifePoints;
 
-		Input.PressKey(KeyCode.K);
+		Input.PressKey(KeyCode.Y);
+		Input.PressKey(KeyCode.H);
 		RunUntil(() => shown.Count >= 2, 10);
 		Assert.Equal(new[] { "grab people", "launch people" }, shown);
 		Assert.Equal(p1.GetCharacterVisual().handRight, fan.usableObject.transform.parent);
@@ -171,7 +172,7 @@ public class ShowTests : EngineTest, IDisposable
 		Assert.Equal(2, fan.usageLimit);
 	}
 
-	// A limb the laser takes lands on the stage; player 1 walks to it and heals it (J, three U points). The timeline
+	// A limb the laser takes lands on the stage; player 1 walks to it and heals it (T with H, three U points). The timeline
 	// keeps the dismember and the heal; the crowd of the other fighter cheers the dismember.
 	[Fact]
 	public void ALimbTheHazardTakesIsHealedAndTheMatchKeepsBoth()
@@ -188,7 +189,8 @@ public class ShowTests : EngineTest, IDisposable
 		Assert.Equal(lost, limb.memberType);
 		WalkTo(limb.targetPosition.x);
 		EngineLoop.Run(10);
-		Input.PressKey(KeyCode.J);
+		Input.PressKey(KeyCode.T);
+		Input.PressKey(KeyCode.H);
 		Assert.True(RunUntil(() => healed != Members.None, 120), "line 202");
 
 		Assert.Equal(lost, healed);

@@ -45,7 +45,7 @@ public class StoryTests : EngineTest
 	}
 
 	[Fact]
-	public void TheMainMenusTutorialWaitsForThePlayersHitWithOnlyItsTriggerFreeThenStartsTheNextLesson()
+	public void TheMainMenusTutorialTakesItsGutsMovesThenAHazardAndAKnockOut()
 	{
 		// The main menu's sixth entry: the basic tutorial, from its first lesson.
 		ToMainMenu();
@@ -78,27 +78,55 @@ public class StoryTests : EngineTest
 		Assert.False(Shown("SubTutorial_8_1"));
 		Assert.True(Shown("SubTutorial_8_2"));
 
-		// Lesson 8_2 ends once the gauge is full; 8_3 wants a landed GUTS move on the left trigger (U), the right
-		// bumper (K) and the left bumper (J), one after the other, each once the opponent is back on its feet, walking in with D; then lesson 8_4 starts.
-		player.AddGauge(999);
+		// Lesson 8_2 ends once punches (T, walking in with D) have filled the gauge; 8_3 wants a landed GUTS move on the
+		// left trigger (U), the right bumper (K) and the left bumper (J), one after the other, each once the opponent is
+		// back on its feet, walking in with D.
+		for (int i = 0; i < 200 && Flow.subTutorialSection == 2; i++)
+		{
+			Press(KeyCode.T, 30);
+			for (int step = 0; step < 10; step++) Press(KeyCode.D, 1);
+		}
 		Assert.True(RunUntil(() => Flow.subTutorialSection == 3, 600));
 		EngineLoop.Run(330);
 		Assert.True(Shown("SubTutorial_8_3"));
-		foreach (KeyValuePair<KeyCode, string> guts in new Dictionary<KeyCode, string> { { KeyCode.U, "Jack_GutsMoveLeftTrigger" },
-			{ KeyCode.K, "Jack_GutsMoveRightBumper" }, { KeyCode.J, "Jack_GutsMoveLeftBumper" } })
+		ControlsScript opponent = player.opControlsScript;
+		void GutsMoveInReach(KeyCode key, string move)
 		{
-			ControlsScript opponent = player.opControlsScript;
 			Assert.True(RunUntil(() => player.currentMove == null && !ufe.isInGutsMove && !ufe.isPaused() && opponent.currentSubState == SubStates.Resting, 900));
 			for (int i = 0; i < 200 && Mathf.Abs(opponent.transform.position.x - player.transform.position.x) > 1.5f; i++) Press(KeyCode.D, 1);
-			Press(guts.Key, 5);
-			Assert.Equal(guts.Value, player.currentMove.moveName);
+			Press(key, 5);
+			Assert.Equal(move, player.currentMove.moveName);
 		}
+		GutsMoveInReach(KeyCode.U, "Jack_GutsMoveLeftTrigger");
+		// A reconnected controller mid-lesson gets the lesson's limits again.
+		ufe.AssignControllers();
+		GutsMoveInReach(KeyCode.K, "Jack_GutsMoveRightBumper");
+		GutsMoveInReach(KeyCode.J, "Jack_GutsMoveLeftBumper");
 		Assert.True(RunUntil(() => Flow.subTutorialSection == 4, 900));
+
+		// 8_4: any GUTS move that lands (I). 8_5: the opponent, punched (D, T) back into the fire behind it, loses a limb;
+		// then every button is free and the lesson ends with its KO; after the tutorial's end a confirm (G) leaves it.
+		EngineLoop.Run(300);
+		GutsMoveInReach(KeyCode.I, "Jack_GutsMove");
+		Assert.True(RunUntil(() => Flow.subTutorialSection == 5, 900));
+		bool burnt = false;
+		ufe.OnHazardConfirm += (id, hit, hazard) => burnt |= hit.playerNum == 2 && !opponent.isDead;
+		EngineLoop.Run(400);
+		for (int block = 0; block < 60 && Flow.subTutorialSection == 5; block++)
+		{
+			for (int i = 0; i < 8; i++) Press(KeyCode.D, 1);
+			Press(KeyCode.T, 20);
+		}
+		Assert.True(burnt && opponent.isDead);
+		Assert.True(RunUntil(() => Flow.subTutorialSection == 6, 300));
+		EngineLoop.Run(600);
+		Press(KeyCode.G, 300);
+		Assert.Equal("MainMenu", SceneManager.GetActiveScene().name);
 		Assert.True(exceptions.Count == 0, string.Join("\n", exceptions));
 	}
 
 	[Fact]
-	public void TheWarmUpMenuStartsTheAdvancedTutorialWhoseFirstLessonTakesOnlyItsUPointMove()
+	public void TheWarmUpMenusAdvancedTutorialTakesEachLessonsTwoButtonUPointMoveThenTheLimbChoice()
 	{
 		Join();
 		GameObject section = new GameObject("Warmup");
@@ -121,17 +149,45 @@ public class StoryTests : EngineTest
 		Assert.True(Shown("AdvancedPrompts") && !Shown("BasicPrompts"));
 		Assert.True(Shown("SubTutorial_7_1"));
 
-		// A plain punch is refused; the move that fills the GUTS bar with U-points ends the lesson.
+		// A plain punch is refused; each lesson takes only its two-button U-point move (two keys in one frame; the last
+		// lesson's is refused) and moves on: fill GUTS (T+Y), dodge (G+H), throw the limb the lesson took (T+G), throw the
+		// fan (Y+H), heal (T+H).
 		UFE ufe = Object.FindObjectOfType<UFE>();
 		ControlsScript player = ufe.GetPlayer1ControlsScript();
+		int rounds = 0;
+		ufe.OnRoundBegins += round => rounds++;
 		Press(KeyCode.T, 60);
 		Assert.Null(player.currentMove);
 		Assert.Equal(1, Flow.subTutorialSection);
-		MoveInfo fillGuts = ScriptableObject.CreateInstance<MoveInfo>();
-		fillGuts.upointAction = Upoints.fillguts;
-		ufe.FireMove(fillGuts, player.myInfo);
-		EngineLoop.Run(130);
-		Assert.Equal(2, Flow.subTutorialSection);
+		KeyCode[][] chords = { new[] { KeyCode.T, KeyCode.Y }, new[] { KeyCode.G, KeyCode.H }, new[] { KeyCode.T, KeyCode.G },
+			new[] { KeyCode.Y, KeyCode.H }, new[] { KeyCode.T, KeyCode.H } };
+		for (int lesson = 1; lesson <= 5; lesson++)
+		{
+			Assert.True(RunUntil(() => rounds == lesson - 1, 900), "lesson " + lesson);
+			EngineLoop.Run(30);
+			if (lesson > 1)
+			{
+				foreach (KeyCode key in chords[lesson - 2]) Input.PressKey(key);
+				EngineLoop.Run(60);
+				Assert.Null(player.currentMove);
+			}
+			foreach (KeyCode key in chords[lesson - 1]) Input.PressKey(key);
+			Assert.True(RunUntil(() => Flow.subTutorialSection == lesson + 1, 900), "after lesson " + lesson);
+		}
+
+		// 7_6: the GUTS move (I) freezes the fight; a limb is picked (T: the left arm) and the hit ends the tutorial.
+		Assert.True(RunUntil(() => rounds == 5, 900));
+		EngineLoop.Run(30);
+		Press(KeyCode.I, 200);
+		Assert.True(ufe.isPaused());
+		Press(KeyCode.T, 5);
+		Assert.True(RunUntil(() => Flow.subTutorialSection == 7, 900));
+		Assert.False(player.opControlsScript.HasLimb(Members.ArmLeft));
+
+		// The tutorial's end, then a confirm (G) leaves for the main menu.
+		EngineLoop.Run(600);
+		Press(KeyCode.G, 300);
+		Assert.Equal("MainMenu", SceneManager.GetActiveScene().name);
 		Assert.True(exceptions.Count == 0, string.Join("\n", exceptions));
 	}
 
@@ -161,6 +217,10 @@ public class StoryTests : EngineTest
 		UFE ufe = StartTraining();
 		ControlsScript player = ufe.GetPlayer1ControlsScript();
 		Assert.False(player.myInfo.hasMaxGauge);
+		// A training room's clock stands still, so the session has no time-out.
+		float clock = ufe.GetTimer();
+		EngineLoop.Run(120);
+		Assert.Equal(clock, ufe.GetTimer());
 
 		// C held with 1: player 1's GUTS bar fills; 0 held with B: the dummy blocks, with P: it fights.
 		Input.SetKey(KeyCode.C, true);

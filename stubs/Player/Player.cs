@@ -57,9 +57,13 @@ public static class Player
 			}
 			else
 			{
-				KeyCode key;
-				if (!Enum.TryParse(words[0], true, out key)) { Console.Error.WriteLine("Player: unknown key " + words[0]); continue; }
-				Input.PressKey(key);
+				// `T+Y`: keys pressed in the same frame (a two-button move).
+				foreach (string name in words[0].Split('+'))
+				{
+					KeyCode key;
+					if (Enum.TryParse(name, true, out key)) Input.PressKey(key);
+					else Console.Error.WriteLine("Player: unknown key " + name);
+				}
 			}
 			for (int n = 0; n < count && !EngineLoop.quitRequested && (maxFrames < 0 || frames < maxFrames); n++, frames++)
 			{

@@ -18,12 +18,7 @@ public static class StageScene
 		if (stagePrefab != null) Object.Instantiate(Resources.Load<GameObject>(stagePrefab)).name = sceneName;
 		else
 		{
-			GameObject ground = new GameObject("Ground");
-			ground.layer = LayerMask.NameToLayer("Ground");
-			BoxCollider floor = ground.AddComponent<BoxCollider>();
-			floor.center = new Vector3(0, -0.5f, 0);
-			floor.size = new Vector3(40, 1, 20);
-
+			Ground();
 			HazardsManager hazards = new GameObject("HazardsManager").AddComponent<HazardsManager>();
 			hazards.easyHazards = Hidden(hazards.transform, "EasyHazards");
 			hazards.mediumHazards = Hidden(hazards.transform, "MediumHazards");
@@ -63,6 +58,16 @@ public static class StageScene
 		// Switches itself off outside story mode.
 		new GameObject("SpecialEnding").AddComponent<SpecialEndingManager>();
 		return hud;
+	}
+
+	// The floor severed limbs land on.
+	public static void Ground()
+	{
+		GameObject ground = new GameObject("Ground");
+		ground.layer = LayerMask.NameToLayer("Ground");
+		BoxCollider floor = ground.AddComponent<BoxCollider>();
+		floor.center = new Vector3(0, -0.5f, 0);
+		floor.size = new Vector3(40, 1, 20);
 	}
 
 	// BattleNGUI: names, guts gauges, U points, combo counters, the guts panel, the limb puppets and the tweet bar.

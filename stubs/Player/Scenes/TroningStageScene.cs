@@ -16,6 +16,8 @@ public static class TroningStageScene
 		UFE ufe = Add<UFE>("UFE");
 		ufe.UFE_Config = Resources.Load<GlobalInfo>("UFE/GlobalInfo");
 		ufe.currentStage = new StageInfo { SceneName = "TroningStage", groundFriction = 100, leftBoundary = -14, rightBoundary = 14 };
+		// A training room: the round's clock stands still.
+		ufe.gameMode = GameMode.TrainingRoom;
 		Add<StageManager>("StageManager").poolPrefabName = "Pool_TroningStage";
 		HazardsManager hazards = Add<HazardsManager>("HazardsManager");
 		hazards.easyHazards = Obj("EasyHazards", hazards.transform, false);

@@ -1,5 +1,6 @@
 // The TutorialStage scene: the fight engine on the tutorial stage and TutorialManager, which runs the lessons itself (no
-// intro flow: it casts the round), with its lesson objects and groups, checkpoints, prompt animators and audio.
+// intro flow: it casts the round), with its lesson objects and groups, checkpoints, prompt animators and audio; a fan to
+// throw in lesson 7_4 and a fire to knock the opponent into in 8_5.
 using System.Reflection;
 using UnityEngine;
 using static SceneParts;
@@ -16,7 +17,10 @@ public static class TutorialStageScene
 		UFE ufe = Add<UFE>("UFE");
 		ufe.UFE_Config = Resources.Load<GlobalInfo>("UFE/GlobalInfo");
 		ufe.currentStage = new StageInfo { SceneName = "TutorialStage", groundFriction = 100, leftBoundary = -14, rightBoundary = 14 };
-		Add<StageManager>("StageManager").poolPrefabName = "Pool_TutorialStage";
+		// A training room: the round's clock stands still.
+		ufe.gameMode = GameMode.TrainingRoom;
+		Add<StageManager>("StageManager").poolPrefabName = "Pool_VIPGig";
+		StageScene.Ground();
 		Add<CameraPathManager>("CameraPathManager").cameraPaths = new GameObject[0];
 		GameObject camera = Obj("Main Camera");
 		camera.tag = "MainCamera";
@@ -68,6 +72,8 @@ public static class TutorialStageScene
 			new TutorialManager.SubTutorialMove { subTutorial = "1_9", opMoves = new MoveInfo[0], playerMoves = new MoveInfo[0] },
 			new TutorialManager.SubTutorialMove { subTutorial = "1_12", opMoves = new[] { sweep }, playerMoves = new MoveInfo[0] } };
 
+		Fan(tutorial.tutorialGroups[6].subTutorialGroups[3].transform);
+		Fire(tutorial.tutorialGroups[7].subTutorialGroups[4].transform);
 		root.AddComponent<AudioTutorial>();
 		root.SetActive(true);
 	}
@@ -81,6 +87,33 @@ public static class TutorialStageScene
 		checkpoint.hurtBoxHeight = 1;
 		checkpoint.hurtBoxLength = 3;
 		checkpoint.visualObject = Obj("Marker", checkpoint.transform);
+	}
+
+	// A fan beside player 1's start, as VIPGig's (its pool holds the fan's projectiles); it starts itself in the tutorial.
+	static void Fan(Transform group)
+	{
+		UsableObject fan = Add<UsableObject>("Fan", group);
+		fan.transform.position = new Vector3(-3, 0, 0);
+		fan.usableObject = Obj("Body", fan.transform);
+		fan.usableMeshes = new Renderer[0];
+		fan.projectileName = "Projectile_Usable_Man";
+		fan.projectileCollisionName = "Projectile_Collision_Man";
+		fan.distanceToUse = 1.5f;
+		fan.usageLimit = 3;
+	}
+
+	// A fire behind the opponent's start that takes a limb from whoever stands in it, and kills one with none left.
+	static void Fire(Transform group)
+	{
+		HazardScript fire = Add<HazardScript>("Sidefire", group);
+		fire.transform.position = new Vector3(2.5f, 0, 0);
+		fire.hazardInfo = new Hazard {
+			hazardType = HazardType.Fixed, hazardID = HazardIDS.Sidefire, hazardMeshes = new GameObject[0],
+			hurtBox = new HurtBox { shape = HitBoxShape.rectangle, rect = new Rect(-1, 0, 2, 2) },
+			onHitMove = Resources.Load<MoveInfo>("Stages/VIPGig/Moves/getHitHighKnockdown"),
+			dismember = true, hazardKills = true, numberOfMembersPerHit = 1,
+			memberToDismember = new[] { Members.ArmLeft, Members.ArmRight, Members.LegLeft, Members.LegRight },
+			invulnerabilityCooldownMax = 2, timeStuckInHazard = 0.5f, hazardUnstuckForce = new Vector2(4, 8), gutsDrain = 20 };
 	}
 
 	// Sets a field the inspector would set ([SerializeField] private ones included).
