@@ -10,9 +10,7 @@ public static class StageScene
 	// effect, so they share LastResort's. A stage prefab (VIPGig's show) brings its own ground and hazards.
 	public static BattleNGUI Build(string sceneName, string poolName = "Pool_LastResort", float boundary = 14, string stagePrefab = null)
 	{
-		UFE ufe = new GameObject("UFE").AddComponent<UFE>();
-		ufe.UFE_Config = Resources.Load<GlobalInfo>("UFE/GlobalInfo");
-		ufe.currentStage = new StageInfo { SceneName = sceneName, groundFriction = 100, leftBoundary = -boundary, rightBoundary = boundary };
+		Engine(sceneName, boundary);
 
 		new GameObject("StageManager").AddComponent<StageManager>().poolPrefabName = poolName;
 		if (stagePrefab != null) Object.Instantiate(Resources.Load<GameObject>(stagePrefab)).name = sceneName;
@@ -58,6 +56,15 @@ public static class StageScene
 		// Switches itself off outside story mode.
 		new GameObject("SpecialEnding").AddComponent<SpecialEndingManager>();
 		return hud;
+	}
+
+	// The fight engine with its GlobalInfo, on the stage named as its scene; a training room's round clock stands still.
+	public static void Engine(string sceneName, float boundary = 14, GameMode mode = GameMode.None)
+	{
+		UFE ufe = new GameObject("UFE").AddComponent<UFE>();
+		ufe.UFE_Config = Resources.Load<GlobalInfo>("UFE/GlobalInfo");
+		ufe.currentStage = new StageInfo { SceneName = sceneName, groundFriction = 100, leftBoundary = -boundary, rightBoundary = boundary };
+		ufe.gameMode = mode;
 	}
 
 	// The floor severed limbs land on.

@@ -13,11 +13,7 @@ public static class TroningStageScene
 
 	public static void Build()
 	{
-		UFE ufe = Add<UFE>("UFE");
-		ufe.UFE_Config = Resources.Load<GlobalInfo>("UFE/GlobalInfo");
-		ufe.currentStage = new StageInfo { SceneName = "TroningStage", groundFriction = 100, leftBoundary = -14, rightBoundary = 14 };
-		// A training room: the round's clock stands still.
-		ufe.gameMode = GameMode.TrainingRoom;
+		StageScene.Engine("TroningStage", 14, GameMode.TrainingRoom);
 		Add<StageManager>("StageManager").poolPrefabName = "Pool_TroningStage";
 		HazardsManager hazards = Add<HazardsManager>("HazardsManager");
 		hazards.easyHazards = Obj("EasyHazards", hazards.transform, false);

@@ -14,11 +14,7 @@ public static class TutorialStageScene
 
 	public static void Build()
 	{
-		UFE ufe = Add<UFE>("UFE");
-		ufe.UFE_Config = Resources.Load<GlobalInfo>("UFE/GlobalInfo");
-		ufe.currentStage = new StageInfo { SceneName = "TutorialStage", groundFriction = 100, leftBoundary = -14, rightBoundary = 14 };
-		// A training room: the round's clock stands still.
-		ufe.gameMode = GameMode.TrainingRoom;
+		StageScene.Engine("TutorialStage", 14, GameMode.TrainingRoom);
 		Add<StageManager>("StageManager").poolPrefabName = "Pool_VIPGig";
 		StageScene.Ground();
 		Add<CameraPathManager>("CameraPathManager").cameraPaths = new GameObject[0];
