@@ -1,5 +1,6 @@
-// Stand-in for Unity's Input: key and mouse-button state over key states the host sets (SetKey/PressKey). The project's
-// input axes and buttons are not kept here, so GetAxis reads 0 and GetButtonDown is never true.
+// Stand-in for Unity's Input: key and mouse-button state over key states the host sets (SetKey/PressKey), and the mouse
+// pointer and wheel the host moves. The project's other input axes and buttons are not kept here, so they read 0 and
+// GetButtonDown is never true.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -12,6 +13,7 @@ namespace UnityEngine
 		static readonly HashSet<KeyCode> up = new HashSet<KeyCode>();
 		static readonly HashSet<KeyCode> hostHeld = new HashSet<KeyCode>();
 		static readonly HashSet<KeyCode> pressOnce = new HashSet<KeyCode>();
+		static float wheel, hostWheel;
 
 		public static Vector3 mousePosition { get; internal set; }
 		public static bool anyKey { get { return held.Count > 0; } }
@@ -23,6 +25,10 @@ namespace UnityEngine
 		}
 		// Host side: the key is down and held during the next Step and released on the one after.
 		public static void PressKey(KeyCode key) { pressOnce.Add(key); }
+		// Host side: the pointer moves to this screen position (pixels from the bottom left).
+		public static void MoveMouse(Vector3 position) { mousePosition = position; }
+		// Host side: the wheel turns by delta during the next Step (the "Mouse ScrollWheel" axis; positive is away from the user).
+		public static void ScrollWheel(float delta) { hostWheel = delta; }
 
 		internal static void NewFrame()
 		{
@@ -32,6 +38,8 @@ namespace UnityEngine
 			held.UnionWith(hostHeld);
 			held.UnionWith(pressOnce);
 			pressOnce.Clear();
+			wheel = hostWheel;
+			hostWheel = 0f;
 			down.Clear();
 			up.Clear();
 			foreach (var k in held) if (!prevHeld.Contains(k)) down.Add(k);
@@ -42,6 +50,7 @@ namespace UnityEngine
 		{
 			held.Clear(); prevHeld.Clear(); down.Clear(); up.Clear(); hostHeld.Clear(); pressOnce.Clear();
 			mousePosition = Vector3.zero;
+			wheel = hostWheel = 0f;
 		}
 
 		public static bool GetKey(KeyCode key) { return held.Contains(key); }
@@ -49,7 +58,7 @@ namespace UnityEngine
 		public static bool GetKeyUp(KeyCode key) { return up.Contains(key); }
 
 		public static bool GetButtonDown(string buttonName) { return false; }
-		public static float GetAxis(string axisName) { return 0f; }
+		public static float GetAxis(string axisName) { return axisName == "Mouse ScrollWheel" ? wheel : 0f; }
 
 		public static bool GetMouseButton(int button) { return held.Contains(KeyCode.Mouse0 + button); }
 		public static bool GetMouseButtonDown(int button) { return down.Contains(KeyCode.Mouse0 + button); }

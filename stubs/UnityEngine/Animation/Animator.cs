@@ -76,7 +76,7 @@ namespace UnityEngine
 		// Unity's StopPlayback ends recorder playback mode; there is no recorder here.
 		public void StopPlayback() { }
 
-		// For the host's screen: the last trigger set and the bools that are on, by name.
+		// For the host's screen: the last trigger set, the bools that are on and the ints, by name.
 		public string hostState
 		{
 			get
@@ -84,6 +84,7 @@ namespace UnityEngine
 				var on = new List<string>();
 				if (lastTrigger != 0 && GetBool(lastTrigger)) on.Add(NameOf(lastTrigger) + "!");
 				foreach (var kv in bools) if (kv.Value && !triggers.Contains(kv.Key)) on.Add(NameOf(kv.Key));
+				foreach (var kv in ints) on.Add(NameOf(kv.Key) + "=" + kv.Value);
 				return string.Join(" ", on);
 			}
 		}
