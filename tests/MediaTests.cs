@@ -287,13 +287,38 @@ public class MediaTests : EngineTest
 	}
 
 	[Fact]
-	public void TheLightRoomListsItsModels()
+	public void TheLightRoomListsItsModelsAndAnswersTheMouseAndItsControls()
 	{
-		new GameObject("FbxList").AddComponent<FbxUiList>();
-		EngineLoop.Step();
+		SceneTable.Open("LightRoom");
+		EngineLoop.Run(2);
 		var models = log.Where(line => line.EndsWith(".fbx")).Select(System.IO.Path.GetFileName).ToList();
 		Assert.Contains("Jack.fbx", models);
 		Assert.Equal(9, models.Count);
+
+		PlayerScreen.Click("FindModels", 0);
+		Input.ScrollWheel(1);
+		EngineLoop.Step();
+		Assert.Contains(log, line => line.StartsWith("[FBXImporter] 9 FBX file(s)"));
+		Camera camera = Object.FindObjectOfType<Camera>();
+		Assert.Equal(59.5f, camera.fieldOfView);
+		// A left drag of a tenth of the screen's width moves the camera a fifth of a unit (dragSpeed 2) on x.
+		Input.MoveMouse(new Vector3(960, 540, 0));
+		Press(KeyCode.Mouse0, 1);
+		Input.MoveMouse(new Vector3(1152, 540, 0));
+		Press(KeyCode.Mouse0, 1);
+		Assert.Equal(0.2f, camera.transform.position.x, 3);
+
+		PlayerScreen.Click("Dropdown", 2);
+		PlayerScreen.Click("LightsToggle", 0);
+		EngineLoop.Step();
+		Assert.True(GameObject.Find("Object2").activeSelf);
+		Assert.Null(GameObject.Find("Object0"));
+		Assert.Equal("go! index=2", GameObject.Find("Model").GetComponent<Animator>().hostState);
+		Assert.Equal("on", GameObject.Find("Lights").GetComponent<Animator>().hostState);
+
+		PlayerScreen.Click("Back", 0);
+		EngineLoop.Step();
+		Assert.Equal("MainMenu", SceneManager.GetActiveScene().name);
 		Assert.True(exceptions.Count == 0, string.Join("\n", exceptions));
 	}
 }

@@ -1,4 +1,5 @@
-// Stand-in for Unity's player executable: loads scene 0, then runs frames, taking keys from standard input.
+// Stand-in for Unity's player executable: loads scene 0 (or the scene --scene names), then runs frames, taking keys from
+// standard input.
 using System;
 using System.Collections.Concurrent;
 using System.Threading;
@@ -15,15 +16,20 @@ public static class Player
 	public static int Main(string[] args)
 	{
 		int maxFrames = -1;
+		string scene = null;
 		for (int i = 0; i + 1 < args.Length; i++)
+		{
 			if (args[i] == "--frames") maxFrames = int.Parse(args[i + 1]);
+			if (args[i] == "--scene") scene = args[i + 1];
+		}
 		bool piped = Console.IsInputRedirected;
 		// Typed input, or --realtime, runs at 60 frames a second (two Players playing each other need it).
 		realtime = !piped || Array.IndexOf(args, "--realtime") >= 0;
 		new Thread(ReadInput) { IsBackground = true }.Start();
 
 		SceneTable.Register();
-		SceneManager.LoadScene(0);
+		if (scene != null) SceneTable.Open(scene);
+		else SceneManager.LoadScene(0);
 		int frames = 0;
 		bool inputOpen = true;
 		while (!EngineLoop.quitRequested && (maxFrames < 0 || frames < maxFrames))
@@ -47,9 +53,16 @@ public static class Player
 			string[] words = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 			if (words[0] == "quit") break;
 			if (words[0] == "screen") { PlayerScreen.Print(); continue; }
+			if (words[0] == "mouse" && words.Length > 2)
+			{
+				Input.MoveMouse(new Vector3(float.Parse(words[1]), float.Parse(words[2]), 0f));
+				continue;
+			}
 			int count = 1;
 			InputControl padControl = null;
 			if (words[0] == "wait") count = words.Length > 1 ? int.Parse(words[1]) : 1;
+			else if (words[0] == "wheel") Input.ScrollWheel(words.Length > 1 ? float.Parse(words[1]) : 1f);
+			else if (words[0] == "click") PlayerScreen.Click(words.Length > 1 ? words[1] : "", words.Length > 2 ? int.Parse(words[2]) : 0);
 			else if (words[0] == "pad")
 			{
 				padControl = Pad(words.Length > 1 ? words[1] : "");

@@ -1,11 +1,12 @@
 // The Player's `screen` line: the stand-in's screen. Lists the active scene's objects that show something or carry a game
-// script: {scripts}, "label text", [sprite], <animator state: last trigger!, bools on>, [movie playing], and the kept
-// (DontDestroyOnLoad) objects on the first line.
+// script: {scripts}, "label text", [sprite], <animator state: last trigger!, bools on, ints=value>, (a camera's field of
+// view), [movie playing], and the kept (DontDestroyOnLoad) objects on the first line. The `click` line clicks its UI controls.
 using System;
 using System.Collections.Generic;
 using System.Text;
 using UnityEngine;
 using UnityEngine.SceneManagement;
+using UnityEngine.UI;
 
 public static class PlayerScreen
 {
@@ -51,8 +52,28 @@ public static class PlayerScreen
 		if (sprite != null && sprite.enabled) text.Append(" [sprite " + sprite.spriteName + "]");
 		Animator animator = go.GetComponent<Animator>();
 		if (animator != null && animator.hostState.Length > 0) text.Append(" <" + animator.hostState + ">");
+		Camera camera = go.GetComponent<Camera>();
+		if (camera != null && camera.enabled) text.Append(" (field of view " + camera.fieldOfView + ")");
 		CriManaMovieMaterial movie = go.GetComponent<CriManaMovieMaterial>();
 		if (movie != null && movie.player.status == CriMana.Player.Status.Playing) text.Append(" [movie playing]");
 		return text.ToString();
+	}
+
+	// `click NAME [N]`: the UI control NAME is clicked: a Button raises onClick, a Toggle flips, a Dropdown picks option N.
+	// As in Unity's event system, an exception in a listener is logged.
+	public static void Click(string name, int option)
+	{
+		GameObject go = GameObject.Find(name);
+		if (go == null) { Console.Error.WriteLine("Player: no active object " + name); return; }
+		try
+		{
+			Button button = go.GetComponent<Button>();
+			if (button != null) button.onClick.Invoke();
+			Toggle toggle = go.GetComponent<Toggle>();
+			if (toggle != null) toggle.isOn = !toggle.isOn;
+			Dropdown dropdown = go.GetComponent<Dropdown>();
+			if (dropdown != null) dropdown.value = option;
+		}
+		catch (Exception e) { Debug.LogException(e); }
 	}
 }

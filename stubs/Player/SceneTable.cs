@@ -17,6 +17,7 @@ public static class SceneTable
 		{ "Goryland", () => StageScene.Build("Goryland") },
 		{ "Intro", IntroScene.Build },
 		{ "LastResort", () => StageScene.Build("LastResort") },
+		{ "LightRoom", LightRoomScene.Build },
 		{ "Loading", LoadingScene.Build },
 		{ "MainMenu", MainMenuScene.Build },
 		{ "StoryModeFlow", StoryModeFlowScene.Build },
@@ -34,5 +35,13 @@ public static class SceneTable
 			Action build;
 			if (builders.TryGetValue(name, out build)) build();
 		};
+	}
+
+	// `--scene NAME`: the editor's Play on an open scene. A scene outside the build list (the light room) joins the list's
+	// end first, since the SceneManager loads only the scenes the list holds.
+	public static void Open(string name)
+	{
+		if (builders.ContainsKey(name) && !SceneManager.buildScenes.Contains(name)) SceneManager.buildScenes.Add(name);
+		SceneManager.LoadScene(name);
 	}
 }
