@@ -267,6 +267,60 @@ public class FightTests : EngineTest, IDisposable
 		Assert.Equal(1, Time.timeScale);
 	}
 
+	// Player 1's 10-hit combo (each punch pressed as the last one lands) and guts move, then player 2's guts move that
+	// player 1, holding away (A), blocks by guarding the limb it picks (X, T: the left arm): their achievements are
+	// announced and saved, the block's award is on the end screen and in the save.
+	[Fact]
+	public void ACombosAGutsMoveAndABlockedGutsMoveEarnTheirAwards()
+	{
+		StartFight(GameModeType.Multiplayer_LocalVersus);
+		var completed = new System.Collections.Generic.List<string>();
+		UnityEngine.Object.FindObjectOfType<AchievementManager>().OnAchievementCompleted += (key, f, g) => completed.Add(key);
+		Input.SetKey(KeyCode.D, true);
+		RunUntil(() => Mathf.Abs(p2.transform.position.x - p1.transform.position.x) < 1.3f, 300);
+		for (int i = 0; i < 30 && !completed.Contains("ach_10hitCombo"); i++) Press(KeyCode.T, 10);
+		Assert.True(p1.myInfo.hasMaxGauge);
+		RunUntil(() => p1.currentMove == null && p2.currentSubState == SubStates.Resting && Mathf.Abs(p2.transform.position.x - p1.transform.position.x) < 1.5f, 300);
+		Input.SetKey(KeyCode.D, false);
+		Press(KeyCode.I, 30);
+		Press(KeyCode.T, 200);
+
+		Pad(InputControlType.LeftStickLeft, 1);
+		for (int i = 0; i < 60 && !p2.myInfo.hasMaxGauge; i++)
+		{
+			Pad(InputControlType.ActionX, 1);
+			EngineLoop.Run(1);
+			Pad(InputControlType.ActionX, 0);
+			EngineLoop.Run(30);
+		}
+		RunUntil(() => Mathf.Abs(p2.transform.position.x - p1.transform.position.x) < 1.5f, 300);
+		Pad(InputControlType.LeftStickLeft, 0);
+		Pad(InputControlType.RightTrigger, 1);
+		EngineLoop.Run(1);
+		Pad(InputControlType.RightTrigger, 0);
+		RunUntil(() => ufe.isInGutsMove, 60);
+		Pad(InputControlType.ActionX, 1);
+		Input.SetKey(KeyCode.A, true);
+		EngineLoop.Run(5);
+		Input.PressKey(KeyCode.T);
+		Pad(InputControlType.ActionX, 0);
+		EngineLoop.Run(1);
+		Input.SetKey(KeyCode.A, false);
+		EngineLoop.Run(150);
+		Assert.True(p1.HasAllLimbs());
+
+		bool ended = false;
+		ufe.OnGameEnds += (w, l) => ended = true;
+		Assert.True(Attack(() => ended, 200));
+		Assert.True(RunUntil(() => UnityEngine.Object.FindObjectsOfType<UI_AwardItem>().Length > 0, 60 * 10));
+		Assert.Contains("Block a GUTS Move", Array.ConvertAll(UnityEngine.Object.FindObjectsOfType<UI_AwardItem>(), item => item.titleLabel.text));
+		Assert.Equal(new[] { "ach_10hitCombo", "ach_FirstGutsMove" }, completed.GetRange(0, 2));
+		SaveLoadManager save = ScriptableObject.CreateInstance<SaveLoadManager>();
+		save.Initialize();
+		GutsData saved = save.Load();
+		Assert.True(saved.awards["awr_BlockGutsMove"] && saved.achievements["ach_10hitCombo"] && saved.achievements["ach_FirstGutsMove"]);
+	}
+
 	[Fact]
 	public void TheEndOfTheMatchPaysTheAwardsIntoTheSaveAndRematchReloadsTheStage()
 	{

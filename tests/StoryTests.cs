@@ -120,6 +120,7 @@ public class StoryTests : EngineTest
 		Assert.True(burnt && opponent.isDead);
 		Assert.True(RunUntil(() => Flow.subTutorialSection == 6, 300));
 		EngineLoop.Run(600);
+		Assert.True(Flow.GetAchievementData("ach_awr_CompleteTutorial_1"));
 		Press(KeyCode.G, 300);
 		Assert.Equal("MainMenu", SceneManager.GetActiveScene().name);
 		Assert.True(exceptions.Count == 0, string.Join("\n", exceptions));

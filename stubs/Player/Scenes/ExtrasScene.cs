@@ -112,6 +112,8 @@ public static class ExtrasScene
 
 		MainMenuScene.Profile(t);
 		root.SetActive(true);
+		// The achievements of the items bought.
+		Add<AchievementManager>("Achievements");
 	}
 
 	static string[] Numbered(string name, int count)

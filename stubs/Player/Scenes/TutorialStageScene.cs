@@ -72,6 +72,8 @@ public static class TutorialStageScene
 		Fire(tutorial.tutorialGroups[7].subTutorialGroups[4].transform);
 		root.AddComponent<AudioTutorial>();
 		root.SetActive(true);
+		// The awards of the tutorial's end and of its fight.
+		Add<AchievementManager>("Achievements");
 	}
 
 	// A checkpoint ahead of the fighter: reached when player 1's body touches its box.
