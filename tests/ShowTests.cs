@@ -161,11 +161,14 @@ public class ShowTests : EngineTest, IDisposable
 		RunUntil(() => shown.Count >= 2, 10);
 		Assert.Equal(new[] { "grab people", "launch people" }, shown);
 		Assert.Equal(p1.GetCharacterVisual().handRight, fan.usableObject.transform.parent);
+		// The throw switches on the fighter's effect of the object in hand until it lets go.
+		Assert.NotNull(GameObject.Find("AFX_Projectile_Usable_Man"));
 		Assert.Empty(ufe.usableObjects);
 		Assert.Equal(uPoints - 1, p1.myInfo.currentUPoint);
 		Assert.True(RunUntil(() => shown.Contains("hit by Jack_ThrowObject"), 60), "line 172");
 		Assert.Equal(life - 80, p2.myInfo.currentLifePoints);
 		Assert.False(fan.usableObject.activeSelf);
+		Assert.Null(GameObject.Find("AFX_Projectile_Usable_Man"));
 
 		Assert.True(RunUntil(() => ufe.usableObjects.Contains(fan), 60 * 13), "line 176");
 		Assert.True(fan.usableObject.activeSelf);
