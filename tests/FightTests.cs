@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using InControl;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -55,6 +56,8 @@ public class FightTests : EngineTest, IDisposable
 		return until();
 	}
 
+	// The intro ends on the get-ready screen and the stage's music plays. Player 2's pad unplugged mid-fight stops the
+	// fight and asks for it; a pad's first press brings player 2 back and the fight goes on to a KO, with its hits heard.
 	[Fact]
 	public void AVersusMatchIsWonByAKnockOut()
 	{
@@ -65,8 +68,23 @@ public class FightTests : EngineTest, IDisposable
 		ufe.OnGameEnds += (w, l) => winner = w;
 		Assert.True(ufe.hasFightStarted);
 		Assert.Equal(60, ufe.GetIntTimer());
+		Assert.NotNull(GameObject.Find("GetReady"));
+		Assert.Contains(AkSoundEngine.postedEvents, e => e.name == "Play_music_gameplay_last_resort");
+
+		InputManager.DetachDevice(pad);
+		EngineLoop.Run(5);
+		Assert.Equal(0f, Time.timeScale);
+		Assert.True(GameObject.Find("ControllerDisconnect").transform.Find("Prompt").GetComponent<Animator>().GetBool("Player2"));
+		pad = new InputDevice("Pad");
+		InputManager.AttachDevice(pad);
+		pad.GetControl(InputControlType.ActionA).UpdateWithValue(1);
+		EngineLoop.Run(2);
+		pad.GetControl(InputControlType.ActionA).UpdateWithValue(0);
+		EngineLoop.Run(2);
+		Assert.Equal(1f, Time.timeScale);
 
 		Assert.True(Attack(() => winner != null, 200));
+		Assert.Contains(AkSoundEngine.postedEvents, e => e.name == "Play_hit_overall");
 
 		Assert.Equal(1, winner.playerNum);
 		Assert.Equal(1, knockOuts);
@@ -136,7 +154,9 @@ public class FightTests : EngineTest, IDisposable
 	{
 		StartFight(GameModeType.Multiplayer_LocalVersus);
 		Members lost = Members.None, healed = Members.None;
+		float gutsHitTimeScale = 1;
 		ufe.OnDismember += (player, member, debug) => { if (player.playerNum == 1) lost = member; };
+		ufe.OnHit += (box, move, player) => { if (move.gutsMove) gutsHitTimeScale = Time.timeScale; };
 		ufe.OnHeal += (player, member, debug) => healed = member;
 		Pad(InputControlType.LeftStickLeft, 1);
 		for (int i = 0; i < 60 && p2.myInfo.currentGaugePoints < p2.myInfo.maxGaugePoints; i++)
@@ -156,6 +176,8 @@ public class FightTests : EngineTest, IDisposable
 		}
 		Pad(InputControlType.LeftStickLeft, 0);
 		Assert.NotEqual(Members.None, lost);
+		// The guts move's cinematic: its hit is played in slow motion.
+		Assert.Equal(0.5f, gutsHitTimeScale);
 		Assert.False(p1.HasLimb(lost));
 		Assert.NotEqual(CombatStances.Stance1, p1.currentStance);
 		Assert.Equal(0, p2.myInfo.currentGaugePoints);
@@ -267,21 +289,40 @@ public class FightTests : EngineTest, IDisposable
 		Assert.Equal(1, Time.timeScale);
 	}
 
+	// Player 1 takes a limb with its guts move (T with Y fills the GUTS bar, I casts it), then wins without a scratch: the
+	// end of the match plays its cinematic, the timeline lists the limb, the flawless win's achievement pops up.
 	[Fact]
 	public void TheEndOfTheMatchPaysTheAwardsIntoTheSaveAndRematchReloadsTheStage()
 	{
 		StartFight(GameModeType.Multiplayer_LocalVersus);
 		long fans = flow.GetTotalFans();
 		int money = flow.GetTotalMoney();
-		string completed = null;
-		UnityEngine.Object.FindObjectOfType<AchievementManager>().OnAchievementCompleted += (key, f, g) => completed = key;
+		var completed = new List<string>();
+		UnityEngine.Object.FindObjectOfType<AchievementManager>().OnAchievementCompleted += (key, f, g) => completed.Add(key);
 		bool ended = false;
 		ufe.OnGameEnds += (w, l) => ended = true;
+		Members taken = Members.None;
+		ufe.OnDismember += (player, member, debug) => taken = member;
+		Input.SetKey(KeyCode.D, true);
+		RunUntil(() => Mathf.Abs(p2.transform.position.x - p1.transform.position.x) < 1.5f, 300);
+		Input.SetKey(KeyCode.D, false);
+		Input.PressKey(KeyCode.T);
+		Input.PressKey(KeyCode.Y);
+		Assert.True(RunUntil(() => p1.myInfo.hasMaxGauge, 120));
+		EngineLoop.Run(60);
+		Input.PressKey(KeyCode.I);
+		Assert.True(RunUntil(() => taken != Members.None, 300));
 		Assert.True(Attack(() => ended, 200));
 
 		Assert.True(RunUntil(() => GameObject.Find("FansMatch").GetComponent<UILabel>().text != "", 60 * 10));
 
-		Assert.Equal("ach_awr_FlawlessVictoryMatch", completed);
+		Assert.True(UnityEngine.Object.FindObjectOfType<EndGameManager>().winnerCinematic.shake[0].used);
+		Transform row = GameObject.Find("Timeline/Grid").transform.GetChild(0);
+		Assert.Equal("GUTS MOVE CONNECTED", row.Find("Left/Text/Label").GetComponent<UILabel>().text);
+		Assert.Equal("LIMB LOST", row.Find("Right/Text/Label").GetComponent<UILabel>().text);
+		Assert.True(row.Find("Right/Members/" + taken).gameObject.activeSelf);
+		Assert.Contains("ach_awr_FlawlessVictoryMatch", completed);
+		Assert.Equal("icon_" + completed[0], GameObject.Find("Achievement/Icon").GetComponent<UISprite>().spriteName);
 		Assert.True(flow.GetAwardtData("awr_Win"));
 		Assert.True(flow.GetAchievementData("ach_awr_FlawlessVictoryMatch"));
 		Assert.True(flow.GetTotalFans() > fans);

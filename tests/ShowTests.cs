@@ -247,6 +247,7 @@ public class ShowTests : EngineTest, IDisposable
 	{
 		StartFight(HazardLevel.Easy, HostInterventionLevel.None);
 		var states = new List<MusicStates>();
+		Assert.Single(UnityEngine.Object.FindObjectsOfType<AudioFightGameplay>());
 		Find<AudioFightGameplay>().OnStateChange += states.Add;
 		Material floor = GameObject.Find("Lights/Floor").GetComponent<MeshRenderer>().sharedMaterial;
 		VipGigSyncFX fx = Find<VipGigSyncFX>();

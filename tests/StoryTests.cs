@@ -191,18 +191,18 @@ public class StoryTests : EngineTest
 		Assert.True(exceptions.Count == 0, string.Join("\n", exceptions));
 	}
 
-	// A practice fight on the training stage, started as character select starts it (from the main menu, whose matchmaking
-	// the HUD asks for the names: practice counts as online there).
-	static UFE StartTraining()
+	// A practice fight on a stage (free training picks any), started as character select starts it (from the main menu,
+	// whose matchmaking the HUD asks for the names: practice counts as online there).
+	static UFE StartTraining(Stages stage = Stages.TroningStage)
 	{
 		ToMainMenu();
 		Flow.gameMode = GameModeType.SinglePlayer_Pratice;
 		Flow.selectedCharP1 = Characters.Jack;
 		Flow.selectedCharP2 = Characters.Jack;
-		Flow.ChangeGameplayScene(Stages.TroningStage);
+		Flow.ChangeGameplayScene(stage);
 		Flow.StartGame();
 		EngineLoop.Run(200);
-		Assert.Equal("TroningStage", SceneManager.GetActiveScene().name);
+		Assert.Equal(stage.ToString(), SceneManager.GetActiveScene().name);
 		EngineLoop.Run(600);
 		UFE ufe = Object.FindObjectOfType<UFE>();
 		Assert.True(ufe.hasFightStarted);
@@ -233,19 +233,26 @@ public class StoryTests : EngineTest
 		Press(KeyCode.P, 1);
 		Input.SetKey(KeyCode.Alpha0, false);
 		Assert.Equal("Dummy_CPU", DummyInfo);
+
+		// The CPU knocks player 1 out: the session ends on the end-of-match screens.
+		bool ended = false;
+		ufe.OnGameEnds += (w, l) => ended = true;
+		Assert.True(RunUntil(() => ended, 60 * 120));
+		Assert.True(RunUntil(() => Shown("Studio/P1Options/Exit"), 60 * 10));
 		Assert.True(exceptions.Count == 0, string.Join("\n", exceptions));
 	}
 
 	[Fact]
 	public void TheDummyBehaviourPickedInThePracticeMenuTakesOverWhenTheFightResumes()
 	{
-		UFE ufe = StartTraining();
+		UFE ufe = StartTraining(Stages.LastResort);
 		Assert.Equal("Dummy_Stand", DummyInfo);
 		Assert.True(Shown("TrainingDebug") && !Shown("DebugActions"));
 
 		// Start pauses, A opens the practice options; down to the dummy's row, right twice: stand, defend, jump.
 		Press(KeyCode.Return, 30);
 		Assert.True(ufe.isPaused());
+		Assert.Equal("PLAYER 1 paused", Text("PausePanel/Title"));
 		Press(KeyCode.G, 30);
 		Press(KeyCode.S, 10);
 		Press(KeyCode.D, 10);

@@ -20,7 +20,7 @@ public static class SceneTable
 		{ "Loading", LoadingScene.Build },
 		{ "MainMenu", MainMenuScene.Build },
 		{ "StoryModeFlow", StoryModeFlowScene.Build },
-		{ "TroningStage", TroningStageScene.Build },
+		{ "TroningStage", () => StageScene.Build("TroningStage", "Pool_TroningStage", 14, null, GameMode.TrainingRoom) },
 		{ "TutorialStage", TutorialStageScene.Build },
 		{ "VIPGig", VIPGigScene.Build },
 	};

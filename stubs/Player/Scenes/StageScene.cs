@@ -1,19 +1,28 @@
-// A fight stage's scene (LastResort, Goryland, CrimsonStreet: the scene table calls Build with the stage's name; VIPGig's
-// scene calls it under its show): the fight engine (UFE with its GlobalInfo and the stage), the stage's pool and hazard
-// groups, the intro flow, the camera, the HUD, the pause menu, the end-of-match screens and the story's special endings,
-// with the references the inspector would have set. No layout, no art.
+// A fight stage's scene (LastResort, Goryland, CrimsonStreet, TroningStage: the scene table calls Build with the stage's
+// name; VIPGig's scene calls it under its show): the fight engine (UFE with its GlobalInfo and the stage), the stage's pool
+// and hazard groups, the decals, the intro flow and its screens, the camera, the HUD, the pause menu with the practice
+// options, the end-of-match screens with the awards popup and the timeline, the story's special endings, the cinematics,
+// training and debug tools (they switch on in the practice mode), the online popups, the pad-unplugged prompt and the
+// stage's audio, with the references the inspector would have set. No layout, no art.
 using UnityEngine;
 
 public static class StageScene
 {
 	// The stage named as its scene; its intro camera path is "<scene>_Intro". The stages' pools hold the same placeholder
-	// effect, so they share LastResort's. A stage prefab (VIPGig's show) brings its own ground and hazards.
-	public static BattleNGUI Build(string sceneName, string poolName = "Pool_LastResort", float boundary = 14, string stagePrefab = null)
+	// effect, so they share LastResort's. A stage prefab (VIPGig's show) brings its own ground and hazards. The training
+	// stage is a training room (mode).
+	public static BattleNGUI Build(string sceneName, string poolName = "Pool_LastResort", float boundary = 14, string stagePrefab = null, GameMode mode = GameMode.None)
 	{
-		Engine(sceneName, boundary);
+		Engine(sceneName, boundary, mode);
 
 		new GameObject("StageManager").AddComponent<StageManager>().poolPrefabName = poolName;
-		if (stagePrefab != null) Object.Instantiate(Resources.Load<GameObject>(stagePrefab)).name = sceneName;
+		Transform prefabAudio = null;
+		if (stagePrefab != null)
+		{
+			GameObject stage = Object.Instantiate(Resources.Load<GameObject>(stagePrefab));
+			stage.name = sceneName;
+			prefabAudio = stage.transform.Find("Audio");
+		}
 		else
 		{
 			Ground();
@@ -22,6 +31,12 @@ public static class StageScene
 			hazards.mediumHazards = Hidden(hazards.transform, "MediumHazards");
 			hazards.hardHazards = Hidden(hazards.transform, "HardHazards");
 		}
+		// Blood on the stage: the hit decals (one decal unit), the environment hits' static decals, the floor meshes decals
+		// are cut on (none: missing art).
+		GameObject decals = new GameObject("Decals");
+		decals.AddComponent<DecalSystemManager>().decalPrefab = Resources.Load<DecalSystemUnit>("Decals/DecalUnit");
+		decals.AddComponent<DecalStaticManager>();
+		decals.AddComponent<DecalMeshBuffer>();
 
 		new GameObject("CameraPathManager").AddComponent<CameraPathManager>().cameraPaths = new GameObject[0];
 		GameObject camera = new GameObject("Main Camera");
@@ -31,7 +46,7 @@ public static class StageScene
 		CameraControl cameraControl = camera.AddComponent<CameraControl>();
 		cameraControl.lensAberrations = camera.AddComponent<UnityStandardAssets.CinematicEffects.LensAberrations>();
 		cameraControl.tonemapping = camera.AddComponent<UnityStandardAssets.CinematicEffects.TonemappingColorGrading>();
-		// The older gameplay camera the guts-move animations switch layers on (CullingMaskCamera_IO); it waits for StartGameplay.
+		// The older gameplay camera; it waits for StartGameplay.
 		CameraScriptNew cameraScript = camera.AddComponent<CameraScriptNew>();
 		cameraScript.lensAberrations = cameraControl.lensAberrations;
 		cameraScript.tonemapping = cameraControl.tonemapping;
@@ -44,6 +59,7 @@ public static class StageScene
 		startGame.stageIntroTimeBetweenCameras = 1;
 		startGame.stageIntroCameraPathIds = new[] { sceneName + "_Intro" };
 		startGame.hostCameraTarget = new GameObject("HostCameraTarget").transform;
+		BuildStartScreen();
 
 		TwitterManager twitter = new GameObject("TwitterManager").AddComponent<TwitterManager>();
 		twitter.timeBetweenTweets = 20;
@@ -55,7 +71,39 @@ public static class StageScene
 		BuildEndGame();
 		// Switches itself off outside story mode.
 		new GameObject("SpecialEnding").AddComponent<SpecialEndingManager>();
+		// The moves' and the end of the match's camera shakes and slow motions.
+		new GameObject("Cinematics").AddComponent<CinematicsController>();
+		// The match's limbs, heals and host interventions for the end screen's timeline.
+		new GameObject("TimelineManager").AddComponent<TimelineManager>();
+		BuildTraining();
+
+		GameObject popups = new GameObject("OnlinePopups");
+		popups.AddComponent<Animator>();
+		OnlinePopupsManager popupsManager = popups.AddComponent<OnlinePopupsManager>();
+		popupsManager.labelTitle = Label(popups.transform, "Title");
+		popupsManager.labelSubTitle = Label(popups.transform, "SubTitle");
+		ControllerDisconnectManager disconnect = new GameObject("ControllerDisconnect").AddComponent<ControllerDisconnectManager>();
+		disconnect.disconnectAnimator = Hidden(disconnect.transform, "Prompt").AddComponent<Animator>();
+		disconnect.disconnectOnlineAnimator = Hidden(disconnect.transform, "OnlinePrompt").AddComponent<Animator>();
+
+		Audio(sceneName, prefabAudio, false);
 		return hud;
+	}
+
+	// The stage's music, hits and KO (AudioFightGameplay) and the announcer, U points and combos (AudioUIGameplay): one of each
+	// on every fight, training and tutorial stage; a stage prefab's "Audio" object (its music effects) carries them. The
+	// tutorial plays its own music and no announcer.
+	public static void Audio(string sceneName, Transform prefabAudio, bool tutorial)
+	{
+		GameObject audio = prefabAudio != null ? prefabAudio.gameObject : new GameObject("Audio");
+		audio.SetActive(false);
+		AudioFightGameplay fight = audio.AddComponent<AudioFightGameplay>();
+		fight.stageDebug = (Stages)System.Enum.Parse(typeof(Stages), sceneName);
+		fight.tutorial = tutorial;
+		AudioUIGameplay ui = audio.AddComponent<AudioUIGameplay>();
+		ui.hostInterventionManager = Object.FindObjectOfType<HostInterventionManager>();
+		ui.isTutorial = tutorial;
+		audio.SetActive(true);
 	}
 
 	// The fight engine with its GlobalInfo, on the stage named as its scene; a training room's round clock stands still.
@@ -75,6 +123,77 @@ public static class StageScene
 		BoxCollider floor = ground.AddComponent<BoxCollider>();
 		floor.center = new Vector3(0, -0.5f, 0);
 		floor.size = new Vector3(40, 1, 20);
+	}
+
+	// The intro's screens (UI_StartGameScreen): the vignette, the stage's title, each fighter's bio, get ready and the online
+	// wait, with the navigation hints each mode hides.
+	static void BuildStartScreen()
+	{
+		GameObject root = new GameObject("StartGameScreen");
+		root.AddComponent<Animator>();
+		UI_StartGameScreen screen = root.AddComponent<UI_StartGameScreen>();
+		Transform t = root.transform;
+		screen.vignettePanel = Hidden(t, "Vignette");
+		Sprite(screen.vignettePanel.transform, "Image", "vignette");
+		screen.vignetteTransition = Hidden(t, "VignetteTransition");
+		screen.stageIntroPanel = Hidden(t, "StageIntro");
+		screen.stageName = Label(screen.stageIntroPanel.transform, "StageName");
+		screen.navigationStageItems = new[] { Child(screen.stageIntroPanel.transform, "P1Navigation"), Child(screen.stageIntroPanel.transform, "P2Navigation") };
+		screen.getReadyPanel = Hidden(t, "GetReady");
+		Sprite(screen.getReadyPanel.transform, "Image", "get_ready");
+		screen.onlineInfos = new[] { Label(t, "P1Online"), Label(t, "P2Online") };
+		screen.onlineInfos[0].gameObject.SetActive(false);
+		screen.onlineInfos[1].gameObject.SetActive(false);
+		screen.loadingLimbs = Slots(t, "LoadingLimb", 9);
+
+		screen.p1StartGamePanel = Hidden(t, "P1Intro");
+		screen.navigationLeftItems = new[] { Child(screen.p1StartGamePanel.transform, "P1Navigation"), Child(screen.p1StartGamePanel.transform, "P2Navigation") };
+		Bio(screen, "p1", screen.p1StartGamePanel.transform);
+		screen.p2StartGamePanel = Hidden(t, "P2Intro");
+		screen.navigationRightItems = new[] { Child(screen.p2StartGamePanel.transform, "P1Navigation"), Child(screen.p2StartGamePanel.transform, "P2Navigation") };
+		Bio(screen, "p2", screen.p2StartGamePanel.transform);
+	}
+
+	// A fighter's bio: its labels (the p1/p2 fields of the same name) and icon slots (the rival, the flag, the weapon: the
+	// panel that uses one shows it).
+	static void Bio(UI_StartGameScreen screen, string player, Transform panel)
+	{
+		foreach (string field in new[] { "CharacterName", "Username", "Phrase", "CharacterHeight", "CharacterWeight", "CharacterInformation1Title",
+			"CharacterInformation2Title", "CharacterInformation1Content", "CharacterInformation2Content" })
+			typeof(UI_StartGameScreen).GetField(player + field).SetValue(screen, Label(panel, field));
+		UISprite[] icons = { Sprite(panel, "RivalIcon", ""), Sprite(panel, "FlagIcon", ""), Sprite(panel, "WeaponIcon", "") };
+		foreach (UISprite icon in icons) icon.gameObject.SetActive(false);
+		typeof(UI_StartGameScreen).GetField(player + "Icon").SetValue(screen, icons);
+	}
+
+	// Training on any stage (TrainingManager with the dummy's behaviours) and the debug tools (DebugActions, or TrainingDebug
+	// in the practice mode); the game switches them by its mode.
+	static void BuildTraining()
+	{
+		TrainingManager training = new GameObject("TrainingManager").AddComponent<TrainingManager>();
+		training.trainingInfoStand = Dummy("Stand");
+		training.trainingInfoDefend = Dummy("Defend");
+		training.trainingInfoJump = Dummy("Jump");
+		training.trainingInfoCrouch = Dummy("Crouch");
+		training.trainingInfoIA = Dummy("CPU");
+
+		GameObject debugRoot = new GameObject("Debug");
+		debugRoot.SetActive(false);
+		DebugManager debug = debugRoot.AddComponent<DebugManager>();
+		debug.debug = Hidden(debugRoot.transform, "DebugActions");
+		debug.debug.AddComponent<DebugActions>();
+		debug.debugTraining = Hidden(debugRoot.transform, "TrainingDebug");
+		TrainingDebug trainingDebug = debug.debugTraining.AddComponent<TrainingDebug>();
+		trainingDebug.trainingInfoIdle = training.trainingInfoStand;
+		trainingDebug.trainingInfoJump = training.trainingInfoJump;
+		trainingDebug.trainingInfoBlock = training.trainingInfoDefend;
+		trainingDebug.trainingInfoIA = training.trainingInfoIA;
+		debugRoot.SetActive(true);
+	}
+
+	static AIInfo Dummy(string behaviour)
+	{
+		return Resources.Load<AIInfo>("Training/Dummy_" + behaviour);
 	}
 
 	// BattleNGUI: names, guts gauges, U points, combo counters, the guts panel, the limb puppets and the tweet bar.
@@ -139,12 +258,19 @@ public static class StageScene
 		return hud;
 	}
 
-	// The pause menu: PauseManager with its items in MenuSelectables order, the pause screen, the move list and the settings.
+	// The practice rows in index order (PraticeManager walks them as 9, 0, 1-4, 10, 5-8).
+	static readonly PraticeOptions[] practiceRows = { PraticeOptions.DummySettings, PraticeOptions.DummyHasLeftLeg, PraticeOptions.DummyHasRightLeg,
+		PraticeOptions.DummyHasLeftArm, PraticeOptions.DummyHasRightArm, PraticeOptions.PlayerHasLeftLeg, PraticeOptions.PlayerHasRightLeg,
+		PraticeOptions.PlayerHasLeftArm, PraticeOptions.PlayerHasRightArm, PraticeOptions.ResetPlayer2, PraticeOptions.ResetPlayer1 };
+
+	// The pause menu: PauseManager with its items in MenuSelectables order, the pause screen with the practice options (the
+	// game shows their row in the practice mode), the move list, the settings and the menu's sounds. The panel wakes once
+	// all its references are set.
 	static void BuildPause()
 	{
 		GameObject root = new GameObject("Pause");
 		PauseManager pause = root.AddComponent<PauseManager>();
-		pause.pausePanelGO = Child(root.transform, "PausePanel");
+		pause.pausePanelGO = Hidden(root.transform, "PausePanel");
 		Transform panel = pause.pausePanelGO.transform;
 		pause.grid = Add<UIGrid>(panel, "Menu");
 		MenuSelectables[] items = { MenuSelectables.Pratice, MenuSelectables.Resume, MenuSelectables.Retry, MenuSelectables.MoveList,
@@ -163,6 +289,18 @@ public static class StageScene
 		pause.howToPlayContainer = Hidden(root.transform, "HowToPlay");
 
 		panel.gameObject.AddComponent<Animator>();
+		PraticeManager practice = panel.gameObject.AddComponent<PraticeManager>();
+		practice.praticeOptions = practiceRows;
+		practice.dummyStates = new[] { DummyStates.Stand, DummyStates.Defend, DummyStates.Jump, DummyStates.Crouch, DummyStates.CPU };
+		UI_PraticeManager practiceScreen = panel.gameObject.AddComponent<UI_PraticeManager>();
+		practiceScreen.itens = new UI_PraticeItem[practiceRows.Length];
+		for (int i = 0; i < practiceRows.Length; i++)
+		{
+			practiceScreen.itens[i] = Add<UI_PraticeItem>(panel, practiceRows[i].ToString());
+			practiceScreen.itens[i].gameObject.AddComponent<Animator>();
+			Label(practiceScreen.itens[i].transform, "Name").text = practiceRows[i].ToString();
+			practiceScreen.itens[i].valueLabel = Label(practiceScreen.itens[i].transform, "Value");
+		}
 		UI_PauseScreen screen = panel.gameObject.AddComponent<UI_PauseScreen>();
 		screen.pauseManager = pause;
 		screen.titleLabel = Label(panel, "Title");
@@ -202,6 +340,8 @@ public static class StageScene
 			option.volumeSlider = option.gameObject.AddComponent<UISlider>();
 			settings.options[i] = option;
 		}
+		pause.pausePanelGO.SetActive(true);
+		root.AddComponent<AudioUIPause>();
 	}
 
 	// The end of the match: EndGameManager and its options, the awards, the results screen and the studio screen.
@@ -219,7 +359,25 @@ public static class StageScene
 		endGame.storyModeSelectablesWin = new[] { EndGameSelectables.Continue, EndGameSelectables.Rematch, EndGameSelectables.Exit };
 		endGame.storyModeSelectablesLose = new[] { EndGameSelectables.Rematch, EndGameSelectables.Exit };
 		endGame.onlineModeSelectablesWin = new[] { EndGameSelectables.Rematch, EndGameSelectables.Lobby, EndGameSelectables.Exit };
+		endGame.winnerCinematic = Resources.Load<GutsMoveCinematicsUnit>("Cinematics/EndGame");
+		endGame.loserCinematic = endGame.winnerCinematic;
 		root.AddComponent<AchievementManager>();
+		// The popup of an achievement or a level-up, and its sounds, beside the AchievementManager that announces them.
+		UI_Achievements achievements = root.AddComponent<UI_Achievements>();
+		root.AddComponent<AudioUIAchievements>();
+		achievements.achievementGameObject = Hidden(root.transform, "Achievement");
+		Transform popup = achievements.achievementGameObject.transform;
+		achievements.achievementAnim = achievements.achievementGameObject.AddComponent<Animator>();
+		achievements.titleLabel = Label(popup, "Title");
+		achievements.descriptionLabel = Label(popup, "Description");
+		achievements.fansLabel = Label(popup, "Fans");
+		achievements.moneyLabel = Label(popup, "Money");
+		achievements.achievSprite = Sprite(popup, "Icon", "");
+		achievements.popularityOldLabel = Label(popup, "OldLevel");
+		achievements.popularityNewLabel = Label(popup, "NewLevel");
+		achievements.actualFansLabel = Label(popup, "TotalFans");
+		achievements.actualGoldLabel = Label(popup, "TotalGold");
+		achievements.newTitleLabel = Label(popup, "NewTitle");
 
 		GameObject results = Animated(root.transform, "Results");
 		UI_EndGameScreen screen = results.AddComponent<UI_EndGameScreen>();
@@ -309,6 +467,12 @@ public static class StageScene
 		studio.p2AwardTransform = Add<UIGrid>(st, "P2Awards").transform;
 		studio.memberAtlas = new UIAtlas[9];
 		for (int i = 0; i < studio.memberAtlas.Length; i++) studio.memberAtlas[i] = Add<UIAtlas>(st, "MemberAtlas" + (i + 1));
+		// The match's timeline on the results, a row a recorded limb, heal or host intervention.
+		UI_Timeline timeline = Add<UI_Timeline>(results.transform, "Timeline");
+		timeline.prefabTimelineComponent = Resources.Load<GameObject>("UI/EndGame/TimelineComponent");
+		timeline.prefabTimelineIntervention = Resources.Load<GameObject>("UI/EndGame/TimelineIntervention");
+		timeline.timelineGrid = Add<UIGrid>(timeline.transform, "Grid").transform;
+		timeline.memberAtlas = studio.memberAtlas;
 		studio.prefabAward = Resources.Load<GameObject>("UI/EndGame/AwardItem");
 		studio.popupExit = Animated(st, "PopupExit");
 		studio.popupExit.SetActive(false);

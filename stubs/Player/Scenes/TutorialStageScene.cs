@@ -1,6 +1,6 @@
 // The TutorialStage scene: the fight engine on the tutorial stage and TutorialManager, which runs the lessons itself (no
 // intro flow: it casts the round), with its lesson objects and groups, checkpoints, prompt animators and audio; a fan to
-// throw in lesson 7_4 and a fire to knock the opponent into in 8_5.
+// throw in lesson 7_4 and a fire to knock the opponent into in 8_5; the stage's audio (the tutorial plays its own music).
 using System.Reflection;
 using UnityEngine;
 using static SceneParts;
@@ -71,6 +71,7 @@ public static class TutorialStageScene
 		Fan(tutorial.tutorialGroups[6].subTutorialGroups[3].transform);
 		Fire(tutorial.tutorialGroups[7].subTutorialGroups[4].transform);
 		root.AddComponent<AudioTutorial>();
+		StageScene.Audio("TutorialStage", null, true);
 		root.SetActive(true);
 	}
 

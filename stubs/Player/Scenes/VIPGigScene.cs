@@ -1,7 +1,7 @@
 // The VIPGig stage scene: the fight stage (StageScene: fight engine, HUD, pause, end of match) with the stage's own
 // hazards, host interventions, usable objects, crowd and lights on the music's beat (Stages/VIPGig/VIPGig), and the show
-// around the fight: news, the TV overlay, the host on screen, the timeline of the match and the special modes. References
-// as the inspector would have set them; no layout, no art.
+// around the fight: news, the TV overlay, the host on screen and the special modes; the stage's audio object gets the
+// stage's music from the shared builder. References as the inspector would have set them; no layout, no art.
 using UnityEngine;
 using static SceneParts;
 
@@ -44,7 +44,6 @@ public static class VIPGigScene
 		host.tweens = Objs("Slot", host.transform, 8, true);
 		foreach (GameObject slot in host.tweens) Add<TweenPosition>("Icon", slot.transform);
 
-		Add<TimelineManager>("TimelineManager");
 		Add<SpecialModeManager>("SpecialModeManager");
 	}
 }
