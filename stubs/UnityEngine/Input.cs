@@ -1,6 +1,10 @@
 // Stand-in for Unity's Input: key and mouse-button state over key states the host sets (SetKey/PressKey). The project's
-// input axes and buttons are not kept here, so GetAxis reads 0 and GetButtonDown is never true.
+// input axes and buttons (its input settings) come from Resources/Settings/InputManager.json: each by name with its
+// positive and negative keys (KeyCode names); a name not there reads 0 and is never down.
+using System;
 using System.Collections.Generic;
+using System.IO;
+using Newtonsoft.Json.Linq;
 
 namespace UnityEngine
 {
@@ -48,8 +52,28 @@ namespace UnityEngine
 		public static bool GetKeyDown(KeyCode key) { return down.Contains(key); }
 		public static bool GetKeyUp(KeyCode key) { return up.Contains(key); }
 
-		public static bool GetButtonDown(string buttonName) { return false; }
-		public static float GetAxis(string axisName) { return 0f; }
+		public static bool GetButtonDown(string buttonName) { return Keys(buttonName, "positiveButton", "altPositiveButton").Exists(down.Contains); }
+
+		public static float GetAxis(string axisName)
+		{
+			return (Keys(axisName, "positiveButton", "altPositiveButton").Exists(held.Contains) ? 1f : 0f)
+				- (Keys(axisName, "negativeButton", "altNegativeButton").Exists(held.Contains) ? 1f : 0f);
+		}
+
+		static JArray settings;
+
+		// The keys the named axis or button has in the given fields of the input settings.
+		static List<KeyCode> Keys(string name, params string[] fields)
+		{
+			if (settings == null)
+				settings = (JArray)JObject.Parse(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "Settings", "InputManager.json")))["axes"];
+			var keys = new List<KeyCode>();
+			foreach (JObject axis in settings)
+				if ((string)axis["name"] == name)
+					foreach (string field in fields)
+						if (axis[field] != null) keys.Add((KeyCode)Enum.Parse(typeof(KeyCode), (string)axis[field]));
+			return keys;
+		}
 
 		public static bool GetMouseButton(int button) { return held.Contains(KeyCode.Mouse0 + button); }
 		public static bool GetMouseButtonDown(int button) { return down.Contains(KeyCode.Mouse0 + button); }
