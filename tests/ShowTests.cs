@@ -23,7 +23,7 @@ public class ShowTests : EngineTest, IDisposable
 		Dispose();
 	}
 
-	void StartFight(HazardLevel hazards, HostInterventionLevel host, GameModeType mode = GameModeType.Multiplayer_LocalVersus)
+	void StartFight(HazardLevel hazards, HostInterventionLevel host, GameModeType mode = GameModeType.Multiplayer_LocalVersus, Stages stage = Stages.VIPGig)
 	{
 		flow = Singleton<FlowControl>.instance;
 		EngineLoop.Step();
@@ -32,7 +32,7 @@ public class ShowTests : EngineTest, IDisposable
 		flow.hostInterventionLevel = host;
 		flow.selectedCharP1 = Characters.Jack;
 		flow.selectedCharP2 = Characters.Jack;
-		flow.ChangeGameplayScene(Stages.VIPGig);
+		flow.ChangeGameplayScene(stage);
 		flow.gutsPlayerManager.CreatePlayer(null, false);
 		if (mode == GameModeType.Multiplayer_LocalVersus)
 		{
@@ -110,6 +110,35 @@ public class ShowTests : EngineTest, IDisposable
 		Assert.Equal(lost, record.Member);
 		Assert.Equal(2, record.TimelineAction.PlayerNum);
 		Assert.True(RunUntil(() => !p1.myPhysicsScript.freeze, 60), "released");
+	}
+
+	// The other stages at the GUTS preset's hazard level: on LastResort player 1 at the lever sets the rolling saw off with E
+	// (P1Button4 of the input settings) and it strikes player 2; on Goryland the swinging Viking boat strikes player 1 by it;
+	// on CrimsonStreet the shock ball warns, then strikes player 1 under it. Each strike takes a limb.
+	[Fact]
+	public void EachOtherStagesHazardsStrikeAFighterOneSetOffByItsKey()
+	{
+		var stages = new[] { Stages.LastResort, Stages.Goryland, Stages.CrimsonStreet };
+		var strikes = new[] { "Saw2 p2", "Viking p1", "ShockBall p1" };
+		float[] spots = { -6, -9, 0 };
+		for (int i = 0; i < stages.Length; i++)
+		{
+			EngineLoop.Reset();
+			SceneTable.Register();
+			StartFight(HazardLevel.Hard, HostInterventionLevel.None, stage: stages[i]);
+			var events = new List<string>();
+			ufe.OnHazardPrepare += (hazard, time) => events.Add("prepare " + hazard.hazardInfo.hazardID);
+			ufe.OnHazardConfirm += (id, player, hazard) => events.Add(id + " p" + player.playerNum);
+			ufe.OnDismember += (player, member, debug) => events.Add("limb p" + player.playerNum);
+			Fight();
+			WalkTo(spots[i]);
+			if (i == 0) Input.PressKey(KeyCode.E);
+
+			Assert.True(RunUntil(() => events.Contains(strikes[i]), 60 * 8), stages[i] + " " + string.Join(", ", events));
+			Assert.Equal(strikes[i], events.First(e => !e.StartsWith("prepare")));
+			Assert.Equal("limb " + strikes[i].Split(' ')[1], events[events.IndexOf(strikes[i]) + 1]);
+			if (stages[i] == Stages.CrimsonStreet) Assert.InRange(events.IndexOf("prepare ShockBall"), 0, events.IndexOf(strikes[i]));
+		}
 	}
 
 	// Host level Medium: the host warns that blocking goes; after the warning time it goes, and later the host spawns

@@ -12,11 +12,11 @@ public static class SceneTable
 	static readonly Dictionary<string, Action> builders = new Dictionary<string, Action>
 	{
 		{ "Credits", CreditsScene.Build },
-		{ "CrimsonStreet", () => StageScene.Build("CrimsonStreet") },
+		{ "CrimsonStreet", () => VIPGigScene.Host(StageScene.Build("CrimsonStreet", stagePrefab: "Stages/CrimsonStreet/CrimsonStreet")) },
 		{ "Extras", ExtrasScene.Build },
-		{ "Goryland", () => StageScene.Build("Goryland") },
+		{ "Goryland", () => VIPGigScene.Host(StageScene.Build("Goryland", stagePrefab: "Stages/Goryland/Goryland")) },
 		{ "Intro", IntroScene.Build },
-		{ "LastResort", () => StageScene.Build("LastResort") },
+		{ "LastResort", () => VIPGigScene.Host(StageScene.Build("LastResort", stagePrefab: "Stages/LastResort/LastResort")) },
 		{ "Loading", LoadingScene.Build },
 		{ "MainMenu", MainMenuScene.Build },
 		{ "StoryModeFlow", StoryModeFlowScene.Build },

@@ -10,11 +10,11 @@ public static class VIPGigScene
 	public static void Build()
 	{
 		BattleNGUI hud = StageScene.Build("VIPGig", "Pool_VIPGig", 14, "Stages/VIPGig/VIPGig");
-		Anim("InterventionFX", Camera.main.transform);
+		Host(hud);
 		Show(hud);
 	}
 
-	// The show's own managers and what they put on screen; the tweets' TwitterManager is the stage's.
+	// The show's own managers and what they put on screen; the tweets' TwitterManager is the stage's, the host is Host's.
 	static void Show(BattleNGUI hud)
 	{
 		TvHUDManager tv = Add<TvHUDManager>("TvHUD");
@@ -30,6 +30,15 @@ public static class VIPGigScene
 		news.timeBetweenNews_Max = 8;
 		news.numberOfNewsPerSequence = 2;
 
+		Add<TimelineManager>("TimelineManager");
+		Add<SpecialModeManager>("SpecialModeManager");
+	}
+
+	// The host on screen when it steps in (its icon, text, warning and slots) and the camera's intervention effect; the
+	// scene table gives LastResort, Goryland and CrimsonStreet the same.
+	public static void Host(BattleNGUI hud)
+	{
+		Anim("InterventionFX", Camera.main.transform);
 		UI_HostIntervention host = Add<UI_HostIntervention>("HostIntervention", hud.transform);
 		host.hostObject = Obj("Host", host.transform);
 		host.showHostTime = 1;
@@ -43,8 +52,5 @@ public static class VIPGigScene
 		host.interventionIcon = Add<UISprite>("WarningIcon", host.warningsAnimator.transform);
 		host.tweens = Objs("Slot", host.transform, 8, true);
 		foreach (GameObject slot in host.tweens) Add<TweenPosition>("Icon", slot.transform);
-
-		Add<TimelineManager>("TimelineManager");
-		Add<SpecialModeManager>("SpecialModeManager");
 	}
 }
