@@ -1,11 +1,9 @@
 // The stand-in's own Photon server (no Photon counterpart): the rooms of this machine and the clients in them, kept in
 // photon-rooms.json in the matchmaking folder (MATCHMAKING_PATH, else <temp>/unity-matchmaking) so that the Players on
-// this machine share them. It is read and changed under the engine matchmaker's lock file; a member whose process has
-// ended leaves its room.
+// this machine share them. It is read and changed through the engine matchmaker's store (MatchStore.Use: its folder and
+// lock file); a member whose process has ended leaves its room.
 using System;
 using System.Collections.Generic;
-using System.IO;
-using Newtonsoft.Json;
 using UnityEngine.Networking.Match;
 
 namespace ExitGames.Client.Photon.LoadBalancing
@@ -33,29 +31,18 @@ namespace ExitGames.Client.Photon.LoadBalancing
 
 		static T Use<T>(Func<Dictionary<string, StoredRoom>, T> use, bool write)
 		{
-			string folder = MatchStore.Folder;
-			Directory.CreateDirectory(folder);
-			string path = Path.Combine(folder, "photon-rooms.json");
-			string lockPath = path + ".lock";
-			using (MatchStore.Lock(lockPath))
+			return MatchStore.Use<Dictionary<string, StoredRoom>, T>("photon-rooms.json", write, rooms =>
 			{
-				try
+				foreach (var room in rooms.Values)
+					room.members.RemoveAll(m => !MatchStore.Alive(m.process));
+				T result = use(rooms);
+				if (write)
 				{
-					var rooms = File.Exists(path) ? JsonConvert.DeserializeObject<Dictionary<string, StoredRoom>>(File.ReadAllText(path)) : null;
-					rooms = rooms ?? new Dictionary<string, StoredRoom>();
-					foreach (var room in rooms.Values)
-						room.members.RemoveAll(m => !MatchStore.Alive(m.process));
-					T result = use(rooms);
-					if (write)
-					{
-						foreach (var name in new List<string>(rooms.Keys))
-							if (rooms[name].members.Count == 0) rooms.Remove(name);
-						File.WriteAllText(path, JsonConvert.SerializeObject(rooms));
-					}
-					return result;
+					foreach (var name in new List<string>(rooms.Keys))
+						if (rooms[name].members.Count == 0) rooms.Remove(name);
 				}
-				finally { File.Delete(lockPath); }
-			}
+				return result;
+			});
 		}
 	}
 }

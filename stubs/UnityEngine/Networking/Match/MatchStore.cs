@@ -55,20 +55,31 @@ namespace UnityEngine.Networking.Match
 		// Reads the store, lets the caller change it, writes it back; all under the lock.
 		internal static T Change<T>(Func<Contents, T> change)
 		{
+			return Use<Contents, T>("matches.json", true, contents =>
+			{
+				foreach (StoredMatch match in contents.matches)
+					match.members.RemoveAll(m => !Alive(m.process));
+				contents.matches.RemoveAll(m => !m.members.Exists(member => member.node == m.host));
+				return change(contents);
+			});
+		}
+
+		// Reads a JSON file of the folder (empty contents when there is none), lets the caller use it and, when asked,
+		// writes it back; all under the file's lock. The stand-ins' other stores on this machine keep theirs here too.
+		internal static T Use<TContents, T>(string file, bool write, Func<TContents, T> use) where TContents : class, new()
+		{
 			string folder = Folder;
 			Directory.CreateDirectory(folder);
-			string path = Path.Combine(folder, "matches.json");
+			string path = Path.Combine(folder, file);
 			string lockPath = path + ".lock";
 			using (Lock(lockPath))
 			{
 				try
 				{
-					Contents contents = File.Exists(path) ? JsonConvert.DeserializeObject<Contents>(File.ReadAllText(path)) : new Contents();
-					foreach (StoredMatch match in contents.matches)
-						match.members.RemoveAll(m => !Alive(m.process));
-					contents.matches.RemoveAll(m => !m.members.Exists(member => member.node == m.host));
-					T result = change(contents);
-					File.WriteAllText(path, JsonConvert.SerializeObject(contents));
+					TContents contents = (File.Exists(path) ? JsonConvert.DeserializeObject<TContents>(File.ReadAllText(path)) : null) ?? new TContents();
+					T result = use(contents);
+					if (write)
+						File.WriteAllText(path, JsonConvert.SerializeObject(contents));
 					return result;
 				}
 				finally { File.Delete(lockPath); }
