@@ -41,6 +41,17 @@ public class OnlineTests : EngineTest
 		return listed;
 	}
 
+	// The other Player hosts a match by that name (a quick match when empty) on its own server.
+	static MatchInfo OtherPlayerHosts(string name)
+	{
+		PhotonMatchmaker otherMatchmaker = new GameObject("other Player").AddComponent<PhotonMatchmaker>();
+		MatchInfo hosted = null;
+		otherMatchmaker.CreateMatch(name, 2, true, "", "", "", 0, 0, (ok, info, match) => hosted = match);
+		RunUntil(() => hosted != null);
+		Assert.True(NetworkServer.Listen(hosted.port));
+		return hosted;
+	}
+
 	// The game starts a quick match and hosts it; the other Player finds it in the list and connects to it.
 	static NetworkClient OtherPlayerJoins(MatchmakingController matchmaking)
 	{
@@ -70,11 +81,7 @@ public class OnlineTests : EngineTest
 	[Fact]
 	public void QuickMatchJoinsTheMatchAnotherPlayerHosts()
 	{
-		PhotonMatchmaker otherMatchmaker = new GameObject("other Player").AddComponent<PhotonMatchmaker>();
-		MatchInfo hosted = null;
-		otherMatchmaker.CreateMatch("", 2, true, "", "", "", 0, 0, (ok, info, match) => hosted = match);
-		RunUntil(() => hosted != null);
-		Assert.True(NetworkServer.Listen(hosted.port));
+		MatchInfo hosted = OtherPlayerHosts("");
 		NetworkConnection joined = null;
 		NetworkServer.RegisterHandler(MsgType.Connect, msg => joined = msg.conn);
 
@@ -106,11 +113,7 @@ public class OnlineTests : EngineTest
 		GeneralManager gm = UnityEngine.Object.FindObjectOfType<GeneralManager>();
 		Assert.True(gm.onlineMenuManager.onlineGO.activeSelf);
 
-		PhotonMatchmaker otherMatchmaker = new GameObject("other Player").AddComponent<PhotonMatchmaker>();
-		MatchInfo hosted = null;
-		otherMatchmaker.CreateMatch("", 2, true, "", "", "", 0, 0, (ok, info, match) => hosted = match);
-		RunUntil(() => hosted != null);
-		Assert.True(NetworkServer.Listen(hosted.port));
+		MatchInfo hosted = OtherPlayerHosts("");
 		NetworkServer.RegisterHandler(GutsMessageType.MATCH_ACCEPTED, msg => msg.conn.Send(GutsMessageType.START_CHAR_SELECTION, new StartCharSelectionMessage()));
 
 		Input.PressKey(KeyCode.G);
@@ -140,38 +143,48 @@ public class OnlineTests : EngineTest
 		Assert.Empty(ListMatches(otherMatchmaker));
 	}
 
-	// A friendly match by invitation: the game makes a Steam lobby for it and writes the match's name there; the invited
-	// friend reads the name, finds the match by it and joins, and the game then leaves the lobby.
+	// A friend's invitation, with this Player signed in to Steam at the main menu (its name on the profile, its PlayFab
+	// account made by the sign-in): the other Player hosts a friendly match, writes its name in a Steam lobby and invites
+	// this user from the overlay (played here as the other user, then this one signs back in). The Steam stand-in raises
+	// GameLobbyJoinRequested_t; the game joins the lobby, finds the match by its name, joins it and, once the match is
+	// accepted, opens the online character select.
 	[Fact]
-	public void FriendlyMatchPublishesItsNameInALobbyTheFriendJoinsBy()
+	public void AFriendsInvitationJoinsTheirMatchAndReachesCharacterSelection()
 	{
-		SteamManager.SignInForTest(76561198000000001, "Host");
+		const ulong host = 76561198000000001, friend = 76561198000000002;
+		SteamManager.SignInForTest(friend, "Friend");
+		Environment.SetEnvironmentVariable("STEAM_FRIEND", friend.ToString());
 		try
 		{
-			MatchmakingController matchmaking = StartMatchmaking();
-			bool setUp = false;
-			matchmaking.MatchSetupCompleted += () => setUp = true;
-			matchmaking.CreateFriendlyMatch();
-			RunUntil(() => NetworkServer.active && SteamMatchmaking.lobbies.Count == 1);
-			ulong lobby = new List<ulong>(SteamMatchmaking.lobbies.Keys)[0];
-			RunUntil(() => SteamMatchmaking.GetLobbyData(new CSteamID(lobby), "matchName") != "");
-			string matchName = SteamMatchmaking.GetLobbyData(new CSteamID(lobby), "matchName");
+			UnityEngine.SceneManagement.SceneManager.LoadScene("MainMenu");
+			EngineLoop.Run(180);
+			foreach (KeyCode key in new[] { KeyCode.G, KeyCode.G })
+			{
+				Input.PressKey(key);
+				EngineLoop.Run(300);
+			}
+			Assert.Equal("Friend", UnityEngine.Object.FindObjectOfType<UI_Data>().nickname.text);
+			Assert.True(PlayFab.PlayFabClientAPI.accounts.ContainsKey(friend.ToString()));
 
-			PhotonMatchmaker friendMatchmaker = new GameObject("friend").AddComponent<PhotonMatchmaker>();
-			List<MatchInfoSnapshot> found = null;
-			friendMatchmaker.ListMatches(0, 20, matchName, false, 0, 0, (ok, info, matches) => found = matches);
-			RunUntil(() => found != null);
-			MatchInfo joined = null;
-			friendMatchmaker.JoinMatch(Assert.Single(found).networkId, "", "", "", 0, 0, (ok, info, match) => joined = match);
-			RunUntil(() => joined != null);
-			new NetworkClient().Connect(joined.address, joined.port);
-			RunUntil(() => setUp);
+			MatchInfo hosted = OtherPlayerHosts("abcdef");
+			NetworkServer.RegisterHandler(GutsMessageType.MATCH_ACCEPTED, msg => msg.conn.Send(GutsMessageType.START_CHAR_SELECTION, new StartCharSelectionMessage()));
+			SteamManager.SignInForTest(host, "Host");
+			CSteamID lobby = default(CSteamID);
+			CallResult<LobbyCreated_t>.Create(null).Set(SteamMatchmaking.CreateLobby(ELobbyType.k_ELobbyTypePrivate, 2), (created, failed) => lobby = new CSteamID(created.m_ulSteamIDLobby));
+			SteamAPI.RunCallbacks();
+			SteamMatchmaking.SetLobbyData(lobby, "matchName", "abcdef");
+			SteamFriends.ActivateGameOverlayInviteDialog(lobby);
+			SteamManager.SignInForTest(friend, "Friend");
 
-			Assert.True(matchName.Length < 10);
-			Assert.Empty(SteamMatchmaking.lobbies);
+			GeneralManager gm = UnityEngine.Object.FindObjectOfType<GeneralManager>();
+			RunUntil(() => gm.charSelectMgr.gameObject.activeSelf, 1200);
+			MatchmakingController matchmaking = MatchmakingController.Instance;
+			Assert.True(matchmaking.isClient && matchmaking.isConnected);
+			Assert.Equal(hosted.networkId, matchmaking.currentMatchInfo.networkId);
 		}
 		finally
 		{
+			Environment.SetEnvironmentVariable("STEAM_FRIEND", null);
 			SteamManager.SignOutForTest();
 			PlayFab.PlayFabClientAPI.loggedIn = null;
 			PlayFab.PlayFabClientAPI.accounts.Clear();

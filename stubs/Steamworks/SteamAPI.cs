@@ -1,4 +1,4 @@
-// Stand-in for Steamworks.NET's SteamAPI: no Steam client runs here, so Init fails unless a test signed a user in (SteamManager.SignInForTest); RunCallbacks delivers the queued callbacks and call results.
+// Stand-in for Steamworks.NET's SteamAPI: no Steam client runs here, so Init fails unless a user is signed in, by the setting STEAM_USER ("<steam id> <name>") or by a test (SteamManager.SignInForTest); RunCallbacks delivers what the other Players did (SteamMatchmaking.Poll), then the queued callbacks and call results.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -15,6 +15,10 @@ namespace Steamworks
 
 		public static bool Init()
 		{
+			string[] user = (Environment.GetEnvironmentVariable("STEAM_USER") ?? "").Split(new[] { ' ' }, 2);
+			ulong id;
+			if (userId == 0 && ulong.TryParse(user[0], out id))
+				SignIn(id, user.Length > 1 ? user[1] : "");
 			running = userId != 0;
 			if (!running)
 				Debug.LogWarning("[Steamworks.NET] SteamAPI_Init() failed: no Steam client is running.");
@@ -29,11 +33,12 @@ namespace Steamworks
 
 		public static void RunCallbacks()
 		{
+			SteamMatchmaking.Poll();
 			for (int n = pending.Count; n > 0 && pending.Count > 0; n--)
 				pending.Dequeue()();
 		}
 
-		// A new user starts with no achievements and no lobbies; signing out (id 0) stops the API.
+		// A new user starts with no achievements and has seen no lobby's data; signing out (id 0) stops the API.
 		internal static void SignIn(ulong id, string name)
 		{
 			pending.Clear();
@@ -42,7 +47,7 @@ namespace Steamworks
 			userId = id;
 			personaName = name ?? "";
 			SteamUserStats.Reset();
-			SteamMatchmaking.lobbies.Clear();
+			SteamMatchmaking.seenData.Clear();
 		}
 
 		internal static void Post<T>(T data)

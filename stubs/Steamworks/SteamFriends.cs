@@ -1,4 +1,7 @@
-// Stand-in for Steamworks.NET's SteamFriends: the signed-in user's persona name; the overlay is absent, so its calls are only logged.
+// Stand-in for Steamworks.NET's SteamFriends: the signed-in user's persona name; the overlay is absent: its invite dialog
+// invites the friend named by the setting STEAM_FRIEND (a Steam id, the other Player signed in on this machine), its other
+// calls are only logged.
+using System;
 using UnityEngine;
 
 namespace Steamworks
@@ -12,7 +15,14 @@ namespace Steamworks
 
 		public static void ActivateGameOverlayInviteDialog(CSteamID steamIDLobby)
 		{
-			Debug.Log("[Steamworks] overlay invite dialog for lobby " + steamIDLobby + " (no overlay)");
+			ulong friend;
+			if (!ulong.TryParse(Environment.GetEnvironmentVariable("STEAM_FRIEND"), out friend))
+			{
+				Debug.Log("[Steamworks] overlay invite dialog for lobby " + steamIDLobby + " (no overlay, no STEAM_FRIEND to invite)");
+				return;
+			}
+			SteamMatchmaking.Invite(steamIDLobby, friend);
+			Debug.Log("[Steamworks] overlay invite dialog for lobby " + steamIDLobby + ": invited " + friend);
 		}
 
 		public static void ActivateGameOverlayToWebPage(string url)

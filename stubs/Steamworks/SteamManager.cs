@@ -1,4 +1,4 @@
-// Stand-in for the Steamworks.NET sample SteamManager: starts the SteamAPI stand-in in Awake and runs its callbacks each frame. Not signed in unless a test calls SignInForTest before the manager is created.
+// Stand-in for the Steamworks.NET sample SteamManager: starts the SteamAPI stand-in in Awake and runs its callbacks each frame. Not signed in unless the setting STEAM_USER or a test (SignInForTest) signs a user in before the manager is created.
 using Steamworks;
 using UnityEngine;
 

@@ -1,4 +1,4 @@
-// Scene 0, Intro: the first-run settings screen, the intro and vignette videos and the demo/tutorial prompts (IntroWarningsManager).
+// Scene 0, Intro: Steam (SteamManager), the first-run settings screen, the intro and vignette videos and the demo/tutorial prompts (IntroWarningsManager).
 using UnityEngine;
 using static SceneParts;
 
@@ -6,6 +6,8 @@ public static class IntroScene
 {
 	public static void Build()
 	{
+		// Steam starts with the first scene, before the flow reads the save (a signed-in user's is in its <steamid>/ folder).
+		Obj("SteamManager").AddComponent<SteamManager>();
 		GameObject root = Obj("IntroWarnings");
 		IntroWarningsManager manager = root.AddComponent<IntroWarningsManager>();
 		manager.options = new[] { SettingsType.resolution, SettingsType.windowed, SettingsType.quality, SettingsType.done };
