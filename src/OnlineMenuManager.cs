@@ -370,7 +370,9 @@ public class OnlineMenuManager : NavegationManager
     public void StartFriendMatch(bool fromInvite = false)
     {
 		Singleton<FlowControl>.instance.gameMode = GameModeType.Multiplayer_OnlineFriendly;
-		if (StartOnlineMatch(GameModeType.Multiplayer_OnlineFriendly, true))
+		// The match is played as an online one: character and stage select, the fight and its end know only the
+		// normal and ranked online modes.
+		if (StartOnlineMatch(GameModeType.Multiplayer_OnlineNormal, true))
         {
             // A match joined from an invite skips room creation.
             if (!fromInvite)

@@ -147,7 +147,7 @@ public class OnlineTests : EngineTest
 	// account made by the sign-in): the other Player hosts a friendly match, writes its name in a Steam lobby and invites
 	// this user from the overlay (played here as the other user, then this one signs back in). The Steam stand-in raises
 	// GameLobbyJoinRequested_t; the game joins the lobby, finds the match by its name, joins it and, once the match is
-	// accepted, opens the online character select.
+	// accepted, opens the character select of an online match.
 	[Fact]
 	public void AFriendsInvitationJoinsTheirMatchAndReachesCharacterSelection()
 	{
@@ -181,6 +181,7 @@ public class OnlineTests : EngineTest
 			MatchmakingController matchmaking = MatchmakingController.Instance;
 			Assert.True(matchmaking.isClient && matchmaking.isConnected);
 			Assert.Equal(hosted.networkId, matchmaking.currentMatchInfo.networkId);
+			Assert.Equal(GameModeType.Multiplayer_OnlineNormal, Singleton<FlowControl>.instance.gameMode);
 		}
 		finally
 		{
