@@ -5,7 +5,8 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// Each test starts from an empty engine with its own save folder, as a fresh start of the game would.
+// Each test starts from an empty engine with its own save folder (also the folder the Players on this machine share
+// their matches, rooms and back end in), as a fresh start of the game would.
 public abstract class EngineTest : IDisposable
 {
 	protected readonly string dataPath;
@@ -15,6 +16,7 @@ public abstract class EngineTest : IDisposable
 		dataPath = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
 		Directory.CreateDirectory(dataPath);
 		Environment.SetEnvironmentVariable("PERSISTENT_DATA_PATH", dataPath);
+		Environment.SetEnvironmentVariable("MATCHMAKING_PATH", dataPath);
 		Debug.logToConsole = false;
 		EngineLoop.Reset();
 		SceneTable.Register();

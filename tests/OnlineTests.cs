@@ -11,11 +11,6 @@ using Xunit;
 // is played here by plain UNET calls (a matchmaker and a client or server of its own) in the same process.
 public class OnlineTests : EngineTest
 {
-	public OnlineTests()
-	{
-		Environment.SetEnvironmentVariable("MATCHMAKING_PATH", dataPath);
-	}
-
 	static MatchmakingController StartMatchmaking()
 	{
 		GameObject online = new GameObject("Online");
@@ -187,8 +182,6 @@ public class OnlineTests : EngineTest
 		{
 			Environment.SetEnvironmentVariable("STEAM_FRIEND", null);
 			SteamManager.SignOutForTest();
-			PlayFab.PlayFabClientAPI.loggedIn = null;
-			PlayFab.PlayFabClientAPI.accounts.Clear();
 		}
 	}
 

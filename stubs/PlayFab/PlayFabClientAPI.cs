@@ -1,9 +1,13 @@
-// Stand-in for PlayFab's PlayFabClientAPI: the game's back end kept in this process. It keeps the accounts, their user data and statistics, the cloud-script calls and player events sent, and answers each call from what it holds; callbacks run at once.
+// Stand-in for PlayFab's PlayFabClientAPI: the game's back end, one for the Players on this machine. Its accounts, with
+// their user data and statistics, are kept in playfab-accounts.json in the matchmaking folder (MATCHMAKING_PATH, through
+// the engine matchmaker's store, as the matches and rooms are); the cloud-script calls and player events this process
+// sent are kept in it. It answers each call from what it holds; callbacks run at once.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using PlayFab.ClientModels;
 using UnityEngine;
+using UnityEngine.Networking.Match;
 
 namespace PlayFab
 {
@@ -16,8 +20,14 @@ namespace PlayFab
 			public string username;
 			public string email;
 			public string password;
-			public readonly Dictionary<string, UserDataRecord> userData = new Dictionary<string, UserDataRecord>();
-			public readonly Dictionary<string, int> statistics = new Dictionary<string, int>();
+			public Dictionary<string, UserDataRecord> userData = new Dictionary<string, UserDataRecord>();
+			public Dictionary<string, int> statistics = new Dictionary<string, int>();
+		}
+
+		public class Accounts
+		{
+			public int lastId;
+			public Dictionary<string, Account> byCustomId = new Dictionary<string, Account>();
 		}
 
 		public class CloudScriptCall
@@ -36,33 +46,38 @@ namespace PlayFab
 			public Dictionary<string, object> body;
 		}
 
-		public static readonly Dictionary<string, Account> accounts = new Dictionary<string, Account>();
+		// The accounts as the store holds them now, by custom id.
+		public static Dictionary<string, Account> accounts { get { return Store(false, store => store.byCustomId); } }
 		public static readonly List<CloudScriptCall> cloudScriptCalls = new List<CloudScriptCall>();
 		public static readonly List<PlayerEvent> playerEvents = new List<PlayerEvent>();
-		public static Account loggedIn;
-		static int lastId;
+		// The custom id this process logged in with.
+		static string loggedInId;
 
 		public static void LoginWithCustomID(LoginWithCustomIDRequest request, Action<LoginResult> resultCallback, Action<PlayFabError> errorCallback)
 		{
-			Account account;
-			bool created = false;
 			if (string.IsNullOrEmpty(request.CustomId))
 			{
 				Fail("LoginWithCustomID", PlayFabErrorCode.InvalidParams, "CustomId is required", errorCallback);
 				return;
 			}
-			if (!accounts.TryGetValue(request.CustomId, out account))
+			bool created = false;
+			Account account = Store(true, store =>
 			{
-				if (!request.CreateAccount)
+				Account found;
+				if (!store.byCustomId.TryGetValue(request.CustomId, out found) && request.CreateAccount)
 				{
-					Fail("LoginWithCustomID", PlayFabErrorCode.AccountNotFound, "User not found", errorCallback);
-					return;
+					found = new Account { playFabId = (++store.lastId).ToString("X16"), customId = request.CustomId };
+					store.byCustomId[request.CustomId] = found;
+					created = true;
 				}
-				account = new Account { playFabId = (++lastId).ToString("X16"), customId = request.CustomId };
-				accounts[request.CustomId] = account;
-				created = true;
+				return found;
+			});
+			if (account == null)
+			{
+				Fail("LoginWithCustomID", PlayFabErrorCode.AccountNotFound, "User not found", errorCallback);
+				return;
 			}
-			loggedIn = account;
+			loggedInId = account.customId;
 			var result = new LoginResult { NewlyCreated = created, InfoResultPayload = new GetPlayerCombinedInfoResultPayload() };
 			var info = request.InfoRequestParameters;
 			if (info != null && info.GetUserData)
@@ -73,41 +88,47 @@ namespace PlayFab
 
 		public static void AddUsernamePassword(AddUsernamePasswordRequest request, Action<AddUsernamePasswordResult> resultCallback, Action<PlayFabError> errorCallback)
 		{
-			if (!LoggedIn("AddUsernamePassword", errorCallback))
-				return;
-			if (accounts.Values.Any(a => a != loggedIn && a.username == request.Username))
+			bool taken = false;
+			if (!WithAccount("AddUsernamePassword", true, errorCallback, (store, account) =>
 			{
-				Fail("AddUsernamePassword", PlayFabErrorCode.UsernameNotAvailable, "Username not available", errorCallback);
+				taken = store.byCustomId.Values.Any(a => a != account && a.username == request.Username);
+				if (taken)
+					return;
+				account.username = request.Username;
+				account.password = request.Password;
+				account.email = request.Email;
+			}))
 				return;
-			}
-			loggedIn.username = request.Username;
-			loggedIn.password = request.Password;
-			loggedIn.email = request.Email;
-			Answer(resultCallback, new AddUsernamePasswordResult());
+			if (taken)
+				Fail("AddUsernamePassword", PlayFabErrorCode.UsernameNotAvailable, "Username not available", errorCallback);
+			else
+				Answer(resultCallback, new AddUsernamePasswordResult());
 		}
 
 		public static void UpdateUserData(UpdateUserDataRequest request, Action<UpdateUserDataResult> resultCallback, Action<PlayFabError> errorCallback)
 		{
-			if (!LoggedIn("UpdateUserData", errorCallback))
-				return;
-			if (request.Data != null)
+			if (!WithAccount("UpdateUserData", true, errorCallback, (store, account) =>
 			{
+				if (request.Data == null)
+					return;
 				foreach (var pair in request.Data)
 				{
 					if (pair.Value == null)
-						loggedIn.userData.Remove(pair.Key);
+						account.userData.Remove(pair.Key);
 					else
-						loggedIn.userData[pair.Key] = new UserDataRecord { Value = pair.Value };
+						account.userData[pair.Key] = new UserDataRecord { Value = pair.Value };
 				}
-			}
+			}))
+				return;
 			Answer(resultCallback, new UpdateUserDataResult());
 		}
 
 		public static void GetUserData(GetUserDataRequest request, Action<GetUserDataResult> resultCallback, Action<PlayFabError> errorCallback)
 		{
-			if (!LoggedIn("GetUserData", errorCallback))
+			Account account = null;
+			if (!WithAccount("GetUserData", false, errorCallback, (store, loggedIn) =>
+				account = string.IsNullOrEmpty(request.PlayFabId) ? loggedIn : store.byCustomId.Values.FirstOrDefault(a => a.playFabId == request.PlayFabId)))
 				return;
-			var account = string.IsNullOrEmpty(request.PlayFabId) ? loggedIn : accounts.Values.FirstOrDefault(a => a.playFabId == request.PlayFabId);
 			if (account == null)
 			{
 				Fail("GetUserData", PlayFabErrorCode.AccountNotFound, "User not found", errorCallback);
@@ -119,39 +140,43 @@ namespace PlayFab
 		// Ranked by value, highest first; a player without a value for the statistic comes last with 0.
 		public static void GetLeaderboardAroundPlayer(GetLeaderboardAroundPlayerRequest request, Action<GetLeaderboardAroundPlayerResult> resultCallback, Action<PlayFabError> errorCallback)
 		{
-			if (!LoggedIn("GetLeaderboardAroundPlayer", errorCallback))
-				return;
-			var ranked = accounts.Values.Where(a => a.statistics.ContainsKey(request.StatisticName))
-				.OrderByDescending(a => a.statistics[request.StatisticName]).ToList();
-			if (!ranked.Contains(loggedIn))
-				ranked.Add(loggedIn);
-			int count = Math.Max(1, request.MaxResultsCount ?? 10);
-			int first = Math.Max(0, Math.Min(ranked.IndexOf(loggedIn) - (count - 1) / 2, ranked.Count - count));
 			var result = new GetLeaderboardAroundPlayerResult { Leaderboard = new List<PlayerLeaderboardEntry>() };
-			for (int i = first; i < ranked.Count && i < first + count; i++)
+			if (!WithAccount("GetLeaderboardAroundPlayer", false, errorCallback, (store, loggedIn) =>
 			{
-				int value;
-				ranked[i].statistics.TryGetValue(request.StatisticName, out value);
-				result.Leaderboard.Add(new PlayerLeaderboardEntry { Position = i, StatValue = value });
-			}
+				var ranked = store.byCustomId.Values.Where(a => a.statistics.ContainsKey(request.StatisticName))
+					.OrderByDescending(a => a.statistics[request.StatisticName]).ToList();
+				if (!ranked.Contains(loggedIn))
+					ranked.Add(loggedIn);
+				int count = Math.Max(1, request.MaxResultsCount ?? 10);
+				int first = Math.Max(0, Math.Min(ranked.IndexOf(loggedIn) - (count - 1) / 2, ranked.Count - count));
+				for (int i = first; i < ranked.Count && i < first + count; i++)
+				{
+					int value;
+					ranked[i].statistics.TryGetValue(request.StatisticName, out value);
+					result.Leaderboard.Add(new PlayerLeaderboardEntry { Position = i, StatValue = value });
+				}
+			}))
+				return;
 			Answer(resultCallback, result);
 		}
 
 		// The cloud scripts' code is not known here, so the call is kept and answered with no function result.
 		public static void ExecuteCloudScript(ExecuteCloudScriptRequest request, Action<ExecuteCloudScriptResult> resultCallback, Action<PlayFabError> errorCallback)
 		{
-			if (!LoggedIn("ExecuteCloudScript", errorCallback))
+			string playFabId = null;
+			if (!WithAccount("ExecuteCloudScript", false, errorCallback, (store, account) => playFabId = account.playFabId))
 				return;
-			cloudScriptCalls.Add(new CloudScriptCall { playFabId = loggedIn.playFabId, functionName = request.FunctionName, functionParameter = request.FunctionParameter, generatePlayStreamEvent = request.GeneratePlayStreamEvent });
+			cloudScriptCalls.Add(new CloudScriptCall { playFabId = playFabId, functionName = request.FunctionName, functionParameter = request.FunctionParameter, generatePlayStreamEvent = request.GeneratePlayStreamEvent });
 			Debug.Log("[PlayFab] cloud script " + request.FunctionName + " " + request.FunctionParameter);
 			Answer(resultCallback, new ExecuteCloudScriptResult());
 		}
 
 		public static void WritePlayerEvent(WriteClientPlayerEventRequest request, Action<WriteEventResponse> resultCallback, Action<PlayFabError> errorCallback)
 		{
-			if (!LoggedIn("WritePlayerEvent", errorCallback))
+			string playFabId = null;
+			if (!WithAccount("WritePlayerEvent", false, errorCallback, (store, account) => playFabId = account.playFabId))
 				return;
-			var playerEvent = new PlayerEvent { eventId = Guid.NewGuid().ToString("N"), playFabId = loggedIn.playFabId, eventName = request.EventName, body = request.Body };
+			var playerEvent = new PlayerEvent { eventId = Guid.NewGuid().ToString("N"), playFabId = playFabId, eventName = request.EventName, body = request.Body };
 			playerEvents.Add(playerEvent);
 			Debug.Log("[PlayFab] player event " + request.EventName);
 			Answer(resultCallback, new WriteEventResponse { EventId = playerEvent.eventId });
@@ -163,12 +188,25 @@ namespace PlayFab
 				.ToDictionary(p => p.Key, p => new UserDataRecord { Value = p.Value.Value });
 		}
 
-		static bool LoggedIn(string api, Action<PlayFabError> errorCallback)
+		static T Store<T>(bool write, Func<Accounts, T> use)
 		{
-			if (loggedIn != null)
+			return MatchStore.Use("playfab-accounts.json", write, use);
+		}
+
+		// Uses (and, when asked, changes) the logged-in account in the store; answers NotAuthenticated when there is none.
+		static bool WithAccount(string api, bool write, Action<PlayFabError> errorCallback, Action<Accounts, Account> use)
+		{
+			bool found = Store(write, store =>
+			{
+				Account account;
+				if (loggedInId == null || !store.byCustomId.TryGetValue(loggedInId, out account))
+					return false;
+				use(store, account);
 				return true;
-			Fail(api, PlayFabErrorCode.NotAuthenticated, "Must be logged in to call this method", errorCallback);
-			return false;
+			});
+			if (!found)
+				Fail(api, PlayFabErrorCode.NotAuthenticated, "Must be logged in to call this method", errorCallback);
+			return found;
 		}
 
 		static void Fail(string api, PlayFabErrorCode code, string message, Action<PlayFabError> errorCallback)
