@@ -165,20 +165,10 @@ public static class MainMenuScene
 		}
 	}
 
-	// The fight's GutsCharacterInfo where it exists (Characters/<name>/<name>_Info), else a plain one with the name;
-	// the voice names the Extras play (Characters/<name>/<name>_Audio) where it names none.
+	// The fighter's GutsCharacterInfo (Characters/<name>/<name>_Info), with its voice names (audioAssetInfo).
 	public static GutsCharacterInfo CharacterInfo(Characters id)
 	{
-		GutsCharacterInfo character = Resources.Load<GutsCharacterInfo>("Characters/" + id + "/" + id + "_Info");
-		if (character == null)
-		{
-			character = ScriptableObject.CreateInstance<GutsCharacterInfo>();
-			character.characterID = id;
-			character.characterName = id.ToString();
-		}
-		if (character.audioAssetInfo == null)
-			character.audioAssetInfo = Resources.Load<AudioCharacterInfo>("Characters/" + id + "/" + id + "_Audio");
-		return character;
+		return Resources.Load<GutsCharacterInfo>("Characters/" + id + "/" + id + "_Info");
 	}
 
 	// One slot per fighter: its animator, the P1/P2/CPU cursors and the name.
