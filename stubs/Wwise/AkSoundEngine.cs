@@ -80,12 +80,14 @@ public static class AkSoundEngine
 		if (!switches.TryGetValue(in_gameObjectID, out objectSwitches))
 			switches[in_gameObjectID] = objectSwitches = new Dictionary<string, string>();
 		objectSwitches[in_pszSwitchGroup] = in_pszSwitchState;
+		Debug.Log("[Wwise] SetSwitch " + in_pszSwitchGroup + " = " + in_pszSwitchState + " on " + in_gameObjectID.name);
 	}
 
 	// Without a game object the value is global.
 	public static void SetRTPCValue(string in_pszRtpcName, float in_value, GameObject in_gameObjectID = null, int in_uValueChangeDuration = 0)
 	{
 		if (Unnamed(in_pszRtpcName, "")) return;
+		Debug.Log("[Wwise] SetRTPCValue " + in_pszRtpcName + " = " + in_value + " on " + (in_gameObjectID != null ? in_gameObjectID.name : "(global)"));
 		if (in_gameObjectID == null)
 		{
 			rtpcValues[in_pszRtpcName] = in_value;
