@@ -10,8 +10,8 @@ public class LanDiscoveryServer : MonoBehaviour {
 	public float timeBetweenBroadcasts = 5.0f;
 
 	public int remotePort = 19784;
-	// Where the announcements go: the LAN's broadcast address in a release; this machine in runs and tests.
-	public string broadcastAddress = "127.0.0.1";
+	// Where the announcements go: the LAN's broadcast address; runs and tests on one machine set 127.0.0.1.
+	public string broadcastAddress = IPAddress.Broadcast.ToString();
 	protected int localPort = 1234;
 
 	protected virtual void Start() {

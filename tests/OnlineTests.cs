@@ -280,7 +280,7 @@ public class OnlineTests : EngineTest
 		NetworkManager host = hostObject.AddComponent<NetworkManager>();
 		host.InitializeNetwork(config);
 		host.Host();
-		hostObject.AddComponent<LanDiscoveryServer>();
+		hostObject.AddComponent<LanDiscoveryServer>().broadcastAddress = "127.0.0.1";
 
 		LanDiscoveryClient discovery = new GameObject("discovery").AddComponent<LanDiscoveryClient>();
 		discovery.StartReceivingIP();
