@@ -137,14 +137,14 @@ namespace PlayFab
 			Answer(resultCallback, result);
 		}
 
-		// The cloud scripts' code is not known here, so the call is kept and answered with no function result.
+		// No cloud script is uploaded here (its code is not known): the call is kept and answered as by a title without one.
 		public static void ExecuteCloudScript(ExecuteCloudScriptRequest request, Action<ExecuteCloudScriptResult> resultCallback, Action<PlayFabError> errorCallback)
 		{
 			if (!LoggedIn("ExecuteCloudScript", errorCallback))
 				return;
 			cloudScriptCalls.Add(new CloudScriptCall { playFabId = loggedIn.playFabId, functionName = request.FunctionName, functionParameter = request.FunctionParameter, generatePlayStreamEvent = request.GeneratePlayStreamEvent });
 			Debug.Log("[PlayFab] cloud script " + request.FunctionName + " " + request.FunctionParameter);
-			Answer(resultCallback, new ExecuteCloudScriptResult());
+			Fail("ExecuteCloudScript", PlayFabErrorCode.CloudScriptNotFound, "No cloud script is uploaded for this title", errorCallback);
 		}
 
 		public static void WritePlayerEvent(WriteClientPlayerEventRequest request, Action<WriteEventResponse> resultCallback, Action<PlayFabError> errorCallback)

@@ -7,5 +7,6 @@ namespace PlayFab
 		AccountNotFound,
 		UsernameNotAvailable,
 		NotAuthenticated,
+		CloudScriptNotFound,
 	}
 }
