@@ -2,10 +2,12 @@ using System;
 using System.Globalization;
 using System.Threading;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 using Xunit;
 
 // The language: labels (ChangeLabelLanguage) take their text from the Google2u table of the saved language, else of the
-// system's; UI_ChangeFontStarter points the two reference fonts at that language's fonts (src/Resources/NGUIFonts).
+// system's; as the game starts (the Intro scene), UI_ChangeFontStarter points the two reference fonts at that language's
+// fonts (src/Resources/NGUIFonts).
 public class LanguageTests : EngineTest, IDisposable
 {
 	const int LanguagePage = 0;
@@ -33,13 +35,9 @@ public class LanguageTests : EngineTest, IDisposable
 
 	static UI_ChangeFont StartFonts()
 	{
-		UI_ChangeFont fonts = Resources.Load<UI_ChangeFont>("NGUIFonts/ChangeFont");
-		GameObject go = new GameObject("FontStarter");
-		go.SetActive(false);
-		go.AddComponent<UI_ChangeFontStarter>().uiFont = fonts;
-		go.SetActive(true);
+		SceneManager.LoadScene(0);
 		EngineLoop.Run(20);
-		return fonts;
+		return Resources.Load<UI_ChangeFont>("NGUIFonts/ChangeFont");
 	}
 
 	static UIFont Font(string name)

@@ -240,6 +240,7 @@ public class MenuTests : EngineTest
 		Press(KeyCode.G, 150);
 		foreach (int i in Enumerable.Range(0, 3)) Press(KeyCode.S, 15);
 		Press(KeyCode.G, 30);
+		Assert.Equal("25000", GameObject.Find("Story/Cutscene1/Price").GetComponent<UILabel>().text);
 		Press(KeyCode.G, 20);
 		Assert.True(Flow.GetUnlockableData("cutscenevideoJack#0"));
 		Assert.Equal(0, Flow.GetTotalMoney());

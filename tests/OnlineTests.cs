@@ -116,6 +116,7 @@ public class OnlineTests : EngineTest
 		Input.PressKey(KeyCode.G);
 		EngineLoop.Run(2);
 		Assert.Equal("LOOKING FOR MATCH", GameObject.Find("LookingForMatch/Text").GetComponent<UILabel>().text);
+		Assert.Equal("ui_menu_online_lookingmatch_start", AkSoundEngine.switches[gm.onlineMenuManager.gameObject]["ui_menu_online"]);
 		RunUntil(() => gm.charSelectMgr.gameObject.activeSelf, 1200);
 		MatchmakingController matchmaking = MatchmakingController.Instance;
 		Assert.True(matchmaking.isClient && matchmaking.isConnected);

@@ -360,7 +360,7 @@ public class StoryTests : EngineTest
 		Assert.Equal("Jack Slumber", Text("P1Name"));
 		Assert.Equal("Father Maromba", Text("P2Name"));
 		Assert.Equal("Maromba", Text("Star1/Name"));
-		Assert.True(Posted("Play_judge_vo_narration_story_jack"));
+		Assert.True(Posted("Play_judge_vo_narration_story_jack") && Posted("Play_ui_menu_story_progression_03"));
 		Assert.StartsWith("Jack Slumber and Father Maromba", GameObject.Find("Subtitle").GetComponent<UnityEngine.UI.Text>().text);
 
 		// When the narration ends the fight is loaded.

@@ -1,6 +1,6 @@
 // The Extras scene (VIP Stuff): LateralBar and its screen over the achievements, the contestants (skins, concept art,
 // voices, story cutscenes), the stages' concept art, the jukebox, other images and the GUTS team; locked items are
-// bought with in-game money (UI_Data shows it). The cutscene player, subtitles, audio and stickers.
+// bought with in-game money (UI_Data shows it; price labels). The cutscene player, subtitles, audio and stickers.
 using UnityEngine;
 using static SceneParts;
 
@@ -38,6 +38,7 @@ public static class ExtrasScene
 		UI_lateralBar screen = root.AddComponent<UI_lateralBar>();
 		LateralBar bar = root.AddComponent<LateralBar>();
 		root.AddComponent<AudioExtrasManager>();
+		root.AddComponent<AudioExtrasCharacters>();
 
 		bar.contentMainNavegation = (ExtrasLateralBar[])mainEntries.Clone();
 		bar.contentCharsNavegation = (Characters[])contestants.Clone();
@@ -57,6 +58,12 @@ public static class ExtrasScene
 		screen.itemsMusic = Items(t, "Music", Numbered("Track", 13));
 		screen.itemsOthers = Items(t, "Others", Numbered("Image", 9));
 		screen.itemsGutsTeam = Items(t, "GutsTeam", Numbered("Member", 21));
+		// The price labels of the lists whose price LateralBar shows nowhere: voices, the story (its third video costs ten
+		// times a video, the entries after it are audio) and the music.
+		foreach (UI_LateralBarItems item in screen.itemsCharacterAudio) Price(item, InAppPurchaseItems.voicescharacter, 1);
+		for (int i = 0; i < screen.itemsCharacterStory.Length; i++)
+			Price(screen.itemsCharacterStory[i], i < 3 ? InAppPurchaseItems.cutscenevideo : InAppPurchaseItems.cutsceneaudio, i == 2 ? 10 : 1);
+		foreach (UI_LateralBarItems item in screen.itemsMusic) Price(item, InAppPurchaseItems.music, 1);
 		screen.itemsStage = Items(t, "Stages", System.Array.ConvertAll(stages, s => s.ToString()));
 		screen.timer = Label("Clock", t);
 		screen.characterName = new[] { Label("CharacterName", t) };
@@ -132,6 +139,14 @@ public static class ExtrasScene
 			items[i] = item.AddComponent<UI_LateralBarItems>();
 		}
 		return items;
+	}
+
+	static void Price(UI_LateralBarItems item, InAppPurchaseItems id, float multiplier)
+	{
+		UI_pricehelper price = item.gameObject.AddComponent<UI_pricehelper>();
+		price._itemID = id;
+		price.multiplier = multiplier;
+		price.priceLabel = Label("Price", item.transform);
 	}
 
 	static GameObject SkinCell(Transform templates)

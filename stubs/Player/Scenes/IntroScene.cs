@@ -1,4 +1,5 @@
-// Scene 0, Intro: the first-run settings screen, the intro and vignette videos and the demo/tutorial prompts (IntroWarningsManager).
+// Scene 0, Intro: the first-run settings screen, the intro and vignette videos and the demo/tutorial prompts (IntroWarningsManager);
+// the saved language's fonts.
 using UnityEngine;
 using static SceneParts;
 
@@ -33,5 +34,9 @@ public static class IntroScene
 		}
 
 		Obj("IntroHelper").AddComponent<IntroHelper>();
+		// As the game starts, the saved language's fonts (the language change restarts the game).
+		GameObject fonts = Obj("FontStarter", null, false);
+		fonts.AddComponent<UI_ChangeFontStarter>().uiFont = Resources.Load<UI_ChangeFont>("NGUIFonts/ChangeFont");
+		fonts.SetActive(true);
 	}
 }

@@ -370,7 +370,8 @@ public static class MainMenuScene
 
 	// The online menu (up/down): quick play, ranked, a friend's match, the profile, back to the main menu. The manager stays
 	// active (it watches for a cancelled search); GeneralManager toggles its onlineGO. The screen keeps the looking-for-a-match
-	// popup, the connection-loss popups and both players' info (shown in character select) beside it. Needs the matchmaking.
+	// popup, the connection-loss popups and both players' info (shown in character select) beside it; the sounds. Needs the
+	// matchmaking.
 	static OnlineMenuManager Online(Transform sections)
 	{
 		Matchmaking();
@@ -378,6 +379,7 @@ public static class MainMenuScene
 		OnlineMenuManager online = go.AddComponent<OnlineMenuManager>();
 		online.onlineGO = Obj("OnlineMenu", go.transform, false);
 		online.onlineSelectables = (OnlineMenuManager.OnlineMenuSelectables[])System.Enum.GetValues(typeof(OnlineMenuManager.OnlineMenuSelectables));
+		go.AddComponent<AudioUIOnline>();
 
 		UI_OnlineMenuScreen screen = Add<UI_OnlineMenuScreen>("Screen", go.transform);
 		screen.onlineMenuItems = new UI_OnlineMenuItem[online.onlineSelectables.Length];

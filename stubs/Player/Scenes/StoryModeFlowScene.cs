@@ -1,6 +1,6 @@
 // The StoryModeFlow scene, between the fights of a story season: the cutscene player (CriMana's movie and noise screens),
-// StoryProgressionManager with its screen (the season's stars, the two fighters, the player's card) and the judge's
-// narration, the subtitles, and StoryModeManager.
+// StoryProgressionManager with its screen (the season's stars, the two fighters, the player's card), its sounds and the
+// judge's narration, the subtitles, and StoryModeManager.
 using UnityEngine;
 using static SceneParts;
 
@@ -21,6 +21,7 @@ public static class StoryModeFlowScene
 		story.cutsceneManager = cutscenes;
 		root.AddComponent<AudioCutscenes>().isStoryScene = true;
 		BuildScreen(root.AddComponent<UI_StoryProgression>(), root.transform);
+		root.AddComponent<AudioUIStoryProgression>();
 
 		StoryModeManager flow = Add<StoryModeManager>("StoryModeManager");
 		flow.introSection = 1;
