@@ -283,6 +283,7 @@ public class CharMenuPreviewManager : MonoBehaviour {
      if (charObjRecycle[_index] != null) {
       SetCurrentCharName(lastIndex[_index]);
       poolmanager.RecicleObject((PrefabsEnum)Enum.Parse(typeof(PrefabsEnum), "char_" + currentCharName + "_preview"), charObjRecycle[_index].gameObject);
+      charObjRecycle[_index] = null;
       }
   }
 

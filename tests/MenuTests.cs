@@ -49,7 +49,13 @@ public class MenuTests : EngineTest
 	{
 		ToMainMenu(0);
 		Flow.SetUnlockableData("Jack_skin03", true);
+		// Jack picked, then unpicked; back out of character select to the main menu, still on Solo Show, and in again.
 		Choose(150, KeyCode.S);
+		Press(KeyCode.G, 20);
+		Press(KeyCode.H, 30);
+		Press(KeyCode.H, 150);
+		Assert.True(Object.FindObjectOfType<GeneralManager>().mainMenuMgr.gameObject.activeSelf);
+		Choose(150);
 		Assert.Equal(GameModeType.SinglePlayer_IA, Flow.gameMode);
 		Assert.NotNull(Object.FindObjectOfType<CharSelectManager>());
 

@@ -143,10 +143,19 @@ public static class MainMenuScene
 		screen.p1SkinLabelStoryModel = Label("Name", screen.p1SkinContainerStoryMode.transform);
 		screen.p1SkinColorStoryMode = Swatch(screen.p1SkinContainerStoryMode.transform);
 
-		// The previews live outside the section, so they have started before it first opens.
+		// The previews live outside the section, so they have started before it first opens. Each side's preview comes
+		// from the pool of the nine (two of each: both sides may show the same fighter).
 		GameObject previews = Obj("CharPreviews", null, false);
 		CharMenuPreviewManager preview = previews.AddComponent<CharMenuPreviewManager>();
 		preview.charSelectManager = charSelect;
+		preview.usePoolMethod = true;
+		preview.poolmanager = previews.AddComponent<ObjectPoolManager>();
+		preview.poolmanager.destroyOnLoad = true;
+		preview.poolmanager.objectList = System.Array.ConvertAll(roster, c => new PoolObject
+		{
+			prefab = Resources.Load<GameObject>("Characters/" + c + "/char_" + c + "_preview"),
+			poolObjectName = "char_" + c + "_preview", poolStep = 1, poolStartSize = 2,
+		});
 		preview.charTransform = new[] { Obj("P1Spot", previews.transform).transform, Obj("P2Spot", previews.transform).transform };
 		previews.SetActive(true);
 		return charSelect;
