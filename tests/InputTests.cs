@@ -69,25 +69,17 @@ public class InputTests : EngineTest
 	{
 		FlowControl flow = StartGame();
 		GutsPlayerManager manager = flow.gutsPlayerManager;
+		// The main menu, opened from its title screen by the pad's player.
+		UnityEngine.SceneManagement.SceneManager.LoadScene("MainMenu");
+		EngineLoop.Run(180);
 		pad = Attach();
 		PressPad(InputControlType.ActionA);
 		Assert.True(manager.hasPlayer01);
-
-		GameObject menu = new GameObject("MainMenu");
-		menu.SetActive(false);
-		MainMenuManager mainMenu = menu.AddComponent<MainMenuManager>();
-		GameObject watcher = new GameObject("ControllerDisconnect");
-		watcher.SetActive(false);
-		ControllerDisconnectManager disconnect = watcher.AddComponent<ControllerDisconnectManager>();
-		disconnect.mainMenuManager = mainMenu;
-		GameObject prompt = new GameObject("DisconnectPrompt");
-		prompt.SetActive(false);
-		disconnect.disconnectAnimator = prompt.AddComponent<Animator>();
-		watcher.SetActive(true);
-		// What MainMenuManager does as it opens.
-		flow.gameMode = GameModeType.SinglePlayer_IA;
-		mainMenu.Fire_EnterScreen(0);
-		EngineLoop.Run(5);
+		PressPad(InputControlType.ActionA);
+		EngineLoop.Run(150);
+		Assert.True(Object.FindObjectOfType<GeneralManager>().mainMenuMgr.gameObject.activeSelf);
+		ControllerDisconnectManager disconnect = Object.FindObjectOfType<ControllerDisconnectManager>();
+		GameObject prompt = disconnect.disconnectAnimator.gameObject;
 		Assert.Equal(1f, Time.timeScale);
 
 		InputManager.DetachDevice(pad);

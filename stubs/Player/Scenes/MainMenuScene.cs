@@ -1,5 +1,6 @@
 // The MainMenu scene: GeneralManager and the sections it toggles (title screen, main menu, char/stage select, ...), the
-// menu camera and audio, the shared menu chrome, the player's profile and matchmaking. One method per section.
+// menu camera and audio, the shared menu chrome, the player's profile and matchmaking, the unplugged-pad prompt. One method
+// per section.
 using UnityEngine;
 using static SceneParts;
 
@@ -26,6 +27,21 @@ public static class MainMenuScene
 		MenuChrome(gm);
 		Profile(null);
 		Matchmaking();
+		ControllerDisconnect(gm.mainMenuMgr);
+	}
+
+	// Pauses the menu and asks for the pad when player 1's (or in local versus player 2's) is unplugged, once the main menu
+	// has opened.
+	static void ControllerDisconnect(MainMenuManager menu)
+	{
+		GameObject go = Obj("ControllerDisconnect", null, false);
+		ControllerDisconnectManager disconnect = go.AddComponent<ControllerDisconnectManager>();
+		disconnect.mainMenuManager = menu;
+		disconnect.disconnectAnimator = Anim("DisconnectPrompt", go.transform);
+		disconnect.disconnectAnimator.gameObject.SetActive(false);
+		disconnect.disconnectOnlineAnimator = Anim("DisconnectOnline", go.transform);
+		disconnect.disconnectOnlineAnimator.gameObject.SetActive(false);
+		go.SetActive(true);
 	}
 
 	// The menu camera: its Animator follows FlowControl's menu states; the host's lip sync.
