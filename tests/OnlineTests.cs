@@ -114,6 +114,7 @@ public class OnlineTests : EngineTest
 		Input.PressKey(KeyCode.G);
 		EngineLoop.Run(2);
 		Assert.Equal("LOOKING FOR MATCH", GameObject.Find("LookingForMatch/Text").GetComponent<UILabel>().text);
+		Assert.Equal("ui_menu_online_lookingmatch_start", AkSoundEngine.switches[gm.onlineMenuManager.gameObject]["ui_menu_online"]);
 		RunUntil(() => gm.charSelectMgr.gameObject.activeSelf, 1200);
 		MatchmakingController matchmaking = MatchmakingController.Instance;
 		Assert.True(matchmaking.isClient && matchmaking.isConnected);
@@ -287,7 +288,7 @@ public class OnlineTests : EngineTest
 		NetworkManager host = hostObject.AddComponent<NetworkManager>();
 		host.InitializeNetwork(config);
 		host.Host();
-		hostObject.AddComponent<LanDiscoveryServer>();
+		hostObject.AddComponent<LanDiscoveryServer>().broadcastAddress = "127.0.0.1";
 
 		LanDiscoveryClient discovery = new GameObject("discovery").AddComponent<LanDiscoveryClient>();
 		discovery.StartReceivingIP();

@@ -1,5 +1,6 @@
 // The MainMenu scene: GeneralManager and the sections it toggles (title screen, main menu, char/stage select, ...), the
-// menu camera and audio, the shared menu chrome, the player's profile and matchmaking. One method per section.
+// menu camera and audio, the shared menu chrome, the player's profile and matchmaking, the unplugged-pad prompt. One method
+// per section.
 using UnityEngine;
 using static SceneParts;
 
@@ -26,6 +27,21 @@ public static class MainMenuScene
 		MenuChrome(gm);
 		Profile(null);
 		Matchmaking();
+		ControllerDisconnect(gm.mainMenuMgr);
+	}
+
+	// Pauses the menu and asks for the pad when player 1's (or in local versus player 2's) is unplugged, once the main menu
+	// has opened.
+	static void ControllerDisconnect(MainMenuManager menu)
+	{
+		GameObject go = Obj("ControllerDisconnect", null, false);
+		ControllerDisconnectManager disconnect = go.AddComponent<ControllerDisconnectManager>();
+		disconnect.mainMenuManager = menu;
+		disconnect.disconnectAnimator = Anim("DisconnectPrompt", go.transform);
+		disconnect.disconnectAnimator.gameObject.SetActive(false);
+		disconnect.disconnectOnlineAnimator = Anim("DisconnectOnline", go.transform);
+		disconnect.disconnectOnlineAnimator.gameObject.SetActive(false);
+		go.SetActive(true);
 	}
 
 	// The menu camera: its Animator follows FlowControl's menu states; the host's lip sync.
@@ -143,10 +159,19 @@ public static class MainMenuScene
 		screen.p1SkinLabelStoryModel = Label("Name", screen.p1SkinContainerStoryMode.transform);
 		screen.p1SkinColorStoryMode = Swatch(screen.p1SkinContainerStoryMode.transform);
 
-		// The previews live outside the section, so they have started before it first opens.
+		// The previews live outside the section, so they have started before it first opens. Each side's preview comes
+		// from the pool of the nine (two of each: both sides may show the same fighter).
 		GameObject previews = Obj("CharPreviews", null, false);
 		CharMenuPreviewManager preview = previews.AddComponent<CharMenuPreviewManager>();
 		preview.charSelectManager = charSelect;
+		preview.usePoolMethod = true;
+		preview.poolmanager = previews.AddComponent<ObjectPoolManager>();
+		preview.poolmanager.destroyOnLoad = true;
+		preview.poolmanager.objectList = System.Array.ConvertAll(roster, c => new PoolObject
+		{
+			prefab = Resources.Load<GameObject>("Characters/" + c + "/char_" + c + "_preview"),
+			poolObjectName = "char_" + c + "_preview", poolStep = 1, poolStartSize = 2,
+		});
 		preview.charTransform = new[] { Obj("P1Spot", previews.transform).transform, Obj("P2Spot", previews.transform).transform };
 		previews.SetActive(true);
 		return charSelect;
@@ -165,20 +190,10 @@ public static class MainMenuScene
 		}
 	}
 
-	// The fight's GutsCharacterInfo where it exists (Characters/<name>/<name>_Info), else a plain one with the name;
-	// the voice names the Extras play (Characters/<name>/<name>_Audio) where it names none.
+	// The fighter's GutsCharacterInfo (Characters/<name>/<name>_Info), with its voice names (audioAssetInfo).
 	public static GutsCharacterInfo CharacterInfo(Characters id)
 	{
-		GutsCharacterInfo character = Resources.Load<GutsCharacterInfo>("Characters/" + id + "/" + id + "_Info");
-		if (character == null)
-		{
-			character = ScriptableObject.CreateInstance<GutsCharacterInfo>();
-			character.characterID = id;
-			character.characterName = id.ToString();
-		}
-		if (character.audioAssetInfo == null)
-			character.audioAssetInfo = Resources.Load<AudioCharacterInfo>("Characters/" + id + "/" + id + "_Audio");
-		return character;
+		return Resources.Load<GutsCharacterInfo>("Characters/" + id + "/" + id + "_Info");
 	}
 
 	// One slot per fighter: its animator, the P1/P2/CPU cursors and the name.
@@ -380,7 +395,8 @@ public static class MainMenuScene
 
 	// The online menu (up/down): quick play, ranked, a friend's match, the profile, back to the main menu. The manager stays
 	// active (it watches for a cancelled search); GeneralManager toggles its onlineGO. The screen keeps the looking-for-a-match
-	// popup, the connection-loss popups and both players' info (shown in character select) beside it. Needs the matchmaking.
+	// popup, the connection-loss popups and both players' info (shown in character select) beside it; the sounds. Needs the
+	// matchmaking.
 	static OnlineMenuManager Online(Transform sections)
 	{
 		Matchmaking();
@@ -388,6 +404,7 @@ public static class MainMenuScene
 		OnlineMenuManager online = go.AddComponent<OnlineMenuManager>();
 		online.onlineGO = Obj("OnlineMenu", go.transform, false);
 		online.onlineSelectables = (OnlineMenuManager.OnlineMenuSelectables[])System.Enum.GetValues(typeof(OnlineMenuManager.OnlineMenuSelectables));
+		go.AddComponent<AudioUIOnline>();
 
 		UI_OnlineMenuScreen screen = Add<UI_OnlineMenuScreen>("Screen", go.transform);
 		screen.onlineMenuItems = new UI_OnlineMenuItem[online.onlineSelectables.Length];
