@@ -120,7 +120,7 @@ public static class ExtrasScene
 		MainMenuScene.Profile(t);
 		root.SetActive(true);
 		// The achievements of the items bought.
-		Add<AchievementManager>("Achievements");
+		StageScene.Achievements(Obj("Achievements"));
 	}
 
 	static string[] Numbered(string name, int count)

@@ -28,6 +28,8 @@ public static class MainMenuScene
 		Profile(null);
 		Matchmaking();
 		ControllerDisconnect(gm.mainMenuMgr);
+		// Achievements and popularity level-ups are announced in the menu too.
+		StageScene.Achievements(Obj("Achievements"));
 	}
 
 	// Pauses the menu and asks for the pad when player 1's (or in local versus player 2's) is unplugged, once the main menu

@@ -361,23 +361,7 @@ public static class StageScene
 		endGame.onlineModeSelectablesWin = new[] { EndGameSelectables.Rematch, EndGameSelectables.Lobby, EndGameSelectables.Exit };
 		endGame.winnerCinematic = Resources.Load<GutsMoveCinematicsUnit>("Cinematics/EndGame");
 		endGame.loserCinematic = endGame.winnerCinematic;
-		root.AddComponent<AchievementManager>();
-		// The popup of an achievement or a level-up, and its sounds, beside the AchievementManager that announces them.
-		UI_Achievements achievements = root.AddComponent<UI_Achievements>();
-		root.AddComponent<AudioUIAchievements>();
-		achievements.achievementGameObject = Hidden(root.transform, "Achievement");
-		Transform popup = achievements.achievementGameObject.transform;
-		achievements.achievementAnim = achievements.achievementGameObject.AddComponent<Animator>();
-		achievements.titleLabel = Label(popup, "Title");
-		achievements.descriptionLabel = Label(popup, "Description");
-		achievements.fansLabel = Label(popup, "Fans");
-		achievements.moneyLabel = Label(popup, "Money");
-		achievements.achievSprite = Sprite(popup, "Icon", "");
-		achievements.popularityOldLabel = Label(popup, "OldLevel");
-		achievements.popularityNewLabel = Label(popup, "NewLevel");
-		achievements.actualFansLabel = Label(popup, "TotalFans");
-		achievements.actualGoldLabel = Label(popup, "TotalGold");
-		achievements.newTitleLabel = Label(popup, "NewTitle");
+		Achievements(root);
 
 		GameObject results = Animated(root.transform, "Results");
 		UI_EndGameScreen screen = results.AddComponent<UI_EndGameScreen>();
@@ -476,6 +460,28 @@ public static class StageScene
 		studio.prefabAward = Resources.Load<GameObject>("UI/EndGame/AwardItem");
 		studio.popupExit = Animated(st, "PopupExit");
 		studio.popupExit.SetActive(false);
+	}
+
+	// AchievementManager and, beside it, the popup of an achievement or a level-up and its sounds: at the end of a match,
+	// in the main menu, the tutorial and the extras.
+	public static void Achievements(GameObject root)
+	{
+		root.AddComponent<AchievementManager>();
+		UI_Achievements achievements = root.AddComponent<UI_Achievements>();
+		root.AddComponent<AudioUIAchievements>();
+		achievements.achievementGameObject = Hidden(root.transform, "Achievement");
+		Transform popup = achievements.achievementGameObject.transform;
+		achievements.achievementAnim = achievements.achievementGameObject.AddComponent<Animator>();
+		achievements.titleLabel = Label(popup, "Title");
+		achievements.descriptionLabel = Label(popup, "Description");
+		achievements.fansLabel = Label(popup, "Fans");
+		achievements.moneyLabel = Label(popup, "Money");
+		achievements.achievSprite = Sprite(popup, "Icon", "");
+		achievements.popularityOldLabel = Label(popup, "OldLevel");
+		achievements.popularityNewLabel = Label(popup, "NewLevel");
+		achievements.actualFansLabel = Label(popup, "TotalFans");
+		achievements.actualGoldLabel = Label(popup, "TotalGold");
+		achievements.newTitleLabel = Label(popup, "NewTitle");
 	}
 
 	// Hidden until the studio shows the ones of the mode and the result.

@@ -74,7 +74,7 @@ public static class TutorialStageScene
 		StageScene.Audio("TutorialStage", null, true);
 		root.SetActive(true);
 		// The awards of the tutorial's end and of its fight.
-		Add<AchievementManager>("Achievements");
+		StageScene.Achievements(Obj("Achievements"));
 	}
 
 	// A checkpoint ahead of the fighter: reached when player 1's body touches its box.
