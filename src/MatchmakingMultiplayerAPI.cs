@@ -1,4 +1,4 @@
-// The game's MatchmakingMultiplayerAPI (missing from src): the online form of UFE's MultiplayerAPI over the game's matchmaking
+// The game's MatchmakingMultiplayerAPI: the online form of UFE's MultiplayerAPI over the game's matchmaking
 // (MatchmakingController), which makes and ends the connection: the host is the server, the Player who joined the client.
 // A game network message goes to the opponent as an InGameMessage over UNET; the opponent's InGameMessages, which
 // MatchmakingController collects, are handed to the fight's remote player each frame, and tell it the opponent is alive
