@@ -147,13 +147,8 @@ namespace Steamworks
 		// since this process last reported it raises LobbyDataUpdate_t.
 		internal static void Poll()
 		{
-			Store(true, contents =>
+			bool invited = Store(false, contents =>
 			{
-				foreach (Invitation invitation in contents.invitations.FindAll(i => i.to == SteamAPI.userId))
-				{
-					contents.invitations.Remove(invitation);
-					SteamAPI.Post(new GameLobbyJoinRequested_t { m_steamIDLobby = new CSteamID(invitation.lobby), m_steamIDFriend = new CSteamID(invitation.from) });
-				}
 				foreach (Lobby lobby in contents.lobbies.Values)
 				{
 					int seen;
@@ -162,6 +157,18 @@ namespace Steamworks
 						continue;
 					seenData[lobby.id] = lobby.dataVersion;
 					SteamAPI.Post(new LobbyDataUpdate_t { m_ulSteamIDLobby = lobby.id, m_bSuccess = 1 });
+				}
+				return contents.invitations.Exists(i => i.to == SteamAPI.userId);
+			});
+			// The store is written only to take the invitations.
+			if (!invited)
+				return;
+			Store(true, contents =>
+			{
+				foreach (Invitation invitation in contents.invitations.FindAll(i => i.to == SteamAPI.userId))
+				{
+					contents.invitations.Remove(invitation);
+					SteamAPI.Post(new GameLobbyJoinRequested_t { m_steamIDLobby = new CSteamID(invitation.lobby), m_steamIDFriend = new CSteamID(invitation.from) });
 				}
 				return 0;
 			});
