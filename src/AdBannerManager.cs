@@ -34,7 +34,7 @@ public class AdBannerManager : MonoBehaviour {
 		timerLeft += _delta;
 		timerRight += _delta;
 
-		if (timerLeft >= limitTimer_Left) 
+		if (timerLeft >= limitTimer_Left && leftSide.Length > 0) 
 			{
 			// Subtracting the limit instead of zeroing keeps leftover time, so a 1.1 s frame with
 			// a 1 s limit starts the next banner 0.1 s in.
@@ -58,7 +58,7 @@ public class AdBannerManager : MonoBehaviour {
 			leftSide [indiceLeft].gameObject.SetActive (true);
 			}
 
-		if (timerRight >= limitTimer_Right) 
+		if (timerRight >= limitTimer_Right && rightSide.Length > 0) 
 			{
 			timerRight = timerRight - limitTimer_Right;
 			indiceRight++;
