@@ -1,3 +1,4 @@
+using System.Collections;
 using UnityEngine;
 
 /// <summary>
@@ -88,7 +89,24 @@ public class AnimBehavior_DisableAction : StateMachineBehaviour
 
 		if (!animator.GetBool (Parameter1) && !animator.GetBool (Parameter2) && !animator.GetBool (Parameter3))
 		{
-			startCount = true;
+			// State updates stop after leaving, so the count runs on a component of the same object.
+			MonoBehaviour host = animator.GetComponent<MonoBehaviour> ();
+			if (host != null)
+				host.StartCoroutine (DisableAfterExit (animator));
+			else
+				startCount = true;
 		}
+	}
+
+	IEnumerator DisableAfterExit (Animator animator)
+	{
+		// A highlight or press bool set again before the count runs out keeps the Animator on.
+		for (float t = 0; t < exitTime; t += 1f / 60f)
+		{
+			yield return null;
+			if (animator == null || animator.GetBool (Parameter1) || animator.GetBool (Parameter2) || animator.GetBool (Parameter3))
+				yield break;
+		}
+		animator.enabled = false;
 	}
 }
