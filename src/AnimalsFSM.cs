@@ -87,7 +87,7 @@ public class AnimalsFSM : MonoBehaviour
         // about 1% wide, so at 60 fps it fires about 0.6 times a second.
         if (rand >= 0.49f && rand <= 0.5f)
         {
-            wp_indice = (int)(Random.value * wayPoints.Length - 1);
+            wp_indice = Random.Range(0, wayPoints.Length);
 
             target = wayPoints[wp_indice];
 
