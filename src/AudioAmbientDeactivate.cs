@@ -38,12 +38,14 @@ public class AudioAmbientDeactivate : MonoBehaviour
         if (ambient == null) return;
 
         AkSoundEngine.ExecuteActionOnEvent((uint)ambient.eventID, AkActionOnEventType.AkActionOnEventType_Stop, gameObject, 0, AkCurveInterpolation.AkCurveInterpolation_Sine);
-		// This is skipped when there is no AkAmbient, which leaves the handler subscribed.
+		// This is skipped when there is no AkAmbient, which leaves the handler subscribed until OnDestroy.
 		ufe.OnRoundEnds -= Ufe_OnRoundEnds;
 	}
 
 	void OnDestroy()
 	{
+		ufe.OnRoundEnds -= Ufe_OnRoundEnds;
+		ufe.OnQuit -= Ufe_OnQuit;
 		// Only runs if neither end handler fired, so the stop is not sent twice.
 		if (_active) 
 		{
