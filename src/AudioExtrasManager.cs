@@ -22,6 +22,8 @@ public class AudioExtrasManager : AudioGameplayController
 
     private int actualMusicIndex;
     private bool isPlayingMusic;
+    private int stoppedMusicEnds;
+    private int stoppedNarrationEnds;
 
     private readonly string musicPlaySoundbank = "ui_extra_music_gameplay";
     private readonly string musicPlayEventName = "Play_music_gameplay";
@@ -115,7 +117,7 @@ public class AudioExtrasManager : AudioGameplayController
 
     /// <summary>
     /// Only one track plays at a time: while isPlayingMusic is set, further requests are ignored
-    /// until StopExtrasMusic clears the flag. The index is kept so the bank it loaded can be freed
+    /// until StopExtrasMusic or the end of the track clears the flag. The index is kept so the bank it loaded can be freed
     /// later.
     /// </summary>
     void PlayMusic(int _index)
@@ -220,10 +222,11 @@ public class AudioExtrasManager : AudioGameplayController
     /// </summary>
     void StopExtrasMusic(int _index)
     {
-        if (!string.IsNullOrEmpty(actualMusicEvent))
+        if (!string.IsNullOrEmpty(actualMusicEvent) && isPlayingMusic)
         {
             StopEvent(actualMusicEvent, 1);
             UnloadMusicsSoundbanks(actualMusicIndex);
+            stoppedMusicEnds++;
             isPlayingMusic = false;
         }
     }
@@ -251,6 +254,12 @@ public class AudioExtrasManager : AudioGameplayController
     void EndingMusic(object in_cookie, AkCallbackType in_type, object in_info)
     {
         lateralBar.isPlayingMusic = false;
+        if (stoppedMusicEnds > 0)
+        {
+            stoppedMusicEnds--;
+            return;
+        }
+        isPlayingMusic = false;
         UnloadMusicsSoundbanks(actualMusicIndex);
     }
 
@@ -556,6 +565,7 @@ public class AudioExtrasManager : AudioGameplayController
             // Cuts any narration that is still playing before the new one starts, so two story
             // lines never overlap.
             StopEvent(actualNarration, 0);
+            stoppedNarrationEnds++;
         }
 
         // The narration bank is loaded only once per character visit. It stays loaded until the
@@ -649,6 +659,11 @@ public class AudioExtrasManager : AudioGameplayController
 
     void EndingNarration(object in_cookie, AkCallbackType in_type, object in_info)
     {
+        if (stoppedNarrationEnds > 0)
+        {
+            stoppedNarrationEnds--;
+            return;
+        }
         actualNarration = string.Empty;
         UnloadNarrationBank();
     }
