@@ -222,30 +222,39 @@ public class AudioFightGameplay : AudioGameplayController
         {
             case Characters.Jack:
                 AkBankManager.UnloadBank(sbJack);
+                jackSB = false;
                 break;
             case Characters.Maromba:
                 AkBankManager.UnloadBank(sbMaromba);
+                marombaSB = false;
                 break;
             case Characters.Svet:
                 AkBankManager.UnloadBank(sbSvet);
+                svetSB = false;
                 break;
             case Characters.Miranda:
                 AkBankManager.UnloadBank(sbMiranda);
+                mirandaSB = false;
                 break;
             case Characters.Risa:
                 AkBankManager.UnloadBank(sbRisa);
+                risaSB = false;
                 break;
             case Characters.Samuel:
                 AkBankManager.UnloadBank(sbSam);
+                samSB = false;
                 break;
             case Characters.Shao:
                 AkBankManager.UnloadBank(sbDong);
+                dongSB = false;
                 break;
             case Characters.Ana:
                 AkBankManager.UnloadBank(sbAna);
+                anaSB = false;
                 break;
             case Characters.DBJudge:
                 AkBankManager.UnloadBank(sbDBjudge);
+                judgeSB = false;
                 break;
             default:
                 break;
@@ -365,7 +374,10 @@ public class AudioFightGameplay : AudioGameplayController
     void ufe_OnOpponentAdded(ControlsScript controlsScript)
     {
         print("FlowControl.instance.storyModeBattleWins " + Singleton<FlowControl>.instance.storyModeBattleWins);
-        UnloadSoundbanks(Singleton<FlowControl>.instance.storyModeOpponent[Singleton<FlowControl>.instance.storyModeBattleWins - 1]);
+        if (Singleton<FlowControl>.instance.storyModeOpponent[Singleton<FlowControl>.instance.storyModeBattleWins - 1] != Singleton<FlowControl>.instance.selectedCharP1)
+        {
+            UnloadSoundbanks(Singleton<FlowControl>.instance.storyModeOpponent[Singleton<FlowControl>.instance.storyModeBattleWins - 1]);
+        }
         LoadSBs(Singleton<FlowControl>.instance.storyModeOpponent[Singleton<FlowControl>.instance.storyModeBattleWins]);
     }
 
@@ -1054,40 +1066,40 @@ public class AudioFightGameplay : AudioGameplayController
                 isProjectile = true;
                 break;
             case HitSoundType.SpecialID01:
-                PlaySwitchEvent(player.audioAssetInfo.specialMoveEventName, player.audioAssetInfo.specialMoveGroupName, player.audioAssetInfo.specialMoveID01 + "03", _go);
+                PlaySwitchEvent(enemy.audioAssetInfo.specialMoveEventName, enemy.audioAssetInfo.specialMoveGroupName, enemy.audioAssetInfo.specialMoveID01 + "03", _go);
                 break;
             case HitSoundType.SpecialID02:
-                PlaySwitchEvent(player.audioAssetInfo.specialMoveEventName, player.audioAssetInfo.specialMoveGroupName, player.audioAssetInfo.specialMoveID02 + "03", _go);
+                PlaySwitchEvent(enemy.audioAssetInfo.specialMoveEventName, enemy.audioAssetInfo.specialMoveGroupName, enemy.audioAssetInfo.specialMoveID02 + "03", _go);
                 break;
             case HitSoundType.SpecialID03:
-                PlaySwitchEvent(player.audioAssetInfo.specialMoveEventName, player.audioAssetInfo.specialMoveGroupName, player.audioAssetInfo.specialMoveID03 + "03", _go);
+                PlaySwitchEvent(enemy.audioAssetInfo.specialMoveEventName, enemy.audioAssetInfo.specialMoveGroupName, enemy.audioAssetInfo.specialMoveID03 + "03", _go);
                 break;
             case HitSoundType.SpecialID04:
-                PlaySwitchEvent(player.audioAssetInfo.specialMoveEventName, player.audioAssetInfo.specialMoveGroupName, player.audioAssetInfo.specialMoveID04 + "03", _go);
+                PlaySwitchEvent(enemy.audioAssetInfo.specialMoveEventName, enemy.audioAssetInfo.specialMoveGroupName, enemy.audioAssetInfo.specialMoveID04 + "03", _go);
                 break;
             case HitSoundType.SpecialID05:
-                PlaySwitchEvent(player.audioAssetInfo.specialMoveEventName, player.audioAssetInfo.specialMoveGroupName, player.audioAssetInfo.specialMoveID05 + "03", _go);
+                PlaySwitchEvent(enemy.audioAssetInfo.specialMoveEventName, enemy.audioAssetInfo.specialMoveGroupName, enemy.audioAssetInfo.specialMoveID05 + "03", _go);
                 break;
             case HitSoundType.SpecialID06:
-                PlaySwitchEvent(player.audioAssetInfo.specialMoveEventName, player.audioAssetInfo.specialMoveGroupName, player.audioAssetInfo.specialMoveID06 + "03", _go);
+                PlaySwitchEvent(enemy.audioAssetInfo.specialMoveEventName, enemy.audioAssetInfo.specialMoveGroupName, enemy.audioAssetInfo.specialMoveID06 + "03", _go);
                 break;
             case HitSoundType.SpecialID07:
-                PlaySwitchEvent(player.audioAssetInfo.specialMoveEventName, player.audioAssetInfo.specialMoveGroupName, player.audioAssetInfo.specialMoveID07 + "03", _go);
+                PlaySwitchEvent(enemy.audioAssetInfo.specialMoveEventName, enemy.audioAssetInfo.specialMoveGroupName, enemy.audioAssetInfo.specialMoveID07 + "03", _go);
                 break;
             case HitSoundType.SpecialID08:
-                PlaySwitchEvent(player.audioAssetInfo.specialMoveEventName, player.audioAssetInfo.specialMoveGroupName, player.audioAssetInfo.specialMoveID08 + "03", _go);
+                PlaySwitchEvent(enemy.audioAssetInfo.specialMoveEventName, enemy.audioAssetInfo.specialMoveGroupName, enemy.audioAssetInfo.specialMoveID08 + "03", _go);
                 break;
             case HitSoundType.SpecialID09:
-                PlaySwitchEvent(player.audioAssetInfo.specialMoveEventName, player.audioAssetInfo.specialMoveGroupName, player.audioAssetInfo.specialMoveID09 + "03", _go);
+                PlaySwitchEvent(enemy.audioAssetInfo.specialMoveEventName, enemy.audioAssetInfo.specialMoveGroupName, enemy.audioAssetInfo.specialMoveID09 + "03", _go);
                 break;
             case HitSoundType.SpecialID10:
-                PlaySwitchEvent(player.audioAssetInfo.specialMoveEventName, player.audioAssetInfo.specialMoveGroupName, player.audioAssetInfo.specialMoveID10 + "03", _go);
+                PlaySwitchEvent(enemy.audioAssetInfo.specialMoveEventName, enemy.audioAssetInfo.specialMoveGroupName, enemy.audioAssetInfo.specialMoveID10 + "03", _go);
                 break;
             case HitSoundType.SpecialID11:
-                PlaySwitchEvent(player.audioAssetInfo.specialMoveEventName, player.audioAssetInfo.specialMoveGroupName, player.audioAssetInfo.specialMoveID11 + "03", _go);
+                PlaySwitchEvent(enemy.audioAssetInfo.specialMoveEventName, enemy.audioAssetInfo.specialMoveGroupName, enemy.audioAssetInfo.specialMoveID11 + "03", _go);
                 break;
             case HitSoundType.SpecialID12:
-                PlaySwitchEvent(player.audioAssetInfo.specialMoveEventName, player.audioAssetInfo.specialMoveGroupName, player.audioAssetInfo.specialMoveID12 + "03", _go);
+                PlaySwitchEvent(enemy.audioAssetInfo.specialMoveEventName, enemy.audioAssetInfo.specialMoveGroupName, enemy.audioAssetInfo.specialMoveID12 + "03", _go);
                 break;
             // OVERALL leaves both labels empty, so only the combat switch event is posted, with an
             // empty label.
@@ -1418,13 +1430,13 @@ public class AudioFightGameplay : AudioGameplayController
                         _label = player.audioAssetInfo.missLegLeftWeak;
                         break;
                     case HitStrengh.Medium:
-                        _label = player.audioAssetInfo.missArmLeftMedium;
+                        _label = player.audioAssetInfo.missLegLeftMedium;
                         break;
                     case HitStrengh.Heavy:
-                        _label = player.audioAssetInfo.missArmLeftHeavy;
+                        _label = player.audioAssetInfo.missLegLeftHeavy;
                         break;
                     default:
-                        _label = player.audioAssetInfo.missArmLeftMedium;
+                        _label = player.audioAssetInfo.missLegLeftMedium;
                         break;
                 }
                 break;
@@ -1847,6 +1859,7 @@ public class AudioFightGameplay : AudioGameplayController
                 ufe.OnDismember -= Dismember;
                 ufe.OnGutsMove -= GutsMove;
             }
+            ufe.OnOpponentAdded -= ufe_OnOpponentAdded;
             ufe.OnRoundBegins -= Ufe_OnRoundBegins;
             ufe.OnAudioHit -= OnHit;
             ufe.OnBlock -= OnBlock;
