@@ -224,11 +224,11 @@ public class AudioReadMIDI : MonoBehaviour
 
 	int GetAux(string _note)
 	{
-		// Note 15 (m_ceu) is not mapped here or in SetAux, so its On lines always search from line
-		// 0 and can pair with the same Off again.
+		// Each mapped note keeps its own cursor, here and in SetAux.
 		if(_note == m_chao)				return aux_n_12;
 		if(_note == m_piramideBase)		return aux_n_13;
 		if(_note == m_piramidePonta)	return aux_n_14;
+		if(_note == m_ceu)				return aux_n_15;
 		
 		if(_note == m_laser01)			return aux_n_24;		
 		if(_note == m_laser02)			return aux_n_25;		
@@ -267,6 +267,7 @@ public class AudioReadMIDI : MonoBehaviour
 		if(_note == m_chao)				aux_n_12 = _value;
 		else if(_note == m_piramideBase)		aux_n_13 = _value;
 		else if(_note == m_piramidePonta)		aux_n_14 = _value;
+		else if(_note == m_ceu)				aux_n_15 = _value;
 		
 		else if(_note == m_laser01)			aux_n_24 = _value;		
 		else if(_note == m_laser02)			aux_n_25 = _value;		
@@ -331,10 +332,11 @@ public class AudioReadMIDI : MonoBehaviour
 
 	int GetLastStart(string _note)
 	{
-		// Note 15 is not mapped here or in SetLastStart, so its gap is always measured from 0.
+		// Each mapped note keeps its own last start, here and in SetLastStart.
 		if(_note == m_chao)				return lastStart_n_12;
 		if(_note == m_piramideBase)		return lastStart_n_13;
 		if(_note == m_piramidePonta)	return lastStart_n_14;
+		if(_note == m_ceu)				return lastStart_n_15;
 		
 		if(_note == m_laser01)			return lastStart_n_24;		
 		if(_note == m_laser02)			return lastStart_n_25;		
@@ -372,6 +374,7 @@ public class AudioReadMIDI : MonoBehaviour
 		if(_note == m_chao)				lastStart_n_12 = _value;
 		else if(_note == m_piramideBase)		lastStart_n_13 = _value;
 		else if(_note == m_piramidePonta)		lastStart_n_14 = _value;
+		else if(_note == m_ceu)				lastStart_n_15 = _value;
 		
 		else if(_note == m_laser01)			lastStart_n_24 = _value;		
 		else if(_note == m_laser02)			lastStart_n_25 = _value;		
