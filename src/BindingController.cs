@@ -183,6 +183,7 @@ public class BindingController : MonoBehaviour {
 			{
 				enterScreen = true;
 				Fire_OnEnterScreen (controllerID, index);
+				UpdateMaxIndex ();
 			}
 
 			NavigateBinding (player, controllerID);
