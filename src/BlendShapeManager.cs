@@ -28,17 +28,17 @@ public class BlendShapeManager : MonoBehaviour {
     [SerializeField]
     public Transform upTooth;
     [SerializeField]
-    private static Transform upToothTemp;
+    private Transform upToothTemp;
 
     [SerializeField]
     public Transform downTooth;
     [SerializeField]
-    private static Transform downToothTemp;
+    private Transform downToothTemp;
 
     [SerializeField]
     public Transform tongue;
     [SerializeField]
-    private static Transform tongueTemp;
+    private Transform tongueTemp;
 
 	[SerializeField]
 	public List<BlendShapeGrp> expressionsGrp = new List<BlendShapeGrp>(); 
@@ -242,8 +242,8 @@ public class BlendShapeManager : MonoBehaviour {
 			tongueOrig = new Quaternion(0.0f, 0.0f, 0.0f, 0.0f);
 		}
 
-        // The original rotation is recorded only while the static slot is empty. Later calls keep
-        // the first recorded pose, and the statics are shared by every instance.
+        // The original rotation is recorded only while the slot is empty. Later calls keep
+        // the first recorded pose, and each instance has its own slots.
         if (downToothTemp == null && downTooth != null)
         {
             downToothTemp = downTooth;
