@@ -323,13 +323,16 @@ public class ButtonAtlasChanger : MonoBehaviour
 		{
 			sprite.spriteName = buttonSpriteNamesP2[index];
 		}
-		// Clears the key text left by an earlier keyboard swap; this assumes every non-null sprite
-		// has a child UILabel.
+		// Clears the key text left by an earlier keyboard swap; sprites without a child UILabel
+		// are skipped.
 		if (player == 0)
 		{
-			buttonLabelsP1[index].text = string.Empty;
+			if (buttonLabelsP1[index] != null)
+			{
+				buttonLabelsP1[index].text = string.Empty;
+			}
 		}
-		else
+		else if (buttonLabelsP2[index] != null)
 		{
 			buttonLabelsP2[index].text = string.Empty;
 		}
@@ -399,7 +402,10 @@ public class ButtonAtlasChanger : MonoBehaviour
 		{
 			sprite.spriteName = buttonSpriteNamesPause[index];
 		}
-		buttonLabelsPause[index].text = string.Empty;
+		if (buttonLabelsPause[index] != null)
+		{
+			buttonLabelsPause[index].text = string.Empty;
+		}
 	}
 
 	/// <summary>
