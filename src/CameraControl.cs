@@ -291,8 +291,8 @@ public class CameraControl : MonoBehaviour {
 		newPos.y = offsetY + minXY_Current.y;
 		transform.position = newPos;
 		// camRot_Initial is only set after this method returns, so on the first call it still
-		// holds its default value.
-		transform.rotation = camRot_Initial;
+		// holds its default value and the current rotation is kept.
+		if(!camRot_Initial.Equals(new Quaternion())) transform.rotation = camRot_Initial;
 		relativeAngle = transform.rotation;
 	}
 	
@@ -467,7 +467,7 @@ public class CameraControl : MonoBehaviour {
 					zoomInCancelTime = zoomInCancelTimeMax;
 				}
 			}else{
-				zoomInMax = originalZoomInMax;
+				zoomInMax = BaseZoomInMax();
 			}
 			
 		}
@@ -485,9 +485,9 @@ public class CameraControl : MonoBehaviour {
 			canExecuteComboZoom = true;
 		}
 		
-		// zoomInMax only differs from its original while a combo zoom is active, so the cancel
-		// timer only runs then.
-		if(zoomInMax != originalZoomInMax){
+		// zoomInMax only differs from its mode's base value while a combo zoom is active, so the
+		// cancel timer only runs then.
+		if(zoomInMax != BaseZoomInMax()){
 			if(zoomInCancelTime > 0){
 				zoomInCancelTime = zoomInCancelTime - Time.fixedDeltaTime;
 			}else if(zoomInCancelTime != 0){
@@ -509,8 +509,12 @@ public class CameraControl : MonoBehaviour {
 	}
 	
 	void ResetZoomInMax () {
-		zoomInMax = originalZoomInMax;
+		zoomInMax = BaseZoomInMax();
 		zoomInCancelTime = zoomInCancelTimeMax;
+	}
+	
+	float BaseZoomInMax () {
+		return individualModeActivated ? individualZoomInMax : originalZoomInMax;
 	}
 	
 	public void InitializeCameraPaths (GameObject[] cameraPathInstances) {
@@ -673,25 +677,25 @@ public class CameraControl : MonoBehaviour {
 	}
 	
 	void GroundBounceShake (GutsCharacterInfo player) {
-		// These one-shot shakes overwrite shakeCam too. A following StopIdleCamShake then fades
-		// that instance and not the idle one.
+		// These one-shot shakes leave shakeCam holding the idle shake, so StopIdleCamShake
+		// fades the idle one.
 		if(ufe.UFE_Config.groundBounceOptions.shakeCamOnBounce)
-			shakeCam = EZCameraShake.CameraShaker.Instance.ShakeOnce(ufe.UFE_Config.groundBounceOptions.shakeMagnitude, ufe.UFE_Config.groundBounceOptions.shakeRoughness, ufe.UFE_Config.groundBounceOptions.shakeFadeInTime, ufe.UFE_Config.groundBounceOptions.shakeFadeOutTime);
+			EZCameraShake.CameraShaker.Instance.ShakeOnce(ufe.UFE_Config.groundBounceOptions.shakeMagnitude, ufe.UFE_Config.groundBounceOptions.shakeRoughness, ufe.UFE_Config.groundBounceOptions.shakeFadeInTime, ufe.UFE_Config.groundBounceOptions.shakeFadeOutTime);
 	}
 	
 	void WallBounceShake (GutsCharacterInfo player) {
 		if(ufe.UFE_Config.wallBounceOptions.shakeCamOnBounce)
-			shakeCam = EZCameraShake.CameraShaker.Instance.ShakeOnce(ufe.UFE_Config.wallBounceOptions.shakeMagnitude, ufe.UFE_Config.wallBounceOptions.shakeRoughness, ufe.UFE_Config.wallBounceOptions.shakeFadeInTime, ufe.UFE_Config.wallBounceOptions.shakeFadeOutTime);
+			EZCameraShake.CameraShaker.Instance.ShakeOnce(ufe.UFE_Config.wallBounceOptions.shakeMagnitude, ufe.UFE_Config.wallBounceOptions.shakeRoughness, ufe.UFE_Config.wallBounceOptions.shakeFadeInTime, ufe.UFE_Config.wallBounceOptions.shakeFadeOutTime);
 	}
 	
 	void HitShake (HitTypeOptions hitEffects) {
 		if(hitEffects.shakeCharacterOnHit){
-			shakeCam = EZCameraShake.CameraShaker.Instance.ShakeOnce(hitEffects.shakeMagnitude, hitEffects.shakeRoughness, hitEffects.shakeFadeInTime, hitEffects.shakeFadeOutTime);
+			EZCameraShake.CameraShaker.Instance.ShakeOnce(hitEffects.shakeMagnitude, hitEffects.shakeRoughness, hitEffects.shakeFadeInTime, hitEffects.shakeFadeOutTime);
 		}
 	}
 	
 	void MoveCameraShake (CameraShakeOptions cameraShakeOptions) {
-		shakeCam = EZCameraShake.CameraShaker.Instance.ShakeOnce(cameraShakeOptions.shakeMagnitude, cameraShakeOptions.shakeRoughness, cameraShakeOptions.shakeFadeInTime, cameraShakeOptions.shakeFadeOutTime);
+		EZCameraShake.CameraShaker.Instance.ShakeOnce(cameraShakeOptions.shakeMagnitude, cameraShakeOptions.shakeRoughness, cameraShakeOptions.shakeFadeInTime, cameraShakeOptions.shakeFadeOutTime);
 	}
 
 	void OnDestroy () {
@@ -703,6 +707,10 @@ public class CameraControl : MonoBehaviour {
 		ufe.OnOpponentAdded -= OpponentAdded;
 		ufe.OnMoveCameraShake -= MoveCameraShake;
 		ufe.OnFixedUpdate -= DoFixedUpdate;
+		ufe.OnGroundBounce -= GroundBounceShake;
+		ufe.OnWallBounce -= WallBounceShake;
+		ufe.OnHit -= ComboZoom;
+		ufe.OnHitShake -= HitShake;
 		
 		for(int i = 0; i < cameraPathsObjects.Length; i++){
 			cameraPathAnimators[i].AnimationStartedEvent -= ActivateCinematicMode;
