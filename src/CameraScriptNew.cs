@@ -178,12 +178,12 @@ public class CameraScriptNew : MonoBehaviour
 
 		temp = null;
 
-		CalculateStartingPos();
-		camPos_Initial = transform.position;
-
 		// The rest rotation includes rotationOffset; ResetCam and the standard follow both ease
 		// back to it.
 		camRot_Initial = transform.localRotation * Quaternion.Euler(rotationOffset);
+
+		CalculateStartingPos();
+		camPos_Initial = transform.position;
 
 		minZoom = camPos_Initial.z;
 
@@ -277,7 +277,8 @@ public class CameraScriptNew : MonoBehaviour
                 }
                 else if (camWayPoints[globalIndice].targetLimb)
                 {
-                    transform.position = camPosition + new Vector3(targetFollow.position.x, targetFollow.position.y, 0);
+                    Transform limbTarget = targetFollow != null ? targetFollow : target;
+                    transform.position = camPosition + new Vector3(limbTarget.position.x, limbTarget.position.y, 0);
                 }
 
             }
@@ -591,6 +592,11 @@ public class CameraScriptNew : MonoBehaviour
 
 
             Vector3 startingPos = transform.position;
+            Transform tracked = (camWayPoints[i].targetSelf || camWayPoints[i].targetOpponent) ? target : (camWayPoints[i].targetLimb ? (targetFollow != null ? targetFollow : target) : null);
+            if (tracked != null)
+            {
+                startingPos -= new Vector3(tracked.position.x, tracked.position.y, 0);
+            }
             Quaternion startingRot = transform.rotation;
 
 			globalIndice = i;
@@ -606,7 +612,10 @@ public class CameraScriptNew : MonoBehaviour
                 {
                     // Dividing by timeScale keeps each waypoint's duration in real seconds even
                     // when game time is slowed.
-                    currentLerpTime += Time.deltaTime * rate / Time.timeScale;
+                    if (Time.timeScale > 0f)
+                    {
+                        currentLerpTime += Time.deltaTime * rate / Time.timeScale;
+                    }
 
                     camPosition = Vector3.Lerp(startingPos, camWayPoints[i].newPos, currentLerpTime);
 
