@@ -54,8 +54,7 @@ public class CharMenuPreviewManager : MonoBehaviour {
   }
 
   /// <summary>
-  /// Subscribes on every enable, while OnDestroy unsubscribes once, so enabling twice doubles the
-  /// handlers.
+  /// Subscribes on every enable; OnDisable unsubscribes, so each enable holds one set of handlers.
   /// </summary>
   void OnEnable() {
     charSelectManager.OnChangeSelected += OnChangeSelected;
@@ -65,6 +64,18 @@ public class CharMenuPreviewManager : MonoBehaviour {
     charSelectManager.OnStageSelect += OnExitState;
     charSelectManager.OnCloseScreen += OnDeselectButton;
     Singleton<FlowControl>.instance.OnExitState += OnExitState;
+  }
+
+  void OnDisable() {
+    charSelectManager.OnChangeSelected -= OnChangeSelected;
+    charSelectManager.OnSelectButton -= OnSelectButton;
+    charSelectManager.OnDeselectButton -= OnDeselectButton;
+    charSelectManager.OnCharPreviewEnter -= OnChangeSelected;
+    charSelectManager.OnStageSelect -= OnExitState;
+    charSelectManager.OnCloseScreen -= OnDeselectButton;
+    if (Singleton<FlowControl>.instance != null) {
+      Singleton<FlowControl>.instance.OnExitState -= OnExitState;
+    }
   }
 
   public void OnChangeSelected(int _player, int _index) {
@@ -294,6 +305,7 @@ public class CharMenuPreviewManager : MonoBehaviour {
         if (charObjRecycle[i] != null) {
           SetCurrentCharName(lastIndex[i]);
           poolmanager.RecicleObject((PrefabsEnum)Enum.Parse(typeof(PrefabsEnum), "char_" + currentCharName + "_preview"), charObjRecycle[i].gameObject);
+          charObjRecycle[i] = null;
         }
       }
     }
