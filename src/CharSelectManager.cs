@@ -654,7 +654,7 @@ public class CharSelectManager : NavegationManager
                 {
                     if (gutsPlayerManager.players[0].CancelWasPressed())
                     {
-                        CancelCharSelected(1);
+                        CancelCharSelected(0);
                     }
                 }
             }
@@ -1389,7 +1389,8 @@ public class CharSelectManager : NavegationManager
         NetworkingClientMessageController.Instance.SendCustomNetworkMessage(48, charMsg);
 
         // The follow-up call reschedules itself every 0.5 s with no stop condition in this class.
-        // A new move adds another Invoke chain, so the resends can pile up.
+        // A new move replaces any pending chain, so only one resend chain runs.
+        CancelInvoke("SendCharSelMessage");
         Invoke("SendCharSelMessage", 0.5f);
     }
 
