@@ -195,6 +195,7 @@ public class CinematicsController : MonoBehaviour {
         CheckCamera(_move, _player);
         if (cinematicUnit == null)
             return;
+        cinematicUnit.hitted = true;
         for (int i = 0; i < cinematicUnit.cameraPath.Length; i++)
         {
             if (cinematicUnit.cameraPath[i].castOnHit == true)
