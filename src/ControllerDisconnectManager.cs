@@ -177,7 +177,7 @@ public class ControllerDisconnectManager : MonoBehaviour {
         returnTime = returnTimeMax;
         if (ufe != null) {
             ufe.GetPlayer1ControlsScript().movesDisabled = value;
-            ufe.GetPlayer1ControlsScript().movesDisabled = value;
+            ufe.GetPlayer2ControlsScript().movesDisabled = value;
         }
     }
 
