@@ -844,8 +844,9 @@ public class ControlsScript : UFEBaseControlsScript, IPrivateSerliazedClass<Seri
             dirY = inputController.GetAxisRaw(inputController.verticalAxis, false);
 
         #region Walk
-        // Neutral horizontal input puts a grounded fighter who is not hit, not stunned and has no
-        // current move back into Stand. Under HoldBack blocking it also drops the pending block.
+        // This holds for any input, so every step a grounded fighter who is not hit, not stunned and
+        // has no current move is put back into Stand and, under HoldBack blocking, drops the
+        // pending block. The walk and crouch code below set them again while back or down is held.
         if ((dirX < 0.1f || dirX > -0.1f) && (dirX < 0.3f || dirX > -0.3f))
         {
             if (myPhysicsScript.isGrounded && !myHitBoxesScript.isHit && currentSubState != SubStates.Stunned && currentMove == null)
@@ -986,10 +987,12 @@ public class ControlsScript : UFEBaseControlsScript, IPrivateSerliazedClass<Seri
             if (dirY == 0)
                 canCastGutsMove = true;
 
-            // Letting go of the vertical axis resets the up counters, so the next up press counts
-            // as fresh.
+            // Letting go of the vertical axis resets the up and down counters, so the next press
+            // counts as fresh.
             _upPAD.heldDown = 0;
             _upSTICK.heldDown = 0;
+            _downPAD.heldDown = 0;
+            _downSTICK.heldDown = 0;
         }
         #endregion
 
@@ -1248,10 +1251,10 @@ public class ControlsScript : UFEBaseControlsScript, IPrivateSerliazedClass<Seri
                                     _newInputs = InputControlType.DPadRight;
                             }
 
-                            // The timer is cleared first, so release moves here are looked up with
-                            // a held time of zero.
-                            _inputs.heldDown = 0;
+                            // Release moves are looked up with the held time, and the timer is
+                            // cleared afterwards.
                             MoveInfo _newMove = myMoveSetScript.GetMove(new[] { _newInputs }, _inputs.heldDown, currentMove, true);
+                            _inputs.heldDown = 0;
 
                             if (_newMove != null)
                             {
