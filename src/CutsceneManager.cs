@@ -92,7 +92,10 @@ public class CutsceneManager : MonoBehaviour {
 	int CountAdsAvailable(AdType _adType) {
 
 		int count = 0;
-		// Reads a project-relative folder, so it works only where that path exists on disk.
+		// Reads a project-relative folder; where that path does not exist on disk, no ads are counted.
+		if (!Directory.Exists(@"Assets/StreamingAssets/Videos/Ads")) {
+			return count;
+		}
 		string[] filePaths = Directory.GetFiles(@"Assets/StreamingAssets/Videos/Ads");
 
 		for (int i = 0; i < filePaths.Length; i++) {
@@ -132,8 +135,8 @@ public class CutsceneManager : MonoBehaviour {
     /// Returns seconds: framerateN counts thousandths of a frame a second, so 900 frames at 30000 give 30.
     /// </summary>
     public float GetCutsceneDuration(){
-		// The ad branch skips the null checks.
-		if (isAd) {
+		// Both branches check for null before reading the movie info.
+		if (isAd && movieController != null && movieController.player != null && movieController.player.movieInfo != null) {
 			return  movieController.player.movieInfo.totalFrames * 1000f / movieController.player.movieInfo.framerateN;
 		} else if (movieController != null && movieController.player != null && movieController.player.movieInfo != null) {
 			return	movieController.player.movieInfo.totalFrames * 1000f / movieController.player.movieInfo.framerateN;
