@@ -19,9 +19,10 @@ public class FBXObjectSupport : MonoBehaviour {
     {
         get
         {
-            // float.Parse throws on empty or non-numeric text.
-            if (inputField != null)
-                return float.Parse(inputField.text);
+            // Empty or non-numeric text gives the same value as a missing field.
+            float value;
+            if (inputField != null && float.TryParse(inputField.text, out value))
+                return value;
             else
                 return 1;
         }
