@@ -117,11 +117,15 @@ public class GeneralManager : MonoBehaviour
 			audiomanager.StartMusicDelayed();
 			Invoke("ReturnStage", 0.1f);
 		}
-		else if (Singleton<FlowControl>.instance.mainNavigationState == MainNavigation.StoryMode ||
-			Singleton<FlowControl>.instance.mainNavigationState == MainNavigation.Lobby)
+		else if (Singleton<FlowControl>.instance.mainNavigationState == MainNavigation.StoryMode)
 		{
 			audiomanager.StartMusicDelayed();
 			Invoke("ReturnIntro", 0.1f);
+		}
+		else if (Singleton<FlowControl>.instance.mainNavigationState == MainNavigation.Lobby)
+		{
+			audiomanager.StartMusicDelayed();
+			Invoke("ReturnLobby", 0.1f);
 		}
 	}
 
