@@ -113,7 +113,7 @@ namespace Google2u
 			Rows.Add( new AnitaRow("combo_1_1", "ActionA,ActionA,ActionA") );
 			Rows.Add( new AnitaRow("combo_1_2", "ActionX,ActionY,ActionY") );
 			Rows.Add( new AnitaRow("combo_1_3", "DPadDown,DPadRight,ActionB,DPadDown,DPadRight,ActionB") );
-			Rows.Add( new AnitaRow("combo_1_4", "DPadDown,DPadLeft,ActionB,DPadRight,DPadRight,DPadDown,DPadRight,ActionY,DPadDown,DPadrRighteft,ActionY") );
+			Rows.Add( new AnitaRow("combo_1_4", "DPadDown,DPadLeft,ActionB,DPadRight,DPadRight,DPadDown,DPadRight,ActionY,DPadDown,DPadRight,ActionY") );
 			Rows.Add( new AnitaRow("combo_1_5", "DPadDown,DPadLeft,ActionB,DPadDown,DPadRight,ActionB,LeftBumper") );
 			Rows.Add( new AnitaRow("stancemax_2", "1") );
 			Rows.Add( new AnitaRow("combo_2_1", "ActionA,ActionA,ActionA") );
