@@ -112,7 +112,7 @@ namespace Google2u
 			Rows.Add( new DBJudgeRow("stancemax_1", "5") );
 			Rows.Add( new DBJudgeRow("combo_1_1", "ActionB,ActionB,ActionB,ActionB") );
 			Rows.Add( new DBJudgeRow("combo_1_2", "ActionA,ActionA,ActionX") );
-			Rows.Add( new DBJudgeRow("combo_1_3", "ActionB,ActionA.ActionA.ActionB,ActionB") );
+			Rows.Add( new DBJudgeRow("combo_1_3", "ActionB,ActionA,ActionA,ActionB,ActionB") );
 			Rows.Add( new DBJudgeRow("combo_1_4", "DPadDown,DPadLeft,ActionX,DPadRight,DPadRight,DPadDown,DPadRight,ActionY") );
 			Rows.Add( new DBJudgeRow("combo_1_5", "DPadDown,DPadLeft,ActionX,DPadRight,DPadRight,DPadDown,DPadLeft,ActionY,RightTrigger") );
 			Rows.Add( new DBJudgeRow("stancemax_2", "1") );
