@@ -42,8 +42,8 @@ public class GutsAnalytics : MonoBehaviour
     const int hitPerSecondBloodValue = 3;
 
     /// <summary>
-    /// Set when a story-mode fight begins so that Start is sent only once per run; cleared by any
-    /// fight in another mode.
+    /// Set when a story-mode fight begins so that Start is sent only once per run; cleared when the
+    /// run is quit or completed, or by any fight in another mode.
     /// </summary>
     bool isStoryMode = false;
 
@@ -376,12 +376,15 @@ public class GutsAnalytics : MonoBehaviour
         // Ufe_OnGameEnds sends Complete instead.
         if (isStoryMode && !FlowControl.instance.endingStoryMode)
             StoryModeController(GAProgressionStatus.Fail);
+        isStoryMode = false;
         
         SessionEnding();
     }
 
     void Ufe_OnGameBegin(GutsCharacterInfo player1, GutsCharacterInfo player2, StageInfo stage)
     {
+        endGame = false;
+
         if (isFirstFight)
         {
             isFirstFight = false;
@@ -396,8 +399,8 @@ public class GutsAnalytics : MonoBehaviour
             GameAnalytics.NewDesignEvent(CheckID, 1);
         }
 
-        // Start is sent on the first story fight only; later story fights keep isStoryMode true
-        // and send nothing.
+        // Start is sent on the first story fight of a run only; later story fights of that run
+        // keep isStoryMode true and send nothing.
         if (FlowControl.instance.gameMode == GameModeType.SinglePlayer_StoryMode)
         {
             if (!isStoryMode)
@@ -415,7 +418,10 @@ public class GutsAnalytics : MonoBehaviour
     void Ufe_OnGameEnds(GutsCharacterInfo winner, GutsCharacterInfo loser)
     {
         if (isStoryMode && FlowControl.instance.endingStoryMode)
+        {
             StoryModeController(GAProgressionStatus.Complete);
+            isStoryMode = false;
+        }
 
         // Per-fight results must be sent before SendTrackingToAnalytics, because that call resets
         // the per-player guts counters these results read.
@@ -543,14 +549,17 @@ public class GutsAnalytics : MonoBehaviour
                 break;
         }
 
-        // Every dismemberment is added to player 1's list, whatever the player.
-        p1Dismembers.Add(member.ToString());
+        // Each dismemberment is added to the dismembered player's list.
+        if (player.playerNum == 2)
+            p2Dismembers.Add(member.ToString());
+        else
+            p1Dismembers.Add(member.ToString());
 
-        // The dismembered player's guts-move-connect counter is the one increased here.
-        if (player.characterID == ufe.GetPlayer1().characterID)
-            p1GutsMoveConnect++;
-        else if (player.characterID == ufe.GetPlayer2().characterID)
+        // The opponent of the dismembered player has its guts-move-connect counter increased.
+        if (player.playerNum == 1)
             p2GutsMoveConnect++;
+        else if (player.playerNum == 2)
+            p1GutsMoveConnect++;
     }
 
     void SendTrackingToAnalytics()
@@ -570,8 +579,8 @@ public class GutsAnalytics : MonoBehaviour
         SendSimpleInfo(gutsMoveTotal, "gutsMoveTotal");
         SendSimpleInfo(jump, "jump");
 
-        // Adds the time-based blood to the total, then sends it; bloodLost itself is not zeroed by
-        // ResetValues.
+        // Adds the time-based blood to the total, then sends it; ResetValues zeroes both
+        // afterwards.
         bloodLost += (int)bloodPerSeconds;
         SendSimpleInfo(bloodLost, "bloodSpilled");
 
@@ -678,6 +687,7 @@ public class GutsAnalytics : MonoBehaviour
         SendSimpleInfo(stageClickTroningStage, "ClickTroning");
         SendSimpleInfo(stageClickGoryland, "ClickGoryland");
         SendSimpleInfo(stageClickVIPGig, "ClickVIPGig");
+        SendSimpleInfo(stageClickCrimsonStreet, "ClickCrimsonStreet");
 
         SendSimpleInfo(tutorialInit, "tutorialInit");
         SendSimpleInfo(tutorialEnding, "tutorialEnd");
@@ -734,6 +744,7 @@ public class GutsAnalytics : MonoBehaviour
         stageClickTroningStage = 0;
         stageClickGoryland = 0;
         stageClickVIPGig = 0;
+        stageClickCrimsonStreet = 0;
 
         tutorialInit = 0;
         tutorialEnding = 0;
@@ -892,6 +903,9 @@ public class GutsAnalytics : MonoBehaviour
         gutsMoveConected = 0;
         gutsMoveTotal = 0;
         jump = 0;
+        bloodLost = 0;
+        bloodPerSeconds = 0f;
+        timeRemaining = 0f;
 
         p2GutsMoveConnect = 0;
         p2GutsMove = 0;
