@@ -56,11 +56,12 @@ public class GutsChooseControllers: MonoBehaviour {
     }
 
     /// <summary>
-    /// The device is cleared so the slot can take a new controller. actualPlayers is not lowered.
+    /// The device is cleared so the slot can take a new controller. actualPlayers is lowered.
     /// </summary>
     void RemovePlayer(GutsPlayers player) {
         players.Remove(player);
         player.Device = null;
+        actualPlayers = actualPlayers - 1;
     }
 
     void Update() {
@@ -91,9 +92,9 @@ public class GutsChooseControllers: MonoBehaviour {
 
     GutsPlayers CreatePlayer(InputDevice inputDevice) {
         if (players.Count < maxPlayers) {
-            // The join count, not the list size, picks the slot, so a second join always fills
-            // player 2.
-            if (actualPlayers == 0) {
+            // The first free slot, player 1 before player 2, takes the join, so a second join
+            // fills player 2.
+            if (!players.Contains(player1)) {
                 player1.Device = inputDevice;
                 players.Add(player1);
                 player1.name = "player1";
