@@ -181,28 +181,16 @@ public class GutsPlayer : MonoBehaviour
 		// If the control already fires the stored action, there is nothing to do. Skipping also
 		// keeps the swap below from undoing itself.
 		if(inputRef[_inputControlType] != _playerAction){
-			// Direction actions are named Up/Down/Left/Right, but their controls are DPadUp and so
-			// on, and Start's control is KeyReturn. The name is mapped here so Enum.Parse can turn it into a control. Any other name
-			// is parsed as a control name as it is, ignoring case.
-			if(_out == "Up"){
-				_out = "DPadUp";
-			}else if(_out == "Down"){
-				_out = "DPadDown";
-			}else if(_out == "Left"){
-				_out = "DPadLeft";
-			}else if(_out == "Right"){
-				_out = "DPadRight";
-			}else if(_out == "Start"){
-				_out = "KeyReturn";
-			}
 			// This is the swap. The control that fires the stored action now takes this control's
-			// default action. For example, if the stored value for ActionA is "ActionB", then
-			// inputRef[ActionB] becomes the default ActionA action and inputRef[ActionA] becomes
-			// the ActionB action.
-			inputRef[(InControl.InputControlType)System.Enum.Parse(typeof(InControl.InputControlType),_out,true)] = inputRefBase[_inputControlType];			
+			// current action. For example, if the stored value for ActionA is "ActionB", then
+			// the control firing the ActionB action takes inputRef[ActionA]'s action and
+			// inputRef[ActionA] becomes the ActionB action.
+			InControl.InputControlType _currentControl = actionRef[_playerAction];
+			InControl.PlayerAction _oldAction = inputRef[_inputControlType];
+			inputRef[_currentControl] = _oldAction;
 			inputRef[_inputControlType] = _playerAction;
 			// actionRef is updated with the same swap so it stays the exact reverse of inputRef.
-			actionRef[inputRefBase[_inputControlType]] = (InControl.InputControlType)System.Enum.Parse(typeof(InControl.InputControlType),_out,true);
+			actionRef[_oldAction] = _currentControl;
 			actionRef[_playerAction] = _inputControlType;
 		}
 	}
@@ -339,6 +327,7 @@ public class GutsPlayer : MonoBehaviour
 		inputRefBase = new Dictionary<InControl.InputControlType, InControl.PlayerAction>(inputRef);
 		
 		// Builds the reverse map, action to control, from the fresh layout.
+		actionRef.Clear();
 		for(int i = 0; i < bindedKeys.Length;i++){
 			actionRef.Add(inputRef[bindedKeys[i].targetButtonType],bindedKeys[i].targetButtonType);
 		}
