@@ -37,9 +37,9 @@ public class GutsPlayerActions : PlayerActionSet
 		RightStickRight = CreatePlayerAction("RightStickRight");
 		RightStickUp = CreatePlayerAction("RightStickUp");
 		RightStickDown = CreatePlayerAction("RightStickDown");
-		// Up and Down are passed in the opposite order from Direction, so the vertical sign of
-		// RightStickDirection is reversed relative to Direction.
-		RightStickDirection = CreateTwoAxisPlayerAction(RightStickLeft, RightStickRight, RightStickUp, RightStickDown);
+		// Up and Down are passed in the same order as Direction, so the vertical sign of
+		// RightStickDirection matches Direction.
+		RightStickDirection = CreateTwoAxisPlayerAction(RightStickLeft, RightStickRight, RightStickDown, RightStickUp);
 
 		// The keyboard simulation actions are created between the stick actions and these four, so
 		// creation order differs from declaration order.
