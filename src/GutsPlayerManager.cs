@@ -113,6 +113,11 @@ public class GutsPlayerManager : MonoBehaviour, IPrivateSerliazedClass<Serialize
         joystickListener.Destroy();
         keyboardListener_first.Destroy();
     }
+    void OnDestroy()
+    {
+        if (joystickListener != null)
+            Destroy();
+    }
     bool JoinButtonWasPressedOnListener(GutsPlayerActions actions)
     {
         return actions.AnyButtonWasPressed();
@@ -413,11 +418,11 @@ public class GutsPlayerManager : MonoBehaviour, IPrivateSerliazedClass<Serialize
 
     public GutsPlayer CreateAIPlayer()
     {
-        // Clears any slot 2 occupant first. players[1] assumes a second player exists whenever
+        // Clears any slot 2 occupant first. The lookup assumes a player with ID 2 exists whenever
         // hasPlayer02 is set.
         if (hasPlayer02)
         {
-            RemovePlayer(players[1]);
+            RemovePlayer(players.Find(p => p.playerControl_ID == 2));
         }
 
         // Name index comes from the list count, e.g. one player gives Player_2.
@@ -445,7 +450,7 @@ public class GutsPlayerManager : MonoBehaviour, IPrivateSerliazedClass<Serialize
     {
         if (hasPlayer02)
         {
-            RemovePlayer(players[1]);
+            RemovePlayer(players.Find(p => p.playerControl_ID == 2));
         }
 
         var gameObject = new GameObject("Player_" + (players.Count + 1));
@@ -470,12 +475,17 @@ public class GutsPlayerManager : MonoBehaviour, IPrivateSerliazedClass<Serialize
 
     /// <summary>
     /// Fills the first disconnected slot, replacing the stale player object if one is still in the
-    /// list. Returns null only for a second-keyboard join before the first keyboard or a controller
-    /// has been set up.
+    /// list. Returns null when both slots are taken, or for a second-keyboard join before the first
+    /// keyboard or a controller has been set up.
     /// </summary>
     public GutsPlayer CreatePlayer(InputDevice inputDevice, bool secondKeyboard)
     {
         if (secondKeyboard && !firstKeyboardSetup)
+        {
+            return null;
+        }
+
+        if (!p1Disconnected && !p2Disconnected)
         {
             return null;
         }
@@ -485,7 +495,7 @@ public class GutsPlayerManager : MonoBehaviour, IPrivateSerliazedClass<Serialize
 
         // A slot that is still in the list but disconnected has its old object destroyed and a new
         // one takes its place.
-        if (players.Count > 0 && p1Disconnected)
+        if (players.Count > 0 && p1Disconnected && players[0].playerControl_ID == 1)
         {
             Destroy(players[0].gameObject);
             destroyed = true;
