@@ -1651,6 +1651,8 @@ public class HazardScript : MonoBehaviour
         ufe.OnGutsFreezeEnd -= ResumeHazardAnimation;
 
         ufe.OnOpponentAdded -= OpponentAdded;
+        ufe.OnFixedUpdate -= DoFixedUpdate;
+        ufe.OnSubTutorialSetup -= InitializeSubTutorial;
 
         if (audioFightgameplay != null)
         {
