@@ -444,7 +444,7 @@ public class HazardsManager : MonoBehaviour,IPrivateSerliazedClass<SerializedDat
             return;
 
         _active = false;
-        // Only banks whose flag is set are unloaded. The flags themselves are left as they are.
+        // Only banks whose flag is set are unloaded. The flags are then cleared so banks can load again.
         if (sawSB)
         {
             AkBankManager.UnloadBank("gp_hazard_saw");
@@ -489,6 +489,7 @@ public class HazardsManager : MonoBehaviour,IPrivateSerliazedClass<SerializedDat
         {
             AkBankManager.UnloadBank("gp_hazard_crimson_ball");
         }
+        sawSB = didloSB = saw2SB = vikingSB = rollerCoasterSB = hatSB = laserSB = sidefireSB = sawCarSB = sideCarSB = shockBallSB = false;
     }
 
     void UnloadBanks(GutsCharacterInfo winner, GutsCharacterInfo loser)
