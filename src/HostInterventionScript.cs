@@ -218,8 +218,8 @@ public class HostInterventionScript : MonoBehaviour, IPrivateSerliazedClass<Seri
     private float warningTime = 9;
 
     /// <summary>
-    /// Holds the index of the entry most recently warned. The delayed handlers read it when they
-    /// run, not when they were scheduled.
+    /// Holds the index of the entry being handled. Each delayed handler sets it to its own entry
+    /// when it runs, before reading it.
     /// </summary>
     private int loopValuei;                                 // Loop variable for i-iteration.
     private int loopValuej;                                 // Loop variable for j-iteration.
@@ -475,12 +475,14 @@ public class HostInterventionScript : MonoBehaviour, IPrivateSerliazedClass<Seri
                         // Marked before scheduling so later steps do not warn again during the
                         // delay.
                         hazardsToSpawn[i].SetActivated(true);
+                        int spawnIndex = i;
                         // The handler indexes hazardsToSpawn with this field when it runs.
                         loopValuei = i;
                         ufe.DelaySynchronizedAction(() => 
                         {
                             try
                             {
+                                loopValuei = spawnIndex;
                                 SpawnHazards(HostInterventionType.SpawnHazards);
                             }
                             catch { }
@@ -499,11 +501,13 @@ public class HostInterventionScript : MonoBehaviour, IPrivateSerliazedClass<Seri
                     {
                         FireWarning(HostInterventionType.RemoveHazards);
                         hazardsToRemove[i].SetRemoved(true);
+                        int removeIndex = i;
                         loopValuei = i;
                         ufe.DelaySynchronizedAction(() =>
                         {
                             try
                             {
+                                loopValuei = removeIndex;
                                 RemoveHazards(HostInterventionType.RemoveHazards);
                             }
                             catch { }
@@ -522,11 +526,13 @@ public class HostInterventionScript : MonoBehaviour, IPrivateSerliazedClass<Seri
                     {
                         FireWarning(HostInterventionType.RemoveHazards);
                         hazardsToSpeedChange[i].SetChanged(true);
+                        int speedIndex = i;
                         loopValuei = i;
                         ufe.DelaySynchronizedAction(() =>
                         {
                             try
                             {
+                                loopValuei = speedIndex;
                                 ChangeHazardSpeeds(HostInterventionType.RemoveHazards);
                             }
                             catch { }
@@ -545,11 +551,13 @@ public class HostInterventionScript : MonoBehaviour, IPrivateSerliazedClass<Seri
                     {
                         FireWarning(HostInterventionType.ChangeHazardSpawnTime);
                         hazardsToSpawnTimeChange[i].SetChanged(true);
+                        int spawnTimeIndex = i;
                         loopValuei = i;
                         ufe.DelaySynchronizedAction(() =>
                         {
                             try
                             {
+                                loopValuei = spawnTimeIndex;
                                 ChangeSpawnTime(HostInterventionType.ChangeHazardSpawnTime);
                             }
                             catch { }
@@ -567,11 +575,13 @@ public class HostInterventionScript : MonoBehaviour, IPrivateSerliazedClass<Seri
                     {
                         FireWarning(HostInterventionType.ChangeHazardMovement);
                         hazardsToMovementChange[i].SetChanged(true);
+                        int movementIndex = i;
                         loopValuei = i;
                         ufe.DelaySynchronizedAction(() =>
                         {
                             try
                             {
+                                loopValuei = movementIndex;
                                 ChangeMovement(HostInterventionType.ChangeHazardMovement);
                             }
                             catch { }
@@ -638,11 +648,13 @@ public class HostInterventionScript : MonoBehaviour, IPrivateSerliazedClass<Seri
 					{
 						FireWarning(HostInterventionType.DeliberateDismember);
                         deliberateDismemberActivated = true;
+                        int dismemberIndex = i;
                         loopValuei = i;
                         ufe.DelaySynchronizedAction(() =>
                         {
                             try
                             {
+                                loopValuei = dismemberIndex;
                                 DeliberateDismember(HostInterventionType.DeliberateDismember);
                             }
                             catch { }
