@@ -247,7 +247,7 @@ public class HowToPlayManager : NavegationManager
 		{
 			for (int j = 0; j < currentVideo; j++)
 			{
-				if (currentVideo < videoPages[i].videoObject.Length)
+				if (j < videoPages[i].videoObject.Length)
 				{
 					if (videoPages[i].videoObject[j].movieController != null)
 					{
