@@ -372,7 +372,9 @@ public class IntroWarningsManager : MonoBehaviour {
 
   void Update ()
   {
-    SettingsNavigationArrows();
+    if (navigationState == IntroState.settings) {
+      SettingsNavigationArrows();
+    }
   }
 
   /// <summary>
@@ -573,7 +575,7 @@ public class IntroWarningsManager : MonoBehaviour {
   }
 
   /// <summary>
-  /// Runs every frame from Update, whatever navigationState is.
+  /// Runs every frame from Update while navigationState is settings.
   /// </summary>
   void SettingsNavigationArrows (){
 
@@ -657,20 +659,20 @@ public class IntroWarningsManager : MonoBehaviour {
   /// </summary>
   void SettingsNavigation(){
 
-    // Update also handles the same arrow keys, so one key press can be processed twice in a frame.
-    if (gutsPlayerManager.players [0].Actions.Up.WasPressed || Input.GetKeyDown (KeyCode.UpArrow)) {
+    // Update handles the arrow keys, so only the controller directions are read here.
+    if (gutsPlayerManager.players [0].Actions.Up.WasPressed) {
       if (navigationIndex > 1) {
         navigationIndex -= 1;
         FireOnPlayHover();
         FireOnHover (navigationIndex, options [navigationIndex]);
       }
-    } else if (gutsPlayerManager.players[0].Actions.Down.WasPressed || Input.GetKeyDown (KeyCode.DownArrow)) {
+    } else if (gutsPlayerManager.players[0].Actions.Down.WasPressed) {
       if (navigationIndex < options.Length-1) {
         navigationIndex += 1;
         FireOnPlayHover();
         FireOnHover (navigationIndex, options [navigationIndex]);
       }
-    } else if (gutsPlayerManager.players [0].Actions.Left.WasPressed || Input.GetKeyDown (KeyCode.LeftArrow)) {
+    } else if (gutsPlayerManager.players [0].Actions.Left.WasPressed) {
       if (options [navigationIndex] == SettingsType.windowed) {
         if (screenModeIndex>0) {
 
@@ -700,7 +702,7 @@ public class IntroWarningsManager : MonoBehaviour {
           FireOnChangeValues(navigationIndex,options[navigationIndex],settingsmanager_OnChangeQuality(qualityCustom));
         }
       }
-    } else if (gutsPlayerManager.players [0].Actions.Right.WasPressed || Input.GetKeyDown (KeyCode.RightArrow)) {
+    } else if (gutsPlayerManager.players [0].Actions.Right.WasPressed) {
       if (options [navigationIndex] == SettingsType.windowed) {
         if (screenModeIndex < screenModeOptions.Length - 1) {
           screenModeIndex++;
@@ -731,6 +733,7 @@ public class IntroWarningsManager : MonoBehaviour {
 
     // Checked after the direction inputs, so confirming needs the done row to be hovered.
     if (options [navigationIndex] == SettingsType.done && gutsPlayerManager.players[0].Actions.ActionA.WasPressed) {
+      navigationState = IntroState.fluxIntro;
       FireOnPlayConfirm ();
       StartCoroutine (Confirm ());
     }
