@@ -29,4 +29,11 @@ public class LanDiscoveryServer : MonoBehaviour {
 		var buffer = new byte[1];
 		sender.Send(buffer, buffer.Length);
 	}
+
+	protected virtual void OnDestroy() {
+		if (sender != null) {
+			sender.Close();
+			sender = null;
+		}
+	}
 }
