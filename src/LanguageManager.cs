@@ -82,9 +82,9 @@ public class LanguageManager
                     Twitterrows.Add(new LanguageRow(Google2u.Twitter_ruRU.Instance.Rows[i]));
                 }
                 break;
-            // Polish loads no sheets, leaving all row lists null.
+            // Polish has no sheets of its own, so it uses the default sheets.
             case Languages.Polish:
-                break;
+                goto default;
             case Languages.Chinese:
                 UIRowNames = Google2u.chCh.Instance.rowNames;
                 UIrows = new List<LanguageRow>();
