@@ -786,6 +786,7 @@ public class LateralBar : NavegationManager
 					}
 					else
 					{
+						CancelInvoke("DelayedMusicPlay");
 						actualMusicID = -1;
 						isPlayingMusic = false;
 						Fire_OnStopMusic(indexMusic);
@@ -820,12 +821,12 @@ public class LateralBar : NavegationManager
 	}
 
 	/// <summary>
-	/// Plays indexMusic as it is at the moment of the call, not when it was scheduled.
+	/// Plays the track recorded in actualMusicID when it was scheduled.
 	/// </summary>
 	void DelayedMusicPlay()
 	{
 		isPlayingMusic = true;
-		Fire_OnPlayMusic(indexMusic);
+		Fire_OnPlayMusic(actualMusicID);
 	}
 
 	void SelectFullScreenImage(int _index, int _price)
@@ -1613,6 +1614,7 @@ public class LateralBar : NavegationManager
 				break;
 			case ExtrasNavegation.Music:
 				//Action on leave.. stopmusic
+				CancelInvoke("DelayedMusicPlay");
 				if(isPlayingMusic)
 				{
 					Fire_OnStopMusic(indexMusic);
