@@ -660,6 +660,7 @@ public class MatchmakingController : MonoBehaviour
         // Disconnect(false) also clears _isFriendlyMatch and other state, so it has to run before
         // the menus are switched to the friend-match screen.
         Disconnect(false);
+        friendlyMatchName = null;
         IntroManager introManager = FindObjectOfType<IntroManager>();
         if (introManager)
         {
