@@ -120,7 +120,7 @@ public class MemberObject : MonoBehaviour, IPrivateSerliazedClass<SerializedData
 		// subscribed; removing a handler that was never added is harmless for C# events.
 		gameObject.SetActive (false);
 
-		pExplosion = explosionParticle.GetComponent<ParticleSystem>();
+		pExplosion = explosionParticle != null ? explosionParticle.GetComponent<ParticleSystem>() : null;
         // Created last, after SetActive(false), so nothing between here and SetupMember may touch
         // physicsObject.
         physicsObject = new SimplePhysicsObject();
@@ -163,10 +163,10 @@ public class MemberObject : MonoBehaviour, IPrivateSerliazedClass<SerializedData
 		}
 		
 		// inUse pauses both the timeout and the physics simulation.
-		if (activeTime > 0 && isActive && !inUse) {
+		if (isActive && !inUse) {
 			timer += Time.fixedDeltaTime;
 
-			if (timer > activeTime) {
+			if (activeTime > 0 && timer > activeTime) {
 				// Tutorial section 7 keeps the limb alive past its timeout; the timer keeps
 				// growing there.
 				if (Singleton<FlowControl>.instance.gameMode == GameModeType.SinglePlayer_Tutorial
