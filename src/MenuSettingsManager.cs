@@ -114,9 +114,9 @@ public class MenuSettingsManager : NavegationManager
     private int screenModeIndex;
     private List<Vector2> resolutionValues = new List<Vector2>();
     private int generalQualityIndex = 4;
-    public QualitySettingsCustom[] texturesValues = { QualitySettingsCustom.VeryLow, QualitySettingsCustom.Low, QualitySettingsCustom.Medium, QualitySettingsCustom.High, QualitySettingsCustom.VeryHigh };
+    public QualitySettingsCustom[] texturesValues = { QualitySettingsCustom.VeryHigh, QualitySettingsCustom.High, QualitySettingsCustom.Medium, QualitySettingsCustom.Low, QualitySettingsCustom.VeryLow };
     private int texturesIndex = 4;
-    public QualitySettingsCustom[] lightsValues = { QualitySettingsCustom.VeryLow, QualitySettingsCustom.Low, QualitySettingsCustom.Medium, QualitySettingsCustom.High, QualitySettingsCustom.VeryHigh };
+    public QualitySettingsCustom[] lightsValues = { QualitySettingsCustom.VeryHigh, QualitySettingsCustom.High, QualitySettingsCustom.Medium, QualitySettingsCustom.Low, QualitySettingsCustom.VeryLow };
     private int lightsIndex = 4;
     private int aspcetsIndex;
     public SettingsOption[] audioOptions = { SettingsOption.MasterVolume, SettingsOption.MusicVolume, SettingsOption.AmbientVolume, SettingsOption.AnnouncerVolume, SettingsOption.SFXVolume, SettingsOption.VoiceVolume };
@@ -276,7 +276,7 @@ public class MenuSettingsManager : NavegationManager
             player2PressStartOpen = true;
         }
         //Close screen in case p2 connected and screen active
-        else if(!gutsPlayerManager.p2Disconnected && player2PressStartOpen)
+        else if(gutsPlayerManager.players.Count > 1 && !gutsPlayerManager.p2Disconnected && player2PressStartOpen)
         {            
             FireOnP2Binding(false);
             player2PressStartOpen = false;
@@ -861,6 +861,7 @@ public class MenuSettingsManager : NavegationManager
 
     void StartIndexes()
     {        
+        Vector2 _storedResolution = Singleton<FlowControl>.instance.GetResolution();
         SetResolutionList();
         if (resolutionValues.Count > 0)
         {
@@ -868,12 +869,14 @@ public class MenuSettingsManager : NavegationManager
             // keeps the value ResetResolution gave it, which is 0.
             for (int i = 0; i < resolutionValues.Count; i++)
             {
-                if (Singleton<FlowControl>.instance.GetResolution() == resolutionValues[i])
+                if (_storedResolution == resolutionValues[i])
                 {
                     resolutionIndex = i;
                     break;
                 }
             }
+            Singleton<FlowControl>.instance.SetResolution(resolutionValues[resolutionIndex]);
+            FireOnChangeResolution(1, resolutionValues[resolutionIndex]);
         }
 
         // The reversed mapping gives lights VeryHigh → 0 and VeryLow → 4, and textures use the

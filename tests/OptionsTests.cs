@@ -133,14 +133,14 @@ public class OptionsTests : EngineTest
 		SettingsPlayer.Choose(GraphicsPage);
 
 		SettingsPlayer.Press(KeyCode.S);
-		SettingsPlayer.Press(KeyCode.D);   // resolution: the next 16:9 one after 1280 x 720
+		SettingsPlayer.Press(KeyCode.D);   // resolution: the next 16:9 one after the desktop's 1920 x 1080
 		SettingsPlayer.Press(KeyCode.S);
 		SettingsPlayer.Press(KeyCode.D);   // windowed
 		SettingsPlayer.Press(KeyCode.S);
 		SettingsPlayer.Press(KeyCode.A);   // quality presets: VeryHigh, High, Medium, Low
 		SettingsPlayer.Press(KeyCode.A);
 		SettingsPlayer.Press(KeyCode.A);
-		Assert.Equal("1366 X 768", SettingsPlayer.Shown(settings, "Graphics/resolution"));
+		Assert.Equal("2560 X 1440", SettingsPlayer.Shown(settings, "Graphics/resolution"));
 		Assert.Equal("Windowed", SettingsPlayer.Shown(settings, "Graphics/fullscreen"));
 		Assert.Equal("Low", SettingsPlayer.Shown(settings, "Graphics/lights"));
 
@@ -154,8 +154,8 @@ public class OptionsTests : EngineTest
 		SettingsPlayer.Restart();
 		SettingsPlayer.StartIntro();
 
-		Assert.Equal(1366, Screen.width);
-		Assert.Equal(768, Screen.height);
+		Assert.Equal(2560, Screen.width);
+		Assert.Equal(1440, Screen.height);
 		Assert.False(Screen.fullScreen);
 		Assert.Equal(ShadowQuality.Disable, QualitySettings.shadows);
 		Assert.Equal(0, QualitySettings.vSyncCount);
