@@ -717,7 +717,7 @@ public class MoveSetScript : MonoBehaviour, IPrivateSerliazedClass<SerializedDat
 		}
 
 		if (move.animationSpeed < 0) {
-			return ((float)animFrame / (float)move.totalFrames) + 1;
+			return 1 - ((float)animFrame / (float)move.totalFrames);
 		} else {
 			return ((float)animFrame / (float)move.totalFrames);
 		}
