@@ -28,6 +28,7 @@ public class NetworkLogger : ILogHandler
 		   FileMode.Create, FileAccess.Write, FileShare.ReadWrite, 128, true);
 
 		singleton.writer = new StreamWriter(singleton.stream);
+		singleton.writer.AutoFlush = true;
 	}
 
 
