@@ -36,6 +36,7 @@ public class PoolController : Singleton<PoolController>
     public void InitiateActivePools(int numberOfPlayers)
     {
         activePools = new ObjectPoolManager[numberOfPlayers + 1 + 1 + 1];
+        _index = 0;
          // MAP pool
          // Map is on the 1st position 0
 
