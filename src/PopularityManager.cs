@@ -62,7 +62,7 @@ public class PopularityManager : ScriptableObject
             {
                 // Unlocks are applied only when the new level is below the stored one, so lower
                 // numbers are the higher ranks.
-                if((i + 1) < Singleton<FlowControl>.instance.popularityLevel )
+                if((i + 1) < Singleton<FlowControl>.instance.popularityLevel || (Singleton<FlowControl>.instance.popularityLevel == 0 && i < tempCurrentLevel))
                 {
                     LevelUp((i + 1), _initializeLevel);
                 }
