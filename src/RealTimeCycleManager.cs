@@ -595,7 +595,10 @@ void InterpolateWeather()
                 ParticleSystem.EmissionModule cloudEmmision = actualWeather.cloudParticle.emission;
                 cloudEmmision.rate = 0;
                 //Turn off sun Light
-                dayLight.intensity -= actualWeather.sunLightIntensity * valueFade;
+                if (time > 19 || (time > 5 && time <= 18))
+                {
+                    dayLight.intensity -= actualWeather.sunLightIntensity * valueFade;
+                }
             }
 
             if (actualWeather.rainParticle != null)
@@ -645,8 +648,12 @@ void InterpolateWeather()
                 ParticleSystem.EmissionModule cloudEmmision = actualWeather.cloudParticle.emission;
                 cloudEmmision.rate = actualWeather.cloudDensity * valueBlend;
                 // Subtracts each tick from whatever the day/night code set, so sunlight dims by
-                // the full amount at the end of the build-up.
-                dayLight.intensity -= actualWeather.sunLightIntensity * valueBlend;
+                // the full amount at the end of the build-up; skipped in hours where that code
+                // leaves the intensity unset.
+                if (time > 19 || (time > 5 && time <= 18))
+                {
+                    dayLight.intensity -= actualWeather.sunLightIntensity * valueBlend;
+                }
 
             }
             if (actualWeather.rainParticle != null)
