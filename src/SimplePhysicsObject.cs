@@ -49,7 +49,7 @@ class SimplePhysicsObject
         if (positionDelta.y < 0 &&
             Physics.Raycast(position + halfBounds, Vector3.down, out hit, -positionDelta.y + halfBounds.y * 2, groundLayerMask))
         {
-            float collisionTolerance = halfBounds.y - newPosition.y - hit.point.y;
+            float collisionTolerance = halfBounds.y - newPosition.y + hit.point.y;
             newPosition.y += collisionTolerance;
             velocity.y *= -restitution;
 
