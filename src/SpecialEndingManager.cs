@@ -76,8 +76,7 @@ public class SpecialEndingManager : MonoBehaviour {
             (char1 == Characters.Samuel && char2 == Characters.Ana) ||
             (char1 == Characters.Samuel && char2 == Characters.DBJudge)) {
             // Subscriptions depend on the P1/P2 pair read above; several blocks can match the same
-            // pair, so a handler may be added more than once and then run more than once per
-            // event.
+            // pair, so the later blocks remove OnRoundEnds before adding it, and it runs once per event.
             ufe.OnStanceWinCheck += Win;
         }
         if (char1 == Characters.Jack && char2 == Characters.DBJudge) {
@@ -99,6 +98,7 @@ public class SpecialEndingManager : MonoBehaviour {
             (char1 == Characters.Ana && char2 == Characters.Samuel)) {
             ufe.OnGutsMove += OnGutsMove;
             ufe.OnDismemberType += OnDismemberType;
+            ufe.OnRoundEnds -= OnRoundEnds;
             ufe.OnRoundEnds += OnRoundEnds;
         }
         if (char1 == Characters.Miranda && char2 == Characters.Maromba) {
@@ -107,6 +107,7 @@ public class SpecialEndingManager : MonoBehaviour {
         }
         if (char1 == Characters.Miranda) {
             ufe.OnHazardConfirm += OnHazardConfirm;
+            ufe.OnRoundEnds -= OnRoundEnds;
             ufe.OnRoundEnds += OnRoundEnds;
             ufe.OnStoryModeCheckOutro += CompleteStoryMode;
         }
@@ -116,6 +117,7 @@ public class SpecialEndingManager : MonoBehaviour {
         }
         if (char1 == Characters.Svet) {
             ufe.OnCombo += Combo;
+            ufe.OnRoundEnds -= OnRoundEnds;
             ufe.OnRoundEnds += OnRoundEnds;
             ufe.OnStoryModeCheckOutro += CompleteStoryMode;
         }
@@ -308,9 +310,10 @@ public class SpecialEndingManager : MonoBehaviour {
                 if (hazardsConfirmed.Count >= 4) { CompleteCondition(2); }   
             }
             if (char1 == Characters.Miranda) {
-                // numberOfHazardHits is never reset, so every later round win adds the running
-                // total again, e.g. 3 then 5 hits gives 3 + 8 = 11.
+                // Adds the hits counted since the last round win to the run total, then starts
+                // the count again.
                 Singleton<FlowControl>.instance.storyModeHazardLimbs += numberOfHazardHits;
+                numberOfHazardHits = 0;
 
                 print(" Hazard limbs " + Singleton<FlowControl>.instance.storyModeHazardLimbs);
 
