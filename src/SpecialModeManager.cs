@@ -76,11 +76,12 @@ public class SpecialModeManager : MonoBehaviour
             FlowControl.instance.OnUFEInitialize -= new FlowControl.UFEInitializeHandler(OnUFEInitialize);
         }
 
-        // OnFixedUpdate is not unsubscribed here, unlike the other two engine events.
+        // All three engine events are unsubscribed here.
         if (ufe != null)
         {
             ufe.OnRoundBegins -= new UFE.IntHandler(InitializeManager);
             ufe.OnGutsMove -= new UFE.MoveHandler(ResetFillGutsTimer);
+            ufe.OnFixedUpdate -= new UFE.DoAllUpdate(DoFixedUpdate);
         }
     }
 
