@@ -208,7 +208,7 @@ public class StageSelectManager : NavegationManager
         for (int i = 0; i < gutsPlayerManager.players.Count; i++)
         {
             //Stage Selection
-            if (Mathf.RoundToInt(gutsPlayerManager.players[i].Actions.Down.Value) == 1 && navDown || Mathf.RoundToInt(gutsPlayerManager.players[i].Actions.Right.Value) == 1 && navRight)
+            if (stageSelectState == StageSelectState.Presets && Mathf.RoundToInt(gutsPlayerManager.players[i].Actions.Down.Value) == 1 && navDown || Mathf.RoundToInt(gutsPlayerManager.players[i].Actions.Right.Value) == 1 && navRight)
             {
                 if (navigationIndex < stageSelectSelectables.Length - 1)
                 {
@@ -220,7 +220,7 @@ public class StageSelectManager : NavegationManager
                 }
 
             }
-            else if (Mathf.RoundToInt(gutsPlayerManager.players[i].Actions.Up.Value) == 1 && navUp || Mathf.RoundToInt(gutsPlayerManager.players[i].Actions.Left.Value) == 1 && navLeft)
+            else if (stageSelectState == StageSelectState.Presets && Mathf.RoundToInt(gutsPlayerManager.players[i].Actions.Up.Value) == 1 && navUp || Mathf.RoundToInt(gutsPlayerManager.players[i].Actions.Left.Value) == 1 && navLeft)
             {
                 if (navigationIndex > 0)
                 {
