@@ -467,6 +467,7 @@ public class StartGameManager : MonoBehaviour
 		if (Singleton<FlowControl>.instance.GetGeneralGameType() == GeneralGameType.Online)
 		{
 			onlineWaitingHidden = true;
+			CancelInvoke("Fire_ShowOnlineWaiting");
 			Fire_HideOnlineWaiting();
 		}
 
@@ -654,6 +655,9 @@ public class StartGameManager : MonoBehaviour
 	{
 		// This runs on every new match and restarts the flow at the vignette.
 		numberOfVignettes = 1;
+		stageIntroCameraCounter = 0;
+		p1IntroPlayed = false;
+		p2IntroPlayed = false;
 
 		SetSegment(StartGameSegment.Vignette);
 	}
