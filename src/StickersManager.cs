@@ -85,10 +85,12 @@ public class StickersManager : MonoBehaviour
     {
         stickerObject[stickerID].SetActive(true);
         UpdateSticker += stickerObject[stickerID].GetComponent<StickerObject>().StickerRuntime;
+        isPlaying = true;
     }
 
     public void FinishStickerDisplay()
     {
+        isPlaying = false;
         UpdateSticker = Empty;
     }
 }
