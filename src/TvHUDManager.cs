@@ -162,14 +162,14 @@ public class TvHUDManager : MonoBehaviour
 						currentTostes++;
 
 						// Image colors use 0..1 floats, and Color keeps values above 1, so an
-						// alpha of 255 marks a slot as taken. The retry picks from every slot but
-						// the last, and after the third toast it stops retrying, so an occupied
-						// slot can be reused.
+						// alpha of 255 marks a slot as taken. The retry picks from every slot,
+						// and after the third toast or once every slot is taken it stops
+						// retrying, so an occupied slot can be reused.
 						while(tostesPoints[pointToShow].color.a == 255)
 							{
-								pointToShow = Random.Range(0, tostesPoints.Length-1);
+								pointToShow = Random.Range(0, tostesPoints.Length);
 
-							if(currentTostes >=3)
+							if(currentTostes >=3 || currentTostes > tostesPoints.Length)
 							{
 								break;
 							}
