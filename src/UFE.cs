@@ -602,9 +602,9 @@ public class UFE : MonoBehaviour, IPrivateSerliazedClass<SerializedDataUFE> {
         gutsdevices = GameObject.FindObjectOfType<GutsPlayerManager>();
 
   
-            // Controllers are assigned only if at least one device is present. AssignControllers
-            // reads players[0] and players[1] directly.
-            if (gutsdevices.players.Count > 0) {
+            // Controllers are assigned only if enough devices are present: one for network or CPU
+            // matches, two for local versus. AssignControllers reads players[0] and players[1] directly.
+            if (gutsdevices.players.Count > 1 || (gutsdevices.players.Count > 0 && (gameMode == GameMode.NetworkGame || p2Controller.isCPU))) {
             AssignControllers();
             } else {
                 print("CURRENT CONTROLLERS " + gutsdevices.players.Count);
@@ -2039,7 +2039,9 @@ public class UFE : MonoBehaviour, IPrivateSerliazedClass<SerializedDataUFE> {
 		
 		// END GAMEPLAY UPDATE
 		
-		OnFixedUpdate();
+		if( OnFixedUpdate != null ) {
+			OnFixedUpdate();
+		}
 
 		if( connected ) {
 			this.EndSerialization();
@@ -2108,11 +2110,11 @@ public class UFE : MonoBehaviour, IPrivateSerliazedClass<SerializedDataUFE> {
 			FireTimeOver();
 
 			if( ratio1 > ratio2 ) {
-				DelaySynchronizedAction(p2ControlsScript.EndRound, 3);
+				DelaySynchronizedAction(p2ControlsScript.EndRound, 3f);
 			} else if ( ratio1 == ratio2 ) {
-				DelaySynchronizedAction(p1ControlsScript.NewRound, 3);
+				DelaySynchronizedAction(p1ControlsScript.NewRound, 3f);
 			} else {
-				DelaySynchronizedAction(p1ControlsScript.EndRound, 3);
+				DelaySynchronizedAction(p1ControlsScript.EndRound, 3f);
 			}
 		}
 	}
