@@ -1271,8 +1271,10 @@ public class UFEBaseControlsScript : MonoBehaviour, IPrivateSerliazedClass<Seria
 			// and frame links are matched by move name.
 			newMove.name = move.name;
 			SetMove(newMove);
-			currentMove.currentFrame = 0;
-			currentMove.currentTick = 0;
+			if (currentMove != null) {
+				currentMove.currentFrame = 0;
+				currentMove.currentTick = 0;
+			}
 		} else {
             storedMove = (MoveInfo)Instantiate(move);
         }
@@ -2428,18 +2430,18 @@ public class UFEBaseControlsScript : MonoBehaviour, IPrivateSerliazedClass<Seria
 			int stunFrames = 0;
 			if(hit.hitStunType == HitStunType.FramesAdvantage) {
 				stunFrames = hit.frameAdvantageOnBlock + (remainingFrames);
-				stunFrames = stunFrames * (UFE.config.blockOptions.parryStunFrames / 100);
+				stunFrames = (int)(stunFrames * (UFE.config.blockOptions.parryStunFrames / 100f));
 				if(stunFrames < 1)
 					stunFrames = 1;
 				stunTime = (float)stunFrames / (float)UFE.config.fps;
 			}else if(hit.hitStunType == HitStunType.Frames) {
 				stunFrames = (int)hit.hitStunOnBlock;
-				stunFrames = stunFrames * (UFE.config.blockOptions.parryStunFrames / 100);
+				stunFrames = (int)(stunFrames * (UFE.config.blockOptions.parryStunFrames / 100f));
 				if(stunFrames < 1)
 					stunFrames = 1;
 				stunTime = (float)stunFrames / (float)UFE.config.fps;
 			}else {
-				stunTime = hit.hitStunOnBlock * (UFE.config.blockOptions.parryStunFrames / 100);
+				stunTime = hit.hitStunOnBlock * (UFE.config.blockOptions.parryStunFrames / 100f);
 			}
 		}
 
@@ -2719,7 +2721,7 @@ public class UFEBaseControlsScript : MonoBehaviour, IPrivateSerliazedClass<Seria
 
 					if(frameLink.counterMoveType == CounterMoveType.SpecificMove) {
 
-						if(frameLink.counterMoveFilter == currentMove) {
+						if(frameLink.counterMoveFilter != null && hit.thisMove != null && frameLink.counterMoveFilter.name == hit.thisMove.name) {
 
 							flag = true;
 						}
@@ -3270,7 +3272,7 @@ public class UFEBaseControlsScript : MonoBehaviour, IPrivateSerliazedClass<Seria
 						stunFrames = hit.frameAdvantageOnHit + (remainingFrames);
 						if (stunFrames < 1) stunFrames = 1;
 						if (stunFrames < UFE.config.comboOptions.minHitStun)
-							stunTime = UFE.config.comboOptions.minHitStun;
+							stunFrames = (int)UFE.config.comboOptions.minHitStun;
 						stunTime = (float)stunFrames / (float)UFE.config.fps;
 
 					} else if (hit.hitStunType == HitStunType.Frames) {
@@ -3278,7 +3280,7 @@ public class UFEBaseControlsScript : MonoBehaviour, IPrivateSerliazedClass<Seria
 						stunFrames = (int)hit.hitStunOnHit;
 						if (stunFrames < 1) stunFrames = 1;
 						if (stunFrames < UFE.config.comboOptions.minHitStun)
-							stunTime = UFE.config.comboOptions.minHitStun;
+							stunFrames = (int)UFE.config.comboOptions.minHitStun;
 						stunTime = (float)stunFrames / (float)UFE.config.fps;
 
 					} else {
@@ -4200,6 +4202,7 @@ public class UFEBaseControlsScript : MonoBehaviour, IPrivateSerliazedClass<Seria
             }
 
             isDead = true;
+            return;
 
         }
 
@@ -4528,8 +4531,8 @@ public class UFEBaseControlsScript : MonoBehaviour, IPrivateSerliazedClass<Seria
     }
 
     /// <summary>
-    /// Counts the freeze down, then ends it once. Resetting to 0 stops FinishGutsFreeze from
-    /// running again.
+    /// Counts the freeze down, then ends it once it reaches 0. FinishGutsFreeze removes this
+    /// countdown from the per-step delegate, so it does not run again.
     /// </summary>
     public void HoldFreezeTime()
     {
@@ -4539,7 +4542,7 @@ public class UFEBaseControlsScript : MonoBehaviour, IPrivateSerliazedClass<Seria
             currentFreezeTime -= Time.fixedDeltaTime;
 
         }
-        else if(currentFreezeTime != 0)
+        if(currentFreezeTime <= 0)
         {
             currentFreezeTime = 0;
             FinishGutsFreeze();
