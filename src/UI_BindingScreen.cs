@@ -29,6 +29,8 @@ public class UI_BindingScreen : MonoBehaviour
 
     public void Init()
     {
+        // Handlers hooked by an earlier run are removed first so each is hooked only once.
+        OnDestroy();
         // Picks the first controller whose controllerID matches; with none found, no events are
         // hooked and the screen stays idle.
         BindingController[] screens = FindObjectsOfType<BindingController>();
@@ -71,8 +73,8 @@ public class UI_BindingScreen : MonoBehaviour
     }
 
     /// <summary>
-    /// Setup may run Init again after Start did; each run adds the handlers again, so they can fire
-    /// more than once per event.
+    /// Setup may run Init again after Start did; each run replaces the handlers hooked before, so they
+    /// fire once per event.
     /// </summary>
     void Setup(int _player, int _id)
     {
