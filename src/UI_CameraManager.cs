@@ -90,6 +90,7 @@ public class UI_CameraManager : MonoBehaviour
 
     private void StopJudgeSpeakAnim()
     {
+        lipManager.Stop(true);
         _stopped = true;
         FireJudgeStop();
         // Cancels any pending Invoke of PlayJudgeSpeakAnim so a queued line cannot start after
