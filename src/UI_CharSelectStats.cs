@@ -37,10 +37,10 @@ public class UI_CharSelectStats : MonoBehaviour {
 		int startPoints = Google2u.G2U_Data_Rating.Instance.GetRow(_uBarStart.ToString())._UPoint_Start;
 
 		name.text = _name;
-		// The multiplier and gain rows are looked up by the slots rating, so _gutsGainMultiplier
-		// and _uBarGain do not change these labels.
-		gutsGainMultiplier.text = Google2u.G2U_Data_Rating.Instance.GetRow(_uBarSlots.ToString())._Multiplier_Threshold.ToString();
-		uBarGain.text = Google2u.G2U_Data_Rating.Instance.GetRow(_uBarSlots.ToString())._UPoint_Gain.ToString("00");
+		// The multiplier and gain rows are looked up by their own ratings, _gutsGainMultiplier
+		// and _uBarGain.
+		gutsGainMultiplier.text = Google2u.G2U_Data_Rating.Instance.GetRow(_gutsGainMultiplier.ToString())._Multiplier_Threshold.ToString();
+		uBarGain.text = Google2u.G2U_Data_Rating.Instance.GetRow(_uBarGain.ToString())._UPoint_Gain.ToString("00");
 
 		// Every slot is hidden first so a fighter with fewer slots does not keep the extra ones
 		// shown by the previous pick.
