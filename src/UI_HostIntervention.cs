@@ -43,6 +43,7 @@ public class UI_HostIntervention : MonoBehaviour
     public GameObject[] tweens;
     TweenPosition[] tweenPositions;
     Transform[] iconPositions;
+    Vector3[] iconSlotPositions;
     float[] childPositions;
     ControlsScript[] controlsScripts = new ControlsScript[2];
     UFE ufe;
@@ -82,6 +83,7 @@ public class UI_HostIntervention : MonoBehaviour
     {
         controlsScripts[0] = ufe.GetPlayer1ControlsScript();
         controlsScripts[1] = ufe.GetPlayer2ControlsScript();
+        iconIndex = 0;
 
         // playersTransforms is built here, so ScaleHost, Update and OpponentAdded need a round to
         // have begun first.
@@ -143,12 +145,14 @@ public class UI_HostIntervention : MonoBehaviour
         // Each slot's start position and TweenPosition x are captured once here, before any tween
         // moves; ExecuteTween reads slots by iconIndex from these arrays.
         iconPositions = new Transform[tweens.Length];
+        iconSlotPositions = new Vector3[tweens.Length];
         tweenPositions = new TweenPosition[tweens.Length];
         childPositions = new float[tweens.Length];
 
         for (int i = 0; i < tweens.Length; i++)
         {
             iconPositions[i] = tweens[i].transform;
+            iconSlotPositions[i] = tweens[i].transform.position;
             tweenPositions[i] = tweens[i].GetComponentInChildren<TweenPosition>();
             childPositions[i] = tweenPositions[i].gameObject.transform.localPosition.x;
         }
@@ -516,12 +520,14 @@ public class UI_HostIntervention : MonoBehaviour
 
     /// <summary>
     /// Tween index picks which icon animates; iconIndex picks the slot it lands in and grows with
-    /// each call, so slots fill in arrival order. It is never reset here, so more calls than
-    /// tweens.Length run past the arrays.
+    /// each call, so slots fill in arrival order. It is reset when a round begins, and calls
+    /// beyond tweens.Length slots are skipped.
     /// </summary>
     void ExecuteTween (int index)
     {
-        tweens[index].transform.position = iconPositions[iconIndex].position;
+        if (iconIndex >= iconSlotPositions.Length)
+            return;
+        tweens[index].transform.position = iconSlotPositions[iconIndex];
         // Only the x of from is replaced with the slot's stored child x, and z is forced to 0.
         tweenPositions[index].from = new Vector3(childPositions[iconIndex], tweenPositions[index].from.y, 0);
         iconIndex++;
