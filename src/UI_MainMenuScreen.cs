@@ -69,13 +69,15 @@ public class UI_MainMenuScreen : MonoBehaviour {
 	public void OnChangeSelected(int _index) {
 		mainMenuItems[lastIndex].Highlight(false);
 
-		mainMenuItems[_index].Highlight(true);
-		lastIndex= _index;
+		if(_index < mainMenuItems.Length) {
+			mainMenuItems[_index].Highlight(true);
+			lastIndex= _index;
+		}
 	}
 
 	public void OnSelectButton(int _index, MainMenuManager.MainMenuSelectables menuType) {
 		// Exit gets no pressed animation; it opens the exit popup through OnExitCall instead.
-		if(menuType != MainMenuManager.MainMenuSelectables.Exit)
+		if(menuType != MainMenuManager.MainMenuSelectables.Exit && _index < mainMenuItems.Length)
 			mainMenuItems[_index].Select();
 	}
 
@@ -83,7 +85,7 @@ public class UI_MainMenuScreen : MonoBehaviour {
 	/// The screen comes back with the last highlighted item, not with _index.
 	/// </summary>
 	public void OnEnterScreen( int _index ) {
-		for(int i=0; i< mainMenuManager.mainMenuSelectables.Length;i++){
+		for(int i=0; i< mainMenuManager.mainMenuSelectables.Length && i< mainMenuItems.Length;i++){
 			mainMenuItems[i].Highlight(false);
 
 		}
