@@ -115,6 +115,7 @@ public class UI_OnlineMenuScreen : MonoBehaviour
 	{
 		popupLookingfor.SetTrigger(a_FoundMinimize);
 		foundMatchMinimized = true;
+		foundMatch = false;
 	}
 	void FoundCancel()
 	{
