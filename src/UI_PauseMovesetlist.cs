@@ -80,10 +80,10 @@ public class UI_PauseMovesetlist : MonoBehaviour {
         StopAllCoroutines();
         loadingLimbs[lastLimb].SetActive(false);
         pauseanim.SetTrigger(a_loadingIn); 
-        // The int overload of Random.Range excludes its upper bound, so the last entry of
-        // loadingLimbs is never picked. With 5 limbs, the result is 0 to 3. With a single limb it
+        // The int overload of Random.Range excludes its upper bound, so passing the length lets
+        // every entry of loadingLimbs be picked. With 5 limbs, the result is 0 to 4. With a single limb it
         // is always 0.
-        int _rand = Random.Range(0, loadingLimbs.Length - 1);
+        int _rand = Random.Range(0, loadingLimbs.Length);
         lastLimb = _rand;
         loadingLimbs[_rand].SetActive(true);
         _actualRandomLimb = _rand;
