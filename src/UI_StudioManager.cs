@@ -483,9 +483,8 @@ public class UI_StudioManager : MonoBehaviour
             p2_headSprite.atlas = SetAtlasByChar(endGameManager.winner.characterID);
         }
 
-        // Combined with ||, this condition is true in every mode, because no mode equals both
-        // values, so the P2 info block is always hidden.
-        if (Singleton<FlowControl>.instance.gameMode != GameModeType.Multiplayer_OnlineNormal ||
+        // The P2 info block is hidden in every mode except the online ones.
+        if (Singleton<FlowControl>.instance.gameMode != GameModeType.Multiplayer_OnlineNormal &&
             Singleton<FlowControl>.instance.gameMode != GameModeType.Multiplayer_OnlineRanked)
         {
             p2_infos.SetActive(false);
