@@ -63,6 +63,7 @@ public class TwitterManager : MonoBehaviour
 
 					else if(timeToClose != 0)
 					{
+						timeToClose = 0f;
 						CloseTwitter();
 					}
 				}
