@@ -22,16 +22,20 @@ public class UpdateSkinnedMeshes : MonoBehaviour
     {
         for( int i = 0; i < sourceBones.Count; i++ )
         {
-            for( int t = 0; t < targetBones.Count; t++ )
+            var found = false;
+            for( int t = i; t < targetBones.Count; t++ )
             {
                 if( sourceBones[i].gameObject.name == targetBones[t].gameObject.name )
                 {
                     var aux = targetBones[t];
                     targetBones[t] = targetBones[i];
                     targetBones[i] = aux;
+                    found = true;
+                    break;
                 }
             }
 
+            if( !found ) continue;
             targetBones[i].transform.localPosition = sourceBones[i].localPosition;
             targetBones[i].transform.localRotation = sourceBones[i].localRotation;
         }
@@ -41,7 +45,8 @@ public class UpdateSkinnedMeshes : MonoBehaviour
             var diff = (targetBones.Count - sourceBones.Count);
             for (var i = targetBones.Count - diff; i < targetBones.Count; i++)
             {
-                Object.Destroy(targetBones[i].gameObject);
+                if (Application.isPlaying) Object.Destroy(targetBones[i].gameObject);
+                else Object.DestroyImmediate(targetBones[i].gameObject);
             }
               
             targetBones.RemoveRange(targetBones.Count - diff, diff);
