@@ -318,9 +318,9 @@ public class UsableObject : MonoBehaviour, Assets.Scripts.GameState.IPrivateSerl
                 }
                 else
                 {
-                    // Same overshoot rule: the grab ends on the first tick after grabTime passes
-                    // zero.
-                    if (grabTime != 0) { InterruptUsableObjectGrab(); }
+                    // Same overshoot rule: the grab ends on the first tick once grabTime reaches
+                    // zero or below.
+                    InterruptUsableObjectGrab();
                 }
             }
 
