@@ -15,7 +15,7 @@ public class UsableObjectsManager : MonoBehaviour
 
     public GameObject hardObjects;
 
-    private UsableObject[] usableObjects;
+    private UsableObject[] usableObjects = new UsableObject[0];
     private UFE ufe;
     private bool peopleSB = false, mcFlySB = false, _active = false;
 
@@ -26,8 +26,8 @@ public class UsableObjectsManager : MonoBehaviour
     private void Awake()
     {
         ufe = FindObjectOfType<UFE>();
-        // Subscribed in Awake so the handlers exist before the game begins; only the round-end one
-        // is removed in OnDestroy.
+        // Subscribed in Awake so the handlers exist before the game begins; both are removed in
+        // OnDestroy.
         ufe.OnGameBegin += Initialize;
         ufe.OnRoundEnds += UnloadBanks;
     }
@@ -35,8 +35,8 @@ public class UsableObjectsManager : MonoBehaviour
     private void Initialize(GutsCharacterInfo player1, GutsCharacterInfo player2, StageInfo stage)
     {
         FrameLog.Log("UsableObjectManager.Start" + Singleton<FlowControl>.instance.hazardLevel);
-        // A level with no case, or a null group, leaves usableObjects null, and the observation
-        // methods would then throw on Length.
+        // A level with no case, or a null group, leaves usableObjects as it was, which starts
+        // empty.
         switch (Singleton<FlowControl>.instance.hazardLevel)
         {
             case HazardLevel.Easy:
@@ -194,23 +194,26 @@ public class UsableObjectsManager : MonoBehaviour
         // Returns early so a second call, at round end and then on destroy, does not unload twice.
         if (!_active)
             return;
-        // The load flags stay true after this, so LoadSoundbank will not load these banks again.
+        // The load flags are cleared after this, so LoadSoundbank will load these banks again.
         _active = false;
         //People
         if (peopleSB == true)
         {
             AkBankManager.UnloadBank("gp_hazard_people");
+            peopleSB = false;
         }
 
         //DELOREAN
         if (mcFlySB == true)
         {
             AkBankManager.UnloadBank("gp_hazard_mcfly");
+            mcFlySB = false;
         }
     }
 
     private void OnDestroy()
     {
+        ufe.OnGameBegin -= Initialize;
         ufe.OnRoundEnds -= UnloadBanks;
         Unload();
     }
