@@ -105,8 +105,11 @@ public class WarmupManager : NavegationManager
             {
                 // Select may only schedule a scene change, while the select event is sent at once,
                 // so listeners can play feedback during the delay.
-                Select();
-                Fire_SelectButton(index);
+                if (!IsInvoking("GoToTutorial") && !IsInvoking("GoToAdvancedTutorial") && !IsInvoking("SingleplayerCharSelect"))
+                {
+                    Select();
+                    Fire_SelectButton(index);
+                }
             }
             else if (gutsPlayerManager.players[i].CancelWasPressed())
             {
