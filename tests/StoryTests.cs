@@ -515,4 +515,22 @@ public class StoryTests : EngineTest
 		Assert.True(Flow.GetAchievementData("ach_awr_StorySpecialEnding_Jack"));
 		Assert.False(Flow.GetAchievementData("ach_awr_StoryRegularEnding_Jack"));
 	}
+
+	// Miranda's hazard limbs: each won round adds the hazard hits on her opponent since the last won round.
+	[Fact]
+	public void EachWonRoundAddsItsOwnHazardHitsToMirandasHazardLimbs()
+	{
+		BeginStory(Characters.Miranda);
+		EngineLoop.Run(200);
+		UFE ufe = StoryFight();
+		for (int i = 0; i < 3; i++)
+			ufe.FireHazardConfirm(HazardIDS.None, UFE.config.player2Character, Hazard());
+		ufe.FireRoundEnds(UFE.config.player1Character, UFE.config.player2Character);
+		Assert.Equal(3, Flow.storyModeHazardLimbs);
+		for (int i = 0; i < 2; i++)
+			ufe.FireHazardConfirm(HazardIDS.None, UFE.config.player2Character, Hazard());
+		ufe.FireRoundEnds(UFE.config.player1Character, UFE.config.player2Character);
+		Assert.Equal(5, Flow.storyModeHazardLimbs);
+		Assert.True(exceptions.Count == 0, string.Join("\n", exceptions));
+	}
 }
