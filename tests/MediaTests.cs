@@ -49,6 +49,10 @@ public class MediaTests : EngineTest
 		Assert.True(Posted("Play_judge_vo_narration_menu_commentary"));
 		EngineLoop.Step();
 		Assert.False(cameraManager.lipManager.isPlaying);
+		// Leaving the intro for another screen while the line plays ends its lip sync too.
+		Singleton<FlowControl>.instance.FireOnNewState(MenuStates.Intro);
+		Singleton<FlowControl>.instance.FireOnNewState(MenuStates.Single);
+		Assert.False(cameraManager.lipManager.isPlaying);
 
 		EngineLoop.Run(170);
 		Assert.False(Posted("Play_music_menu_theme"));
