@@ -236,6 +236,29 @@ public class MenuTests : EngineTest
 		Assert.True(saved.GetUnlockableData("Jack_skin02"));
 	}
 
+	// Two tracks already bought: the first plays and ends (at once: the Wwise stand-in's events are silent), then the second one
+	// picked plays its own track.
+	[Fact]
+	public void ExtrasMusicPlaysTheNextTrackPickedAfterTheFirstHasEnded()
+	{
+		Flow.SetUnlockableData("music#0", true);
+		Flow.SetUnlockableData("music#1", true);
+		ToMainMenu(0);
+		Choose(400, KeyCode.D, KeyCode.S, KeyCode.S);
+		Press(KeyCode.S, 15);
+		Press(KeyCode.S, 15);
+		Press(KeyCode.S, 15);
+		Press(KeyCode.G, 20);
+		Press(KeyCode.G, 20);
+		Assert.Contains(AkSoundEngine.postedEvents, e => e.name == "Play_music_gameplay");
+
+		Press(KeyCode.S, 15);
+		int posted = AkSoundEngine.postedEvents.Count;
+		Press(KeyCode.G, 20);
+		AkSoundEngine.PostedEvent track = AkSoundEngine.postedEvents.Skip(posted).Single(e => e.name == "Play_music_gameplay");
+		Assert.Equal("music_gameplay_menu", AkSoundEngine.switches[track.gameObject]["ui_extra_music_gameplay"]);
+	}
+
 	[Fact]
 	public void ExtrasStoryCutsceneIsBoughtThenPlaysWithSubtitlesUntilItEnds()
 	{
