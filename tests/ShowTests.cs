@@ -169,6 +169,20 @@ public class ShowTests : EngineTest, IDisposable
 			Find<TimelineManager>().GetHostInterQueue().Select(h => h.HostInterventionType).ToArray());
 	}
 
+	// Two hazards the host spawns at the same time both come on after the warning.
+	[Fact]
+	public void TheHostSpawnsEachHazardDueAtTheSameTime()
+	{
+		StartFight(HazardLevel.Medium, HostInterventionLevel.Medium);
+		GameObject second = new GameObject("SecondFire");
+		second.SetActive(false);
+		Find<HostInterventionManager>().OnSetup += script => script.hazardsToSpawn = new[] { script.hazardsToSpawn[0],
+			new HostInterventionScript.HazardToSpawnAfterTime { hazard = second, hazardSpawnTime = script.hazardsToSpawn[0].hazardSpawnTime } };
+		Fight();
+		Assert.True(RunUntil(() => second.activeSelf, 60 * 30), "second");
+		Assert.NotNull(GameObject.Find("FireCenter"));
+	}
+
 	// The fan by player 1's corner, out of the laser's reach, is grabbed (Y with H: the Y and B buttons) for a U point,
 	// follows the hand, is thrown at player 2 and hits; it is gone from the usable objects until its respawn time brings it back.
 	[Fact]
