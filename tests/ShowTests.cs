@@ -363,6 +363,25 @@ public class ShowTests : EngineTest, IDisposable
 		Assert.InRange(GameObject.Find("Sky/Dust/Wind").GetComponent<ParticleSystem>().emission.rate, 3 * 30, 3 * 31);
 	}
 
+	// Rain at night: at 2 o'clock, an hour the day's light leaves as the night set it, the clouds build up and then (4, the
+	// clear sky) go without dimming the sun.
+	[Fact]
+	public void TheRainAtNightLeavesTheSunAsTheNightSetIt()
+	{
+		Singleton<FlowControl>.instance.stageVisualTime = StageVisualTime.Night;
+		Singleton<FlowControl>.instance.stageVisualWeather = StageVisualWeather.Rain;
+		StartFight(HazardLevel.None, HostInterventionLevel.None);
+		EngineLoop.Run(2);
+		Light sun = GameObject.Find("Sky/Sun").GetComponent<Light>();
+		float night = sun.intensity;
+		EngineLoop.Run(60 * 5);
+		Assert.True(GameObject.Find("Sky/Rain/Drops") != null);
+		Assert.Equal(night, sun.intensity);
+		Input.PressKey(KeyCode.Alpha4);
+		EngineLoop.Run(60 * 5);
+		Assert.Equal(night, sun.intensity);
+	}
+
 	// The VIPGig fight is a stage like the others under its show: Return pauses and resumes it, and a knock-out ends the
 	// match on the studio, which pays the stage's award.
 	[Fact]
