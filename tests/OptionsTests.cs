@@ -165,6 +165,23 @@ public class OptionsTests : EngineTest
 	}
 
 	[Fact]
+	public void TexturesAndLightsStepOneQualityFromWhatIsStored()
+	{
+		MenuSettingsManager settings = SettingsPlayer.Open();
+		FlowControl flow = Singleton<FlowControl>.instance;
+		SettingsPlayer.Choose(GraphicsPage);
+		for (int i = 0; i < 6; i++) SettingsPlayer.Press(KeyCode.S);
+		SettingsPlayer.Press(KeyCode.A);   // textures: VeryHigh -> High
+		SettingsPlayer.Press(KeyCode.S);
+		SettingsPlayer.Press(KeyCode.S);
+		SettingsPlayer.Press(KeyCode.D);   // lights: VeryHigh is the top
+
+		Assert.Equal(QualitySettingsCustom.High, flow.GetTextureQuality());
+		Assert.Equal(QualitySettingsCustom.VeryHigh, flow.GetLightQuality());
+		Assert.Equal("Very High", SettingsPlayer.Shown(settings, "Graphics/lights"));
+	}
+
+	[Fact]
 	public void LeavingTheGraphicsWithoutApplyingPutsBackWhatTheyShowedAndApplyWithNoChangeAsksForNoRestart()
 	{
 		MenuSettingsManager settings = SettingsPlayer.Open();
