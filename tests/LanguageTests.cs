@@ -71,6 +71,14 @@ public class LanguageTests : EngineTest, IDisposable
 	}
 
 	[Fact]
+	public void ASavedPolishShowsTheEnglishTexts()
+	{
+		Singleton<FlowControl>.instance.SetLanguageData(4);   // Polish
+
+		Assert.Equal("Options", Label("btn_options").text);
+	}
+
+	[Fact]
 	public void WithNoLanguageSavedTheSystemsIsUsed()
 	{
 		Thread.CurrentThread.CurrentUICulture = new CultureInfo("zh-CN");
