@@ -100,6 +100,21 @@ public class MenuTests : EngineTest
 	}
 
 	[Fact]
+	public void StoryCharacterSelectUnpicksTheFighterOnCancelSoTheSeasonWaits()
+	{
+		ToMainMenu(0);
+		Choose(200);
+		Assert.Equal(GameModeType.SinglePlayer_StoryMode, Flow.gameMode);
+		// Jack picked, then unpicked within the one-second countdown: the season does not start.
+		Press(KeyCode.G, 20);
+		Assert.Equal(Characters.Jack, Flow.selectedCharP1);
+		Press(KeyCode.H, 300);
+		Assert.Equal(Characters.None, Flow.selectedCharP1);
+		Assert.Equal("MainMenu", SceneManager.GetActiveScene().name);
+		Assert.True(Object.FindObjectOfType<CharSelectManager>().gameObject.activeInHierarchy);
+	}
+
+	[Fact]
 	public void StageSelectGoesBackToCharacterSelectAndCustomRulesPickFromEachList()
 	{
 		ToMainMenu(0);
