@@ -127,11 +127,10 @@ public class MenuTests : EngineTest
 		Press(KeyCode.G, 20);
 		Press(KeyCode.G, 300);
 
-		// X swaps to the custom rules. Down moves the stage cursor first, so the categories move only from the last
-		// stage (Troning Stage); the bumper steps through the category's list: hazard Easy, host Hard, time Noon,
-		// weather Rain.
+		// X swaps to the custom rules. Down moves between the categories and the bumper steps through the category's
+		// list: hazard Easy, host Hard, time Noon, weather Rain; right still moves the stage cursor, to the last stage
+		// (Troning Stage).
 		Press(KeyCode.T, 5);
-		foreach (int i in Enumerable.Range(0, 4)) Press(KeyCode.D, 15);
 		Press(KeyCode.K, 5);
 		Press(KeyCode.S, 15);
 		foreach (int i in Enumerable.Range(0, 4)) Press(KeyCode.K, 5);
@@ -140,6 +139,7 @@ public class MenuTests : EngineTest
 		Press(KeyCode.K, 5);
 		Press(KeyCode.S, 15);
 		foreach (int i in Enumerable.Range(0, 3)) Press(KeyCode.K, 5);
+		foreach (int i in Enumerable.Range(0, 4)) Press(KeyCode.D, 15);
 		Press(KeyCode.G, 10);
 		Assert.Equal(HazardLevel.Easy, Flow.hazardLevel);
 		Assert.Equal(HostInterventionLevel.Hard, Flow.hostInterventionLevel);
