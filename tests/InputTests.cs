@@ -100,6 +100,19 @@ public class InputTests : EngineTest
 	}
 
 	[Fact]
+	public void AThirdPadOnTheMainMenuFindsBothSlotsTakenAndJoinsNoOne()
+	{
+		GutsPlayerManager manager = StartGame().gutsPlayerManager;
+		JoinFromKeyboard(manager);
+		pad = Attach();
+		PressPad(InputControlType.ActionA);
+		pad = Attach();
+		PressPad(InputControlType.ActionA);
+		Assert.Equal(2, manager.players.Count);
+		Assert.Equal(2, manager.players[1].playerControl_ID);
+	}
+
+	[Fact]
 	public void TheControlsPageIgnoresKeysAndButtonsItDoesNotBind()
 	{
 		FlowControl flow = StartGame();
