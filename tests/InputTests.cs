@@ -113,6 +113,30 @@ public class InputTests : EngineTest
 	}
 
 	[Fact]
+	public void ButtonsTurnedRoundOnTheControlsPageAreLoadedBackTheSameAfterARestart()
+	{
+		FlowControl flow = StartGame();
+		JoinFromKeyboard(flow.gutsPlayerManager);
+		OpenSettings(flow);
+		Press(KeyCode.Return);
+		// Row 0 (A) takes H, then row 1 (B), now holding G's action, takes T: A, B and X go round.
+		Press(KeyCode.G);
+		Press(KeyCode.H);
+		EngineLoop.Run(15);
+		Press(KeyCode.S);
+		Press(KeyCode.G);
+		Press(KeyCode.T);
+		EngineLoop.Run(15);
+
+		EngineLoop.Reset();
+		flow = StartGame();
+		GutsPlayer player = JoinFromKeyboard(flow.gutsPlayerManager);
+		Assert.True(FightReads(player, KeyCode.H, InputControlType.ActionA));
+		Assert.True(FightReads(player, KeyCode.T, InputControlType.ActionB));
+		Assert.True(FightReads(player, KeyCode.G, InputControlType.ActionX));
+	}
+
+	[Fact]
 	public void TheControlsPageIgnoresKeysAndButtonsItDoesNotBind()
 	{
 		FlowControl flow = StartGame();
