@@ -163,7 +163,7 @@ public sealed class Maromba : IGoogle2uDB {
     Rows.Add(new MarombaRow("combo_1_2", "ActionX,ActionX,ActionB,ActionB"));
     Rows.Add(new MarombaRow("combo_1_3", "ActionX,ActionX,ActionY,ActionY,DPadDown,DPadRight,ActionY"));
     Rows.Add(new MarombaRow("combo_1_4", "DPadLeft,ActionY,ActionY,ActionY,DPadDown,DPadRight,ActionX,DPadDown,DPadLeft,ActionB"));
-    Rows.Add(new MarombaRow("combo_1_5", "DPadLeft,ActionY,ActionX,ActionX,ActionB,DPadDown,DPadRight,ActionB,DPadRight,DpadRight,LeftTrigger"));
+    Rows.Add(new MarombaRow("combo_1_5", "DPadLeft,ActionY,ActionX,ActionX,ActionB,DPadDown,DPadRight,ActionB,DPadRight,DPadRight,LeftTrigger"));
     Rows.Add(new MarombaRow("stancemax_2", "1"));
     Rows.Add(new MarombaRow("combo_2_1", "ActionB,ActionA,ActionA"));
     Rows.Add(new MarombaRow("stancemax_3", "1"));
@@ -197,7 +197,7 @@ public sealed class Maromba : IGoogle2uDB {
     Rows.Add(new MarombaRow("combo_16_2", "ActionY,ActionA,ActionA"));
     Rows.Add(new MarombaRow("combo_16_3", "ActionX,ActionY,DPadDown,DPadRight,ActionX"));
     Rows.Add(new MarombaRow("combo_16_4", "ActionB,ActionY,RightBumper"));
-    Rows.Add(new MarombaRow("combo_16_5", "ActionB,ActionY,DPadDown,DPadRight,ActionB,DPadRight,DPadRight,DPadDown,DPAdRight,ActionA"));
+    Rows.Add(new MarombaRow("combo_16_5", "ActionB,ActionY,DPadDown,DPadRight,ActionB,DPadRight,DPadRight,DPadDown,DPadRight,ActionA"));
 
   }
 

@@ -161,9 +161,9 @@ public sealed class Miranda : IGoogle2uDB {
     Rows.Add(new MirandaRow("stancemax_1", "5"));
     Rows.Add(new MirandaRow("combo_1_1", "ActionX,ActionX,ActionX,ActionX"));
     Rows.Add(new MirandaRow("combo_1_2", "ActionY,DPadDown,DPadRight,ActionY"));
-    Rows.Add(new MirandaRow("combo_1_3", "ActionB,ActionB.ActionY,ActionY,ActionY,ActionA,ActionA"));
-    Rows.Add(new MirandaRow("combo_1_4", "DPadDown,DPadLeft,ActionA, Right Bumper"));
-    Rows.Add(new MirandaRow("combo_1_5", "ActionB,ActionB.ActionB.DPadDown,DpadRight,ActionX,RightTrigger"));
+    Rows.Add(new MirandaRow("combo_1_3", "ActionB,ActionB,ActionY,ActionY,ActionY,ActionA,ActionA"));
+    Rows.Add(new MirandaRow("combo_1_4", "DPadDown,DPadLeft,ActionA,RightBumper"));
+    Rows.Add(new MirandaRow("combo_1_5", "ActionB,ActionB,ActionB,DPadDown,DPadRight,ActionX,RightTrigger"));
     Rows.Add(new MirandaRow("stancemax_2", "1"));
     Rows.Add(new MirandaRow("combo_2_1", "ActionB,ActionA,ActionA"));
     Rows.Add(new MirandaRow("stancemax_3", "1"));

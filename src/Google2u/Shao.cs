@@ -121,7 +121,7 @@ combo_16_5
 			Rows.Add(new ShaoRow("stancemax_11","1"));
 			// The last button here has different letter casing from every other entry; any
 			// comparison against button names sees it as a different token unless it ignores case.
-			Rows.Add(new ShaoRow("combo_11_1","ActionX,ActionY,ActionY,aCTIONy"));
+			Rows.Add(new ShaoRow("combo_11_1","ActionX,ActionY,ActionY,ActionY"));
 			Rows.Add(new ShaoRow("stancemax_12","1"));
 			Rows.Add(new ShaoRow("combo_12_1","ActionX,ActionY,ActionY"));
 			Rows.Add(new ShaoRow("stancemax_13","1"));
