@@ -33,4 +33,13 @@ public class LanDiscoveryClient : MonoBehaviour {
 		// Arms the next receive, so listening goes on until receiver is null.
 		receiver.BeginReceive(new AsyncCallback(ReceiveData), null);
 	}
+
+	protected virtual void OnDestroy() {
+		// Cleared before closing, so the receive the close ends finds no receiver.
+		UdpClient closing = receiver;
+		receiver = null;
+		if (closing != null) {
+			closing.Close();
+		}
+	}
 }
