@@ -33,6 +33,7 @@ public class MatchmakingLogger : ILogHandler
             1 << 5,
             true);
         singleton.writer = new StreamWriter(singleton.stream);
+        singleton.writer.AutoFlush = true;
     }
 
     public static void Stop()
