@@ -29,9 +29,9 @@ public class TweetsGenerator {
             lang = new LanguageManager();
 
         // Half the row count, since each tweet uses two rows. Random.Range with ints excludes the
-        // upper bound, so e.g. 20 rows give ids 1 to 9.
+        // upper bound, so it is passed one past the last id: e.g. 20 rows give ids 1 to 10.
         int rowsCount = Mathf.FloorToInt(lang.TwitterRows.Count / 2);
-        int rng = Random.Range(1, rowsCount);
+        int rng = Random.Range(1, rowsCount + 1);
 
         string rngText;
         if (rng < 10)
