@@ -33,6 +33,13 @@ public partial class HostInterventionManager : MonoBehaviour
 		ufe.OnGameBegin += Ufe_OnGameBegin;
 	}
 
+	void OnDestroy ()
+	{
+		// Start has not run on a host hidden in Awake.
+		if (ufe != null)
+			ufe.OnGameBegin -= Ufe_OnGameBegin;
+	}
+
 	private void Ufe_OnGameBegin (GutsCharacterInfo player1, GutsCharacterInfo player2, StageInfo stage)
 	{
 		switch (Singleton<FlowControl>.instance.hostInterventionLevel)

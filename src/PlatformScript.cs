@@ -25,6 +25,12 @@ public class PlatformScript : MonoBehaviour {
 		ufe.OnFixedUpdate += DoFixedUpdate;
 	}
 
+	void OnDestroy() {
+		ufe.OnGameBegin -= Initialize;
+		ufe.OnRoundEnds -= EndPlataform;
+		ufe.OnFixedUpdate -= DoFixedUpdate;
+	}
+
 	void DoFixedUpdate() {
 		if (!isMoving) return;
 
