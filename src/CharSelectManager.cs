@@ -558,7 +558,7 @@ public class CharSelectManager : NavegationManager
         {
             if (gutsPlayerManager.players.Count == 2)
             {
-                gutsPlayerManager.RemovePlayer(gutsPlayerManager.players[1]);
+                gutsPlayerManager.RemovePlayer(gutsPlayerManager.players.Find(p => p.playerControl_ID == 2));
             }
         }
 
