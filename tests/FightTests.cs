@@ -129,14 +129,18 @@ public class FightTests : EngineTest, IDisposable
 	{
 		StartFight(GameModeType.Multiplayer_LocalVersus);
 		bool timeOver = false;
+		int timeOverFrame = 0, roundEndFrame = 0;
 		GutsCharacterInfo winner = null;
-		ufe.OnTimeOver += () => timeOver = true;
+		ufe.OnTimeOver += () => { timeOver = true; timeOverFrame = Time.frameCount; };
+		ufe.OnRoundEnds += (w, l) => roundEndFrame = Time.frameCount;
 		ufe.OnGameEnds += (w, l) => winner = w;
 		Assert.True(Attack(() => p2.myInfo.currentLifePoints < p2.myInfo.lifePoints, 60));
 
 		Assert.True(RunUntil(() => winner != null, 60 * 70));
 
 		Assert.True(timeOver);
+		// The round ends 3 s after the time over.
+		Assert.InRange(roundEndFrame - timeOverFrame, 60 * 3 - 5, 60 * 3 + 5);
 		Assert.Equal(0, ufe.GetIntTimer());
 		Assert.Equal(1, winner.playerNum);
 		Assert.Equal(1, p1.roundsWon);
