@@ -195,6 +195,7 @@ public class StartGameManager : MonoBehaviour
 		ufe.OnPlayIntro -= PlayIntro;
 
 		ufe.OnRoundBegins -= BeginRound;
+		ufe.OnFixedUpdate -= DoFixedUpdate;
 	}
 	#endregion
 
