@@ -407,8 +407,8 @@ public class UFE : MonoBehaviour, IPrivateSerliazedClass<SerializedDataUFE> {
 		GutsPlayerManager gutsPlayerManager = Singleton<FlowControl>.instance.gutsPlayerManager;
 		print ("Finalizing input AI...");
 		print ("PLAYER 1 - " + gutsPlayerManager.players[0]);
-		print ("PLAYER 2 - " + gutsPlayerManager.players[1]);
-		gutsPlayerManager.RemovePlayer(gutsPlayerManager.players[1]);
+		print ("PLAYER 2 - " + gutsPlayerManager.players.Find(p => p.playerControl_ID == 2));
+		gutsPlayerManager.RemovePlayer(gutsPlayerManager.players.Find(p => p.playerControl_ID == 2));
 		print ("Finalized");
 	}
 
