@@ -87,6 +87,7 @@ public class TwitterManager : MonoBehaviour
 			}
 		void Finalize(GutsCharacterInfo winner, GutsCharacterInfo loser)
 			{
+			timeToClose = 0f;
 			CloseTwitter ();
 			initialized = false;
 			}
