@@ -63,6 +63,7 @@ public class TwitterManager : MonoBehaviour
 
 					else if(timeToClose != 0)
 					{
+						timeToClose = 0f;
 						CloseTwitter();
 					}
 				}
@@ -86,6 +87,7 @@ public class TwitterManager : MonoBehaviour
 			}
 		void Finalize(GutsCharacterInfo winner, GutsCharacterInfo loser)
 			{
+			timeToClose = 0f;
 			CloseTwitter ();
 			initialized = false;
 			}

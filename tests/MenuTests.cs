@@ -100,6 +100,21 @@ public class MenuTests : EngineTest
 	}
 
 	[Fact]
+	public void StoryCharacterSelectUnpicksTheFighterOnCancelSoTheSeasonWaits()
+	{
+		ToMainMenu(0);
+		Choose(200);
+		Assert.Equal(GameModeType.SinglePlayer_StoryMode, Flow.gameMode);
+		// Jack picked, then unpicked within the one-second countdown: the season does not start.
+		Press(KeyCode.G, 20);
+		Assert.Equal(Characters.Jack, Flow.selectedCharP1);
+		Press(KeyCode.H, 300);
+		Assert.Equal(Characters.None, Flow.selectedCharP1);
+		Assert.Equal("MainMenu", SceneManager.GetActiveScene().name);
+		Assert.True(Object.FindObjectOfType<CharSelectManager>().gameObject.activeInHierarchy);
+	}
+
+	[Fact]
 	public void StageSelectGoesBackToCharacterSelectAndCustomRulesPickFromEachList()
 	{
 		ToMainMenu(0);
@@ -112,11 +127,10 @@ public class MenuTests : EngineTest
 		Press(KeyCode.G, 20);
 		Press(KeyCode.G, 300);
 
-		// X swaps to the custom rules. Down moves the stage cursor first, so the categories move only from the last
-		// stage (Troning Stage); the bumper steps through the category's list: hazard Easy, host Hard, time Noon,
-		// weather Rain.
+		// X swaps to the custom rules. Down moves between the categories and the bumper steps through the category's
+		// list: hazard Easy, host Hard, time Noon, weather Rain; right still moves the stage cursor, to the last stage
+		// (Troning Stage).
 		Press(KeyCode.T, 5);
-		foreach (int i in Enumerable.Range(0, 4)) Press(KeyCode.D, 15);
 		Press(KeyCode.K, 5);
 		Press(KeyCode.S, 15);
 		foreach (int i in Enumerable.Range(0, 4)) Press(KeyCode.K, 5);
@@ -125,6 +139,7 @@ public class MenuTests : EngineTest
 		Press(KeyCode.K, 5);
 		Press(KeyCode.S, 15);
 		foreach (int i in Enumerable.Range(0, 3)) Press(KeyCode.K, 5);
+		foreach (int i in Enumerable.Range(0, 4)) Press(KeyCode.D, 15);
 		Press(KeyCode.G, 10);
 		Assert.Equal(HazardLevel.Easy, Flow.hazardLevel);
 		Assert.Equal(HostInterventionLevel.Hard, Flow.hostInterventionLevel);
@@ -234,6 +249,29 @@ public class MenuTests : EngineTest
 		FlowControl saved = Reloaded();
 		Assert.Equal(500, saved.GetTotalMoney());
 		Assert.True(saved.GetUnlockableData("Jack_skin02"));
+	}
+
+	// Two tracks already bought: the first plays and ends (at once: the Wwise stand-in's events are silent), then the second one
+	// picked plays its own track.
+	[Fact]
+	public void ExtrasMusicPlaysTheNextTrackPickedAfterTheFirstHasEnded()
+	{
+		Flow.SetUnlockableData("music#0", true);
+		Flow.SetUnlockableData("music#1", true);
+		ToMainMenu(0);
+		Choose(400, KeyCode.D, KeyCode.S, KeyCode.S);
+		Press(KeyCode.S, 15);
+		Press(KeyCode.S, 15);
+		Press(KeyCode.S, 15);
+		Press(KeyCode.G, 20);
+		Press(KeyCode.G, 20);
+		Assert.Contains(AkSoundEngine.postedEvents, e => e.name == "Play_music_gameplay");
+
+		Press(KeyCode.S, 15);
+		int posted = AkSoundEngine.postedEvents.Count;
+		Press(KeyCode.G, 20);
+		AkSoundEngine.PostedEvent track = AkSoundEngine.postedEvents.Skip(posted).Single(e => e.name == "Play_music_gameplay");
+		Assert.Equal("music_gameplay_menu", AkSoundEngine.switches[track.gameObject]["ui_extra_music_gameplay"]);
 	}
 
 	[Fact]

@@ -169,6 +169,20 @@ public class ShowTests : EngineTest, IDisposable
 			Find<TimelineManager>().GetHostInterQueue().Select(h => h.HostInterventionType).ToArray());
 	}
 
+	// Two hazards the host spawns at the same time both come on after the warning.
+	[Fact]
+	public void TheHostSpawnsEachHazardDueAtTheSameTime()
+	{
+		StartFight(HazardLevel.Medium, HostInterventionLevel.Medium);
+		GameObject second = new GameObject("SecondFire");
+		second.SetActive(false);
+		Find<HostInterventionManager>().OnSetup += script => script.hazardsToSpawn = new[] { script.hazardsToSpawn[0],
+			new HostInterventionScript.HazardToSpawnAfterTime { hazard = second, hazardSpawnTime = script.hazardsToSpawn[0].hazardSpawnTime } };
+		Fight();
+		Assert.True(RunUntil(() => second.activeSelf, 60 * 30), "second");
+		Assert.NotNull(GameObject.Find("FireCenter"));
+	}
+
 	// The fan by player 1's corner, out of the laser's reach, is grabbed (Y with H: the Y and B buttons) for a U point,
 	// follows the hand, is thrown at player 2 and hits; it is gone from the usable objects until its respawn time brings it back.
 	[Fact]
@@ -347,6 +361,25 @@ public class ShowTests : EngineTest, IDisposable
 		Assert.True(GameObject.Find("Sky/Dust/Wind") != null);
 		EngineLoop.Run(60 * 4);
 		Assert.InRange(GameObject.Find("Sky/Dust/Wind").GetComponent<ParticleSystem>().emission.rate, 3 * 30, 3 * 31);
+	}
+
+	// Rain at night: at 2 o'clock, an hour the day's light leaves as the night set it, the clouds build up and then (4, the
+	// clear sky) go without dimming the sun.
+	[Fact]
+	public void TheRainAtNightLeavesTheSunAsTheNightSetIt()
+	{
+		Singleton<FlowControl>.instance.stageVisualTime = StageVisualTime.Night;
+		Singleton<FlowControl>.instance.stageVisualWeather = StageVisualWeather.Rain;
+		StartFight(HazardLevel.None, HostInterventionLevel.None);
+		EngineLoop.Run(2);
+		Light sun = GameObject.Find("Sky/Sun").GetComponent<Light>();
+		float night = sun.intensity;
+		EngineLoop.Run(60 * 5);
+		Assert.True(GameObject.Find("Sky/Rain/Drops") != null);
+		Assert.Equal(night, sun.intensity);
+		Input.PressKey(KeyCode.Alpha4);
+		EngineLoop.Run(60 * 5);
+		Assert.Equal(night, sun.intensity);
 	}
 
 	// The VIPGig fight is a stage like the others under its show: Return pauses and resumes it, and a knock-out ends the
