@@ -68,12 +68,12 @@ public class UI_Timeline : MonoBehaviour
         if (dismemberObject.DismemberType == DismemberType.HazardHit)
         {
             timelineComponent.GetComponent<UI_TimelineComponent>().SetDismemberInfo(dismemberObject.TimelineAction.Gametime, dismemberObject.TimelineAction.PlayerNum,
-                dismemberObject.Member, dismemberObject.DismemberType, SetAtlasByChar(dismemberObject.CharacterID), dismemberObject.HazardID);
+                dismemberObject.Member, dismemberObject.DismemberType, GetAtlasByChar(dismemberObject.CharacterID), dismemberObject.HazardID);
         }
         else
         {
             timelineComponent.GetComponent<UI_TimelineComponent>().SetDismemberInfo(dismemberObject.TimelineAction.Gametime, dismemberObject.TimelineAction.PlayerNum,
-                dismemberObject.Member, dismemberObject.DismemberType, SetAtlasByChar(dismemberObject.CharacterID));
+                dismemberObject.Member, dismemberObject.DismemberType, GetAtlasByChar(dismemberObject.CharacterID));
         }
     }
 
@@ -89,7 +89,7 @@ public class UI_Timeline : MonoBehaviour
         GameObject timelineComponent = Instantiate(prefabTimelineComponent, timelineGrid, false);
         HealObject healObject = timelinemanager.GetHealObject();
         timelineComponent.GetComponent<UI_TimelineComponent>().SetHealInfo(healObject.TimelineAction.Gametime, healObject.TimelineAction.PlayerNum,
-            healObject.Member, SetAtlasByChar(healObject.CharacterID));
+            healObject.Member, GetAtlasByChar(healObject.CharacterID));
     }
 
     private void InstantiateIntervention()
@@ -102,7 +102,7 @@ public class UI_Timeline : MonoBehaviour
     /// <summary>
     /// Same nine-entry atlas order as the studio screen. Unknown characters use entry 0.
     /// </summary>
-    private UIAtlas SetAtlasByChar(Characters _char)
+    private UIAtlas GetAtlasByChar(Characters _char)
     {
         switch (_char)
         {

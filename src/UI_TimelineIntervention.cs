@@ -34,15 +34,14 @@ public class UI_TimelineIntervention : MonoBehaviour {
     public void SetInfos(int _gametime, HostInterventionType _hostInterventionType)
     {
         timeLabel.text = _gametime.ToString ("00") + "'";
-        interventionNameLabel.text = SetInterventionName (_hostInterventionType);
-        interventionIcon.spriteName = SetSpriteName(_hostInterventionType);
+        interventionNameLabel.text = GetInterventionName (_hostInterventionType);
+        interventionIcon.spriteName = GetSpriteName(_hostInterventionType);
     }
 
     /// <summary>
-    /// Despite the name this only returns text. Several hazard changes share one label; Blind and
-    /// unlisted types return an empty string.
+    /// Several hazard changes share one label; Blind and unlisted types return an empty string.
     /// </summary>
-    public string SetInterventionName(HostInterventionType _hostInterventionType)
+    public string GetInterventionName(HostInterventionType _hostInterventionType)
     {
         if (lang == null)
         {
@@ -121,7 +120,7 @@ public class UI_TimelineIntervention : MonoBehaviour {
     /// Returns a sprite name; the names are literals, so prefix is not used. Blind and unlisted
     /// types give an empty name.
     /// </summary>
-    public string SetSpriteName(HostInterventionType _hostInterventionType)
+    public string GetSpriteName(HostInterventionType _hostInterventionType)
     {
         if (lang == null)
         {

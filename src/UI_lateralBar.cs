@@ -219,14 +219,14 @@ public class UI_lateralBar : MonoBehaviour {
 	/// </summary>
 	void LateralBar_OnSelectStage(Stages _stage) {
 		for (int i = 0; i < stageLabels.Length; i++) {
-			stageLabels[i].text = SetStageName(_stage);
+			stageLabels[i].text = GetStageName(_stage);
 
 		}
 
 	}
 
 
-	string SetStageName(Stages _stage) {
+	string GetStageName(Stages _stage) {
 
 		string _value = string.Empty;
 
