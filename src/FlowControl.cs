@@ -1313,11 +1313,11 @@ public class FlowControl : Singleton<FlowControl>
             // Stored progress is divided by the sheet's target and capped at 1. For example, 3 out
             // of a target of 10 gives 0.3, and 12 out of 10 gives 1. The sheet cell must parse as
             // a float whenever progress is non-zero.
-            float _aux = GetIntData(_key + "_prog") / float.Parse(Google2u.G2U_Achievements.Instance.GetRow(_key)._achiev_progress);
-            if (_aux > 1)
-                _aux = 1;
+            float progressRatio = GetIntData(_key + "_prog") / float.Parse(Google2u.G2U_Achievements.Instance.GetRow(_key)._achiev_progress);
+            if (progressRatio > 1)
+                progressRatio = 1;
 
-            return _aux;
+            return progressRatio;
         }
     }
 
