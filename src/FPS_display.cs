@@ -6,7 +6,7 @@ using UnityEngine.UI;
 public class FPS_display : MonoBehaviour {
 
     private int fps;
-    private float t1, t2, t3, t4, t5;
+    private float prevFps1, prevFps2, prevFps3, prevFps4, prevFps5;
     private int count = 0;
     public Text fps_Text;
 
@@ -21,7 +21,7 @@ public class FPS_display : MonoBehaviour {
             fps = (int)(1 / Time.deltaTime);
             count = 0;
             // Example: samples 60, 60, 60, 30, 30, 30 average to 270 / 6 = 45.
-            var avg = (int)(fps + t1 + t2 + t3 + t4 + t5) / 6;
+            var avg = (int)(fps + prevFps1 + prevFps2 + prevFps3 + prevFps4 + prevFps5) / 6;
             fps_Text.text = "FPS: " + avg;
         }
         // The colour is re-applied every frame but follows fps, which changes only on refresh
@@ -48,11 +48,11 @@ public class FPS_display : MonoBehaviour {
                 }
             }
         }
-        t5 = t4;
-        t4 = t3;
-        t3 = t2;
-        t2 = t1;
-        t1 = fps;
+        prevFps5 = prevFps4;
+        prevFps4 = prevFps3;
+        prevFps3 = prevFps2;
+        prevFps2 = prevFps1;
+        prevFps1 = fps;
         count++;
 
 
