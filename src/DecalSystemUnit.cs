@@ -77,7 +77,7 @@ public class DecalSystemUnit : MonoBehaviour
     /// </summary>
     private void Awake()
     {
-        GameObject l_GameObject = (GameObject)Instantiate(decalsPrefab);
+        GameObject l_GameObject = Instantiate(decalsPrefab);
 
         decalsInstance = l_GameObject;
 

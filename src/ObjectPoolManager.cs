@@ -86,7 +86,7 @@ public class ObjectPoolManager : MonoBehaviour
             {
 				//nome da particula / cria as particulas inativas de acordo com o tamanho do array
 
-				_temp[j] = (GameObject)Instantiate(_po.prefab, Vector3.zero, Quaternion.identity);
+				_temp[j] = Instantiate(_po.prefab, Vector3.zero, Quaternion.identity);
 
                 //tira do array de visiblidade
                 _temp[j].SetActive(false);
@@ -279,7 +279,7 @@ public class ObjectPoolManager : MonoBehaviour
 			//fill that array with a bunch more instances
 			for(i=0;i<_l;i++)
 			{
-				_temp[i] = (GameObject)Instantiate(_po.prefab, Vector3.zero, Quaternion.identity);
+				_temp[i] = Instantiate(_po.prefab, Vector3.zero, Quaternion.identity);
 				_temp[i].SetActive(false);
 			}
 
