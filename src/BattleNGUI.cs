@@ -794,7 +794,7 @@ public class BattleNGUI : MonoBehaviour {
     void BlockConfirmed(GutsCharacterInfo player)
     {
         memberChoiceAnimator.SetTrigger(choiceResult[player.playerNum - 1]);
-        Invoke("HideMemberChoiceInvoke", (float)memberChoicePanelHideTime);
+        Invoke("HideMemberChoiceInvoke", memberChoicePanelHideTime);
     }
 
     /// <summary>
@@ -806,12 +806,12 @@ public class BattleNGUI : MonoBehaviour {
         if (player.playerNum == 1)
         {
             memberChoiceAnimator.SetTrigger(choiceResult[1]);
-            Invoke("HideMemberChoiceInvoke", (float)memberChoicePanelHideTime);
+            Invoke("HideMemberChoiceInvoke", memberChoicePanelHideTime);
         }
         else
         {
             memberChoiceAnimator.SetTrigger(choiceResult[0]);
-            Invoke("HideMemberChoiceInvoke", (float)memberChoicePanelHideTime);
+            Invoke("HideMemberChoiceInvoke", memberChoicePanelHideTime);
         }
     }
 
@@ -829,7 +829,7 @@ public class BattleNGUI : MonoBehaviour {
                 {
                     memberChoiceAnimator.SetTrigger(choiceResult[player.playerNum - 1]);
                 }
-                Invoke("HideMemberChoiceInvoke", (float)memberChoicePanelHideTime);
+                Invoke("HideMemberChoiceInvoke", memberChoicePanelHideTime);
             }
             else
             {

@@ -485,7 +485,7 @@ public class CharacterVisual : MonoBehaviour, IPrivateSerliazedClass<SerializedD
             // Converts the casting frame count to seconds at 60 frames per second, e.g. 85 frames
             // gives about 1.417 seconds. This value is the first delay of the debug heal path in
             // ChangeLimbStateDelay.
-            waitLimbTime = (float)_stanceCastingFrame / 60f;
+            waitLimbTime = _stanceCastingFrame / 60f;
             lastHealDebug = _isdebug;
             FilterLimbExecution(_limb, true, _isdebug);
 
