@@ -944,57 +944,48 @@ public class FlowControl : Singleton<FlowControl>
         switch (Singleton<FlowControl>.instance.selectedCharP1)
         {
             case Characters.Jack:
-                string[] _enemyCharListJack = new string[_opponentRow._Story_Jack.Split(',').Length];
-                _enemyCharListJack = _opponentRow._Story_Jack.Split(',');
+                string[] _enemyCharListJack = _opponentRow._Story_Jack.Split(',');
                 SetInfos(_enemyCharListJack, _stageRow._Story_Jack, _presetRow._Story_Jack, _wwiseRow._Story_Jack);
                 break;
 
             case Characters.Maromba:
-                string[] _enemyCharListMaromba = new string[_opponentRow._Story_Maromba.Split(',').Length];
-                _enemyCharListMaromba = _opponentRow._Story_Maromba.Split(',');
+                string[] _enemyCharListMaromba = _opponentRow._Story_Maromba.Split(',');
 
                 SetInfos(_enemyCharListMaromba, _stageRow._Story_Maromba, _presetRow._Story_Maromba, _wwiseRow._Story_Maromba);
                 break;
 
             case Characters.Svet:
-                string[] _enemyCharListSvet = new string[_opponentRow._Story_Svet.Split(',').Length];
-                _enemyCharListSvet = _opponentRow._Story_Svet.Split(',');
+                string[] _enemyCharListSvet = _opponentRow._Story_Svet.Split(',');
                 SetInfos(_enemyCharListSvet, _stageRow._Story_Svet, _presetRow._Story_Svet, _wwiseRow._Story_Svet);
                 break;
 
             case Characters.Miranda:
-                string[] _enemyCharListMiranda = new string[_opponentRow._Story_Miranda.Split(',').Length];
-                _enemyCharListMiranda = _opponentRow._Story_Miranda.Split(',');
+                string[] _enemyCharListMiranda = _opponentRow._Story_Miranda.Split(',');
                 SetInfos(_enemyCharListMiranda, _stageRow._Story_Miranda, _presetRow._Story_Miranda, _wwiseRow._Story_Miranda);
                 break;
 
             case Characters.Risa:
-                string[] _enemyCharListRisa = new string[_opponentRow._Story_Risa.Split(',').Length];
-                _enemyCharListRisa = _opponentRow._Story_Risa.Split(',');
+                string[] _enemyCharListRisa = _opponentRow._Story_Risa.Split(',');
                 SetInfos(_enemyCharListRisa, _stageRow._Story_Risa, _presetRow._Story_Risa, _wwiseRow._Story_Risa);
                 break;
 
             case Characters.Samuel:
-                string[] _enemyCharListSam = new string[_opponentRow._Story_Sam.Split(',').Length];
-                _enemyCharListSam = _opponentRow._Story_Sam.Split(',');
+                string[] _enemyCharListSam = _opponentRow._Story_Sam.Split(',');
                 SetInfos(_enemyCharListSam, _stageRow._Story_Sam, _presetRow._Story_Sam, _wwiseRow._Story_Sam);
                 break;
 
             case Characters.Shao:
-                string[] _enemyCharListShao = new string[_opponentRow._Story_Shao.Split(',').Length];
-                _enemyCharListShao = _opponentRow._Story_Shao.Split(',');
+                string[] _enemyCharListShao = _opponentRow._Story_Shao.Split(',');
                 SetInfos(_enemyCharListShao, _stageRow._Story_Shao, _presetRow._Story_Shao, _wwiseRow._Story_Shao);
                 break;
 
             case Characters.Ana:
-                string[] _enemyCharListAnita = new string[_opponentRow._Story_Anita.Split(',').Length];
-                _enemyCharListAnita = _opponentRow._Story_Anita.Split(',');
+                string[] _enemyCharListAnita = _opponentRow._Story_Anita.Split(',');
                 SetInfos(_enemyCharListAnita, _stageRow._Story_Anita, _presetRow._Story_Anita, _wwiseRow._Story_Anita);
                 break;
 
             case Characters.DBJudge:
-                string[] _enemyCharListDBJudge = new string[_opponentRow._Story_DBJudge.Split(',').Length];
-                _enemyCharListDBJudge = _opponentRow._Story_DBJudge.Split(',');
+                string[] _enemyCharListDBJudge = _opponentRow._Story_DBJudge.Split(',');
                 SetInfos(_enemyCharListDBJudge, _stageRow._Story_DBJudge, _presetRow._Story_DBJudge, _wwiseRow._Story_DBJudge);
                 break;
 
