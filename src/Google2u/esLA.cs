@@ -1,4 +1,4 @@
-// The accessor half of the Google2u table esLA (missing from src), as enUS.2.cs has it for enUS.
+// The accessor half of the Google2u table esLA (missing from src), as enUS.cs has it for enUS.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
