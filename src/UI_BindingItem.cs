@@ -53,7 +53,7 @@ public class UI_BindingItem : MonoBehaviour
     /// <summary>
     /// Exactly one of the two display objects is active after this call.
     /// </summary>
-    public void IsKeyboard(bool _isKeyboard)
+    public void SetKeyboard(bool _isKeyboard)
     {
         isKeyboard = _isKeyboard;
         if(isKeyboard)
@@ -69,7 +69,7 @@ public class UI_BindingItem : MonoBehaviour
     }
     
     /// <summary>
-    /// IsKeyboard must be called first, since it decides whether _id goes to the label or is mapped
+    /// SetKeyboard must be called first, since it decides whether _id goes to the label or is mapped
     /// to a sprite.
     /// </summary>
     public void SetNameIcon(string _id)

@@ -169,7 +169,7 @@ public class UI_BindingScreen : MonoBehaviour
             {
                 _isKeyb = false;
             }
-                displayButtons[i].IsKeyboard(_isKeyb);
+                displayButtons[i].SetKeyboard(_isKeyb);
         }
 
         if (_isKeyb)
