@@ -423,12 +423,12 @@ public class UI_StudioManager : MonoBehaviour
         {
             p1_charnameLabel.text = endGameManager.winner.characterName + " " + lang.UIGetRow("endgame_result1")._TEXT;
             //player head sprite
-            p1_headSprite.atlas = SetAtlasByChar(endGameManager.winner.characterID);
+            p1_headSprite.atlas = GetAtlasByChar(endGameManager.winner.characterID);
         }
         else
         {
             p1_charnameLabel.text = endGameManager.loser.characterName + " " + lang.UIGetRow("endgame_result2")._TEXT;
-            p1_headSprite.atlas = SetAtlasByChar(endGameManager.loser.characterID);
+            p1_headSprite.atlas = GetAtlasByChar(endGameManager.loser.characterID);
         }
         //phrase
         p1_phraseLabel.text = lang.UIGetRow(Google2u.G2U_Popularity.Instance.GetRow(popularity + actualP1Rank)._Name)._TEXT;
@@ -475,12 +475,12 @@ public class UI_StudioManager : MonoBehaviour
         if (endGameManager.winner.playerNum == 1)
         {
             p2_charnameLabel.text = endGameManager.loser.characterName + " " + lang.UIGetRow("endgame_result2")._TEXT;
-            p2_headSprite.atlas = SetAtlasByChar(endGameManager.loser.characterID);
+            p2_headSprite.atlas = GetAtlasByChar(endGameManager.loser.characterID);
         }
         else
         {
             p2_charnameLabel.text = endGameManager.winner.characterName + " " + lang.UIGetRow("endgame_result1")._TEXT;
-            p2_headSprite.atlas = SetAtlasByChar(endGameManager.winner.characterID);
+            p2_headSprite.atlas = GetAtlasByChar(endGameManager.winner.characterID);
         }
 
         // The P2 info block is hidden in every mode except the online ones.
@@ -511,7 +511,7 @@ public class UI_StudioManager : MonoBehaviour
     /// Atlas order in memberAtlas must follow the case order, nine entries. Unknown characters fall
     /// back to entry 0.
     /// </summary>
-    private UIAtlas SetAtlasByChar(Characters _char)
+    private UIAtlas GetAtlasByChar(Characters _char)
     {
         switch (_char)
         {
