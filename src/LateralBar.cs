@@ -888,8 +888,8 @@ public class LateralBar : NavegationManager
 		selectedCharacter = contentCharsNavegation[indexCharsNavegation];
 		SetSkin();
 		SetCharactersConcpets();
-		SetCharactersAudioVoices();
 		SetCharactersStory();
+		SetCharactersAudioVoices();
 		SendSelectedCharInfos();
 	}
 
@@ -977,10 +977,10 @@ public class LateralBar : NavegationManager
 	}
 
 	/// <summary>
-	/// Despite its name, this builds the voice line IDs and resets the voice index. It must run
+	/// This builds the voice line IDs and resets the voice index. It must run
 	/// after selectedCharacter is set.
 	/// </summary>
-	void SetCharactersStory()
+	void SetCharactersAudioVoices()
 	{
 		characterAudioInAppIDlist = new string[contentCharacterAudio.Length];
 		indexCharacterAudio = 0;
@@ -1065,10 +1065,10 @@ public class LateralBar : NavegationManager
 	}
 
 	/// <summary>
-	/// Despite its name, this builds the story IDs: video IDs for entries 0 to 2 and audio IDs for
+	/// This builds the story IDs: video IDs for entries 0 to 2 and audio IDs for
 	/// the rest. It must run after selectedCharacter is set.
 	/// </summary>
-	void SetCharactersAudioVoices()
+	void SetCharactersStory()
 	{
 		characterStoryInAppIDlist = new string[contentCharacterStory.Length];
 		indexCharacterStory = 0;
