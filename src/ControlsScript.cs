@@ -528,10 +528,10 @@ public class ControlsScript : UFEBaseControlsScript, IPrivateSerliazedClass<Seri
         // whose rounded sign matches mirror; a tilt under half rounds to 0 and is refused.
         if (!memberToBlockSet && myInfo.currentUPoint >= G2U_Data_UPointRequired.Instance.GetRow("BlockGuts")._UPoint_Required)
         {
-            int _val = Mathf.RoundToInt(inputController.GetAxisRaw(inputController.horizontalAxis));
+            int horizontalSign = Mathf.RoundToInt(inputController.GetAxisRaw(inputController.horizontalAxis));
 
             // Buttons map to this fighter's own limbs here. A missing limb is simply ignored.
-            if ((_val < 0 && mirror == -1) || (_val > 0 && mirror == 1))
+            if ((horizontalSign < 0 && mirror == -1) || (horizontalSign > 0 && mirror == 1))
             {
                 if (inputRef.engineRelatedButton == InputControlType.ActionX && HasLimb(Members.ArmLeft))
                     SetMemberToBlock(Members.ArmLeft);
