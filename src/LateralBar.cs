@@ -1705,9 +1705,9 @@ public class LateralBar : NavegationManager
     {
 		// The previous mode is captured before the switch, so listeners get both the new screen
 		// and the one being left.
-		ExtrasNavegation temp = navegationType;
+		ExtrasNavegation previousNavegation = navegationType;
 		navegationType = ExtrasNavegation.Stages;
-		Fire_ExitScreen(indexStagesSubMenu, navegationType, temp);
+		Fire_ExitScreen(indexStagesSubMenu, navegationType, previousNavegation);
 		if (stageTable.transform.childCount > 0)
 		{
 			for (int i = 0; i < stageTable.GetChildList().Count; i++)
@@ -1723,9 +1723,9 @@ public class LateralBar : NavegationManager
 
 	void BackToCharsNavegation()
 	{
-		ExtrasNavegation temp = navegationType;
+		ExtrasNavegation previousNavegation = navegationType;
 		navegationType = ExtrasNavegation.CharsNavegation;
-		Fire_ExitScreen(indexCharsNavegation, navegationType, temp);
+		Fire_ExitScreen(indexCharsNavegation, navegationType, previousNavegation);
 		if (characterSpawnTransform.childCount > 0)
 		{
 			// Only the first child is removed, since SetSkin places one preview under this
@@ -1755,16 +1755,16 @@ public class LateralBar : NavegationManager
 
 	void BackToMainNavegation()
 	{
-		ExtrasNavegation temp = navegationType;
+		ExtrasNavegation previousNavegation = navegationType;
 		navegationType = ExtrasNavegation.MainNavegation;
-		Fire_ExitScreen(indexMainNavegation, navegationType, temp);
+		Fire_ExitScreen(indexMainNavegation, navegationType, previousNavegation);
 	}
 
 	void BackToCharsSubMenu()
 	{
-		ExtrasNavegation temp = navegationType;
+		ExtrasNavegation previousNavegation = navegationType;
 		navegationType = ExtrasNavegation.CharsSubMenu;
-		Fire_ExitScreen(indexCharsSubMenu, navegationType, temp);
+		Fire_ExitScreen(indexCharsSubMenu, navegationType, previousNavegation);
 	}
 
 	public Characters GetSelectedCharacter()
