@@ -380,9 +380,9 @@ public class UsableObject : MonoBehaviour, Assets.Scripts.GameState.IPrivateSerl
         // Moves the root, not usableObject. With timeMoving 2 and a 0.02 s step the prop covers at
         // most 0.04 units per tick.
         transform.position = Vector3.MoveTowards(this.transform.position, currentTargetPos, Time.fixedDeltaTime * timeMoving);
-        float temp = Vector3.Distance(transform.position, currentTargetPos);        
+        float distanceToTarget = Vector3.Distance(transform.position, currentTargetPos);        
         // Arrival counts within 0.1 units, so a slow prop can stop just short of the target.
-        if(temp < 0.1f)
+        if(distanceToTarget < 0.1f)
         {
             if (flyingToCorner)
             {
