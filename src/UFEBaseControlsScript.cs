@@ -2729,11 +2729,11 @@ public class UFEBaseControlsScript : MonoBehaviour, IPrivateSerliazedClass<Seria
 					} else {
 
 
-						HitBox strk = myHitBoxesScript.GetStrokeHitBox();
+						HitBox strokeHitBox = myHitBoxesScript.GetStrokeHitBox();
 
 						if(frameLink.anyHitStrength || frameLink.hitStrength == hit.hitStrength) {
 
-							if(frameLink.anyStrokeHitBox || frameLink.hitBoxType == strk.type) {
+							if(frameLink.anyStrokeHitBox || frameLink.hitBoxType == strokeHitBox.type) {
 
 								if(frameLink.anyHitType || frameLink.hitType == hit.hitType) {
 									flag = true;
