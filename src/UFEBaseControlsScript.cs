@@ -3782,9 +3782,9 @@ public class UFEBaseControlsScript : MonoBehaviour, IPrivateSerliazedClass<Seria
 
         int rnd = ufe.Random.Range(0, rndList.Count);
 
-        int valuee = rndList[rnd];
+        int limbIndex = rndList[rnd];
 
-        Members member = (Members)valuee;
+        Members member = (Members)limbIndex;
 
         bool hasLimb = myHitBoxesScript.controlsScript.HasLimb(member);
 
@@ -3793,9 +3793,9 @@ public class UFEBaseControlsScript : MonoBehaviour, IPrivateSerliazedClass<Seria
             rndList.RemoveAt(rnd);
             rnd = ufe.Random.Range(0, rndList.Count);
 
-            valuee = rndList[rnd];
+            limbIndex = rndList[rnd];
 
-            member = (Members)valuee;
+            member = (Members)limbIndex;
 
             hasLimb = myHitBoxesScript.controlsScript.HasLimb(member);
 
