@@ -1096,7 +1096,7 @@ public class LateralBar : NavegationManager
 	{
 		// Loads the prefab "Characters/<name>/char_<name>_Extras" from Resources. A missing prefab
 		// makes the cast produce null and the next line throws.
-		GameObject skinsPreview = Instantiate((GameObject)Resources.Load("Characters/" + selectedCharacter.ToString() + "/char_" + selectedCharacter + "_Extras")) as GameObject;
+		GameObject skinsPreview = Instantiate((GameObject)Resources.Load("Characters/" + selectedCharacter.ToString() + "/char_" + selectedCharacter + "_Extras"));
 		skinsPreview.transform.SetParent(characterSpawnTransform, true);
 		skinsPreview.transform.localPosition = new Vector3(1, 1, 1);
 		skinsPreview.transform.localScale = new Vector3(1, 1, 1);
@@ -1115,7 +1115,7 @@ public class LateralBar : NavegationManager
 			// changes which cells get built.
 			if (skinHelper.altColorManager.colors[i].colorName != "Golden Skin")
 			{
-				GameObject skinItem = Instantiate(skinCell) as GameObject;
+				GameObject skinItem = Instantiate(skinCell);
 				skinItem.transform.SetParent(skinTable.transform);
 				// All skin cells show the base skins price with multiplier 1.
 				skinItem.GetComponent<UI_SkinItem>().Populate(skinHelper.altColorManager.colors[i].colorName, GetInAppPrice(InAppPurchaseItems.skins, 1).ToString());
@@ -1205,7 +1205,7 @@ public class LateralBar : NavegationManager
 		indexCharacterConceptList = 0;
 		for (int i = 0; i < contentCharacterConceptList.Length; i++)
 		{
-			GameObject conceptItem = Instantiate(conceptCell) as GameObject;
+			GameObject conceptItem = Instantiate(conceptCell);
 			conceptItem.transform.SetParent(conceptTable.transform);
 			conceptItem.GetComponent<UI_ConceptItem>().Populate(GetInAppPrice(InAppPurchaseItems.imagecharacter, 1).ToString(), charactersAtlas[GetAtlas(selectedCharacter)], selectedCharacter, i + 1);
 			conceptItem.transform.localScale = new Vector3(1, 1, 1);
@@ -1497,7 +1497,7 @@ public class LateralBar : NavegationManager
 		
 		for (int i = 0; i < contentStagesSubMenu.Length; i++)
 		{
-			GameObject stagesItem = Instantiate(stageCell) as GameObject;
+			GameObject stagesItem = Instantiate(stageCell);
 			stagesItem.transform.SetParent(stageTable.transform);
 			stagesItem.GetComponent<UI_ConceptItem>().Populate(GetInAppPrice(InAppPurchaseItems.imagestage, 1).ToString(), stagesAtlas[GetAtlas(selectedStages)], selectedStages, i + 1);
 			stagesItem.transform.localScale = new Vector3(1, 1, 1);

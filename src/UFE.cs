@@ -2181,7 +2181,7 @@ public class UFE : MonoBehaviour, IPrivateSerliazedClass<SerializedDataUFE> {
 				memoryDump.Add( tempObject );
 				if( fInfos[i].FieldType.Equals(typeof(GameObject)) ){
 					GameObject tempGameObj;
-					tempGameObj = (GameObject)Instantiate((GameObject)tempObject);
+					tempGameObj = Instantiate((GameObject)tempObject);
 					tempGameObj.transform.position = new Vector2(-999,-999);
 					Destroy(tempGameObj, warmTimer);
 				} else if( fInfos[i].FieldType.IsArray && !(fInfos[i].FieldType.GetElementType().IsEnum)) {

@@ -279,7 +279,7 @@ public class UFEBaseControlsScript : MonoBehaviour, IPrivateSerliazedClass<Seria
 		// mismatch between the two leaves go null and the Instantiate call fails.
 		GameObject go = (GameObject)UnityEngine.Resources.Load ("Characters/" + myInfo.characterID.ToString () + "/" + myInfo.characterPrefab.name);
 
-		character = Instantiate (go, transform) as GameObject;
+		character = Instantiate (go, transform);
 		character.AddComponent<MoveSetScript>();
 		go = null;
 		
@@ -337,7 +337,7 @@ public class UFEBaseControlsScript : MonoBehaviour, IPrivateSerliazedClass<Seria
 		
 		GameObject go = (GameObject)UnityEngine.Resources.Load ("Characters/" + myInfo.characterID.ToString () + "/" + myInfo.characterPrefab.name);
 		
-		character = Instantiate (go, transform) as GameObject;
+		character = Instantiate (go, transform);
 		character.AddComponent<MoveSetScript>();
 		go = null;
 		
