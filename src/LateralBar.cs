@@ -1192,7 +1192,7 @@ public class LateralBar : NavegationManager
 	{
 		float multiplier = _multiplier;
 		int price = int.Parse(Google2u.Prices.Instance.GetRow(_itemID.ToString())._STARTPRICE);
-		price = (int)((float)price * multiplier);
+		price = (int)(price * multiplier);
 		return price;
 	}
 

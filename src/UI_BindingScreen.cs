@@ -265,7 +265,7 @@ public class UI_BindingScreen : MonoBehaviour
         if (isKeyboard)
         {            
             // Maps the row index onto 0..1; example: row 11 gives 1, row 5 gives about 0.45.
-            slider.value = (float)_id / 11f;
+            slider.value = _id / 11f;
         }
                   
         displayButtons[oldIndex].Highlight(false);
