@@ -1190,9 +1190,8 @@ public class LateralBar : NavegationManager
 	/// </summary>
 	int GetInAppPrice(InAppPurchaseItems _itemID, float _multiplier)
 	{
-		float multiplier = _multiplier;
 		int price = int.Parse(Google2u.Prices.Instance.GetRow(_itemID.ToString())._STARTPRICE);
-		price = (int)(price * multiplier);
+		price = (int)(price * _multiplier);
 		return price;
 	}
 
