@@ -559,7 +559,6 @@ public class GutsPlayerManager : MonoBehaviour, IPrivateSerliazedClass<Serialize
             if (p1Disconnected)
             {
                 players.Add(player);
-                GutsPlayer temp = players[0];
                 players[0] = players[players.Count - 1];
                 players[players.Count - 1] = players[0];
                 players.RemoveAt(players.Count - 1);
@@ -571,7 +570,6 @@ public class GutsPlayerManager : MonoBehaviour, IPrivateSerliazedClass<Serialize
             else if (p2Disconnected)
             {
                 players.Add(player);
-                GutsPlayer temp = players[1];
                 players[1] = players[players.Count - 1];
                 players[players.Count - 1] = players[1];
                 players.RemoveAt(players.Count - 1);
