@@ -1107,8 +1107,7 @@ public class UFE : MonoBehaviour, IPrivateSerliazedClass<SerializedDataUFE> {
 			return;
 		}
 	
-		List<int> list = new List<int>();
-		list = controlScript.GetPossibleLimbsList();
+		List<int> list = controlScript.GetPossibleLimbsList();
 
 		int randomInt = Random.Range(0, list.Count);
 		int num = list[randomInt];

@@ -3777,8 +3777,7 @@ public class UFEBaseControlsScript : MonoBehaviour, IPrivateSerliazedClass<Seria
             return Members.None;
         }
 
-        List<int> rndList = new List<int>();
-        rndList = myHitBoxesScript.controlsScript.GetPossibleLimbsList();
+        List<int> rndList = myHitBoxesScript.controlsScript.GetPossibleLimbsList();
 
         int rnd = ufe.Random.Range(0, rndList.Count);
 
@@ -3816,8 +3815,7 @@ public class UFEBaseControlsScript : MonoBehaviour, IPrivateSerliazedClass<Seria
             return Members.None;
         }
 
-        List<int> healList = new List<int>();
-        healList = myHitBoxesScript.controlsScript.GetAllLimbsList();
+        List<int> healList = myHitBoxesScript.controlsScript.GetAllLimbsList();
 
         int rnd = ufe.Random.Range(0, healList.Count);
         int valueToHeal = healList[rnd];
