@@ -67,7 +67,7 @@ public class GutsChooseControllers: MonoBehaviour {
     void Update() {
         // ActiveDevice is the device with the most recent input, so only one controller can join
         // per frame.
-        if (actualPlayers < 2) {
+        if (actualPlayers < maxPlayers) {
             var inputDevice = InputManager.ActiveDevice;
             if (JoinButtonWasPressedOnDevice(inputDevice)) {
                 // One controller cannot take both slots.

@@ -61,7 +61,7 @@ public class GutsPlayerManager : MonoBehaviour, IPrivateSerliazedClass<Serialize
 
 
     //boolean to tell if the online player's gameobjects have been removed from the gutsplayermanager
-    private bool[] playerReconnect = new bool[2];
+    private bool[] playerReconnect = new bool[maxPlayers];
 
 
 
