@@ -6,7 +6,8 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 // Each test starts from an empty engine with its own save folder (also the folder the Players on this machine share
-// their matches, rooms and back end in), as a fresh start of the game would.
+// their matches, rooms and back end in), as a fresh start of the game would. Random is seeded, so the CPU's choices
+// (and a fight against it) repeat from run to run.
 public abstract class EngineTest : IDisposable
 {
 	protected readonly string dataPath;
@@ -20,6 +21,7 @@ public abstract class EngineTest : IDisposable
 		Debug.logToConsole = false;
 		EngineLoop.Reset();
 		SceneTable.Register();
+		UnityEngine.Random.InitState(0);
 	}
 
 	// A key pressed for one frame, then the frames to run.
