@@ -166,8 +166,8 @@ public class AudioUIGameplay : AudioUIController
     }
 
     /// <summary>
-    /// Host lines are paused, not stopped, so they can still be resumed; the gameplay bank is
-    /// dropped here, so any gameplay UI event posted after a round ends finds no bank loaded.
+    /// Host lines are paused, not stopped, so they can still be resumed; the gameplay bank load
+    /// that RoundBegins made is released here, and the one from Awake keeps it until OnDestroy.
     /// </summary>
     void Ufe_OnRoundEnds(GutsCharacterInfo winner, GutsCharacterInfo loser)
     {
@@ -392,11 +392,12 @@ public class AudioUIGameplay : AudioUIController
     }
 
     /// <summary>
-    /// The argument is ignored; each round stops the intro VO and host speech, then starts the
-    /// commentary line.
+    /// The argument is ignored; each round loads the gameplay bank again for Ufe_OnRoundEnds to
+    /// release, stops the intro VO and host speech, then starts the commentary line.
     /// </summary>
     void RoundBegins(int newInt)
     {
+        AkBankManager.LoadBank("ui_gameplay", false, false);
 
         if (!string.IsNullOrEmpty(actualVOStart))
         {

@@ -403,6 +403,7 @@ public class HostInterventionScript : MonoBehaviour, IPrivateSerliazedClass<Seri
 
 		// DoFixedUpdate does no work until this is set.
 		initialized = true;
+		inactive = false;
 	}
 
     /// <summary>
@@ -954,7 +955,7 @@ public class HostInterventionScript : MonoBehaviour, IPrivateSerliazedClass<Seri
     #region UFE methods
 
     /// <summary>
-    /// Winner and loser are not used. Nothing shown sets inactive back to false.
+    /// Winner and loser are not used. Initialize sets inactive back to false when the next round begins.
     /// </summary>
     void EndHostIntervention(GutsCharacterInfo winner, GutsCharacterInfo loser)
 	{

@@ -169,6 +169,31 @@ public class ShowTests : EngineTest, IDisposable
 			Find<TimelineManager>().GetHostInterQueue().Select(h => h.HostInterventionType).ToArray());
 	}
 
+	// In a match of three rounds, the second round has the gameplay UI's sound bank loaded and the host steps in again.
+	[Fact]
+	public void TheSecondRoundKeepsTheGameplaySoundsAndTheHost()
+	{
+		StartFight(HazardLevel.None, HostInterventionLevel.Medium);
+		var warnings = new List<HostInterventionType>();
+		Find<HostInterventionManager>().OnSetup += script => script.OnWarning += warnings.Add;
+		int round = 0;
+		ufe.OnRoundBegins += r => round = r;
+		Fight();
+		UFE.config.roundOptions.totalRounds = 3;
+		p2.myInfo.currentLifePoints = 60;
+		Input.SetKey(KeyCode.D, true);
+		for (int i = 0; i < 100 && round < 2; i++)
+		{
+			Input.PressKey(KeyCode.T);
+			EngineLoop.Run(30);
+		}
+		Input.SetKey(KeyCode.D, false);
+		Assert.Equal(2, round);
+		Assert.Equal(new[] { HostInterventionType.DeactivateBlock }, warnings.ToArray());
+		Assert.True(AkBankManager.loadedBanks.ContainsKey("ui_gameplay"));
+		Assert.True(RunUntil(() => warnings.Count > 1, 60 * 30), "round 2");
+	}
+
 	// Two hazards the host spawns at the same time both come on after the warning.
 	[Fact]
 	public void TheHostSpawnsEachHazardDueAtTheSameTime()
