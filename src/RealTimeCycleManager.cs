@@ -80,12 +80,12 @@ public class RealTimeCycleManager : MonoBehaviour {
                 break;
             case TimeUpdateMode.manualTime:
                 // Drops back to normal speed once the fast-forward reaches its target step, unless
-                // the target equals the start step.
+                // the target equals the start step; either way the clock runs on in the realtime case.
                 if (indice == fastForwardLastIndice && turnAround == false)
                 {
                     manualSpeed = 1;
                 }
-                break;
+                goto case TimeUpdateMode.realtime;
         }
         //Checking weather change
         if (Input.GetKeyDown(KeyCode.Alpha1))
@@ -125,8 +125,9 @@ public class RealTimeCycleManager : MonoBehaviour {
                     time -= 24;
                 }
                 break;
+            // The fast-forward steps through the same spans, its lights set at each step's values.
             case TimeUpdateMode.manualTime:
-                break;
+                goto case TimeUpdateMode.realtime;
         }
     }
 
@@ -202,7 +203,8 @@ public class RealTimeCycleManager : MonoBehaviour {
         }
     }
     /// <summary>
-    /// Only the target index is used; switching to manualTime stops the realtime update path.
+    /// Only the target index is used; manualTime runs the clock at manualSpeed until that step, then
+    /// at normal speed.
     /// </summary>
     public void SetInterpolation(int _idFrom, int _idTo, float _interpolationTime)
     {

@@ -386,6 +386,14 @@ public class ShowTests : EngineTest, IDisposable
 		Assert.True(GameObject.Find("Sky/Dust/Wind") != null);
 		EngineLoop.Run(60 * 4);
 		Assert.InRange(GameObject.Find("Sky/Dust/Wind").GetComponent<ParticleSystem>().emission.rate, 3 * 30, 3 * 31);
+
+		// Fast-forwarded to the morning step, the clock gets there, then runs on at its own pace.
+		sky.SetInterpolation(0, 1, 0);
+		Assert.True(RunUntil(() => sky.time >= sky.timeInfoSteps[1].time, 60 * 10));
+		EngineLoop.Run(10);
+		float morning = sky.time;
+		EngineLoop.Run(60);
+		Assert.InRange(sky.time - morning, 0.01f, 0.1f);
 	}
 
 	// Rain at night: at 2 o'clock, an hour the day's light leaves as the night set it, the clouds build up and then (4, the
