@@ -36,10 +36,10 @@ public class CharMenuPreviewManager : MonoBehaviour {
   private bool[] selected = new bool[2];
 
   /// <summary>
-  /// Shared across both players, so a change to the same index by the other player is ignored until
-  /// a select or deselect resets it to -1.
+  /// One per player: a change to the index that player already shows is ignored until a select or
+  /// deselect resets both to -1.
   /// </summary>
-  private int _actualIndex = -1;
+  private int[] _actualIndex = { -1, -1 };
 
   /// <summary>
   /// Nine slots per player, one per case in SetCurrentCharName; an index of 9 or more would throw
@@ -81,11 +81,11 @@ public class CharMenuPreviewManager : MonoBehaviour {
   public void OnChangeSelected(int _player, int _index) {
     
     // Skips reloading when the same fighter is highlighted again.
-    if (_actualIndex == _index) {
+    if (_actualIndex[_player] == _index) {
       return;
     }
 
-    _actualIndex = _index;
+    _actualIndex[_player] = _index;
 
     // The old preview must be recycled or hidden before currentCharName is overwritten for the new
     // index.
@@ -208,7 +208,7 @@ public class CharMenuPreviewManager : MonoBehaviour {
   /// again.
   /// </summary>
   public void OnSelectButton(int _player, int _index, Characters chars) {
-    _actualIndex = -1;
+    _actualIndex[0] = _actualIndex[1] = -1;
     Select(_player, _index);
   }
 
@@ -268,7 +268,7 @@ public class CharMenuPreviewManager : MonoBehaviour {
     }
 
     selected[_player] = false;
-    _actualIndex = -1;
+    _actualIndex[0] = _actualIndex[1] = -1;
   }
 
   public void OnExitState(MenuStates _type) {

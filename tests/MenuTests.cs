@@ -1,4 +1,5 @@
 using System.Linq;
+using InControl;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
@@ -112,6 +113,40 @@ public class MenuTests : EngineTest
 		Assert.Equal(Characters.None, Flow.selectedCharP1);
 		Assert.Equal("MainMenu", SceneManager.GetActiveScene().name);
 		Assert.True(Object.FindObjectOfType<CharSelectManager>().gameObject.activeInHierarchy);
+	}
+
+	// Local Versus: player 2's pad joins on Ana (its press picks her, B unpicks) and moves left to DBJudge; player 1, on
+	// Maromba, moves on to DBJudge too, and each side's preview shows its own fighter.
+	[Fact]
+	public void LocalVersusShowsEachPlayersPreviewEvenOnTheFighterTheOtherLastHighlighted()
+	{
+		ToMainMenu(0);
+		Choose(150, KeyCode.S, KeyCode.S);
+		InputDevice pad = new InputDevice("Pad");
+		InputManager.AttachDevice(pad);
+		try
+		{
+			PressPad(pad, InputControlType.ActionA);
+			PressPad(pad, InputControlType.ActionB);
+			Assert.Equal(Characters.None, Flow.selectedCharP2);
+			Press(KeyCode.D, 15);
+			for (int i = 0; i < 6; i++) PressPad(pad, InputControlType.DPadLeft);
+			Assert.Equal("char_DBJudge_preview(Clone)", GameObject.Find("CharPreviews/P2Spot").transform.GetChild(0).name);
+			Press(KeyCode.D, 15);
+			Assert.Equal("char_DBJudge_preview(Clone)", GameObject.Find("CharPreviews/P1Spot").transform.GetChild(0).name);
+		}
+		finally
+		{
+			InputManager.DetachDevice(pad);
+		}
+	}
+
+	static void PressPad(InputDevice pad, InputControlType control)
+	{
+		pad.GetControl(control).UpdateWithState(true);
+		EngineLoop.Step();
+		pad.GetControl(control).UpdateWithState(false);
+		EngineLoop.Run(15);
 	}
 
 	[Fact]
