@@ -24,9 +24,8 @@ public class UI_SpinOffItem : GutsInAppScreen {
         FindAnimators();
         if (buttonAnimator != null) {
             buttonAnimator.enabled = true;
-
+            buttonAnimator.SetBool(a_selected, true);
         }
-        buttonAnimator.SetBool(a_selected, true);
     }
 
 }
