@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using InControl;
 using UnityEngine;
 using Xunit;
 
@@ -28,6 +29,15 @@ public abstract class EngineTest : IDisposable
 	protected static void Press(KeyCode key, int frames)
 	{
 		Input.PressKey(key);
+		EngineLoop.Run(frames);
+	}
+
+	// A pad's control pressed for one frame, then the frames to run.
+	protected static void PressPad(InputDevice pad, InputControlType control, int frames)
+	{
+		pad.GetControl(control).UpdateWithState(true);
+		EngineLoop.Step();
+		pad.GetControl(control).UpdateWithState(false);
 		EngineLoop.Run(frames);
 	}
 

@@ -231,9 +231,6 @@ public class InputTests : EngineTest
 
 	void PressPad(InputControlType control)
 	{
-		pad.GetControl(control).UpdateWithState(true);
-		EngineLoop.Step();
-		pad.GetControl(control).UpdateWithState(false);
-		EngineLoop.Step();
+		PressPad(pad, control, 1);
 	}
 }

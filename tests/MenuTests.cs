@@ -126,11 +126,11 @@ public class MenuTests : EngineTest
 		InputManager.AttachDevice(pad);
 		try
 		{
-			PressPad(pad, InputControlType.ActionA);
-			PressPad(pad, InputControlType.ActionB);
+			PressPad(pad, InputControlType.ActionA, 15);
+			PressPad(pad, InputControlType.ActionB, 15);
 			Assert.Equal(Characters.None, Flow.selectedCharP2);
 			Press(KeyCode.D, 15);
-			for (int i = 0; i < 6; i++) PressPad(pad, InputControlType.DPadLeft);
+			for (int i = 0; i < 6; i++) PressPad(pad, InputControlType.DPadLeft, 15);
 			Assert.Equal("char_DBJudge_preview(Clone)", GameObject.Find("CharPreviews/P2Spot").transform.GetChild(0).name);
 			Press(KeyCode.D, 15);
 			Assert.Equal("char_DBJudge_preview(Clone)", GameObject.Find("CharPreviews/P1Spot").transform.GetChild(0).name);
@@ -139,14 +139,6 @@ public class MenuTests : EngineTest
 		{
 			InputManager.DetachDevice(pad);
 		}
-	}
-
-	static void PressPad(InputDevice pad, InputControlType control)
-	{
-		pad.GetControl(control).UpdateWithState(true);
-		EngineLoop.Step();
-		pad.GetControl(control).UpdateWithState(false);
-		EngineLoop.Run(15);
 	}
 
 	[Fact]
